@@ -1,0 +1,16 @@
+using Android.Runtime;
+using Com.Github.Evdalix.Pdfviewer.Model;
+
+namespace Com.Github.Evdalix.Pdfviewer.Link
+{
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.github.evdalix.pdfviewer.link']/interface[@name='LinkHandler']"
+	[Register ("com/github/evdalix/pdfviewer/link/LinkHandler", "", "Com.Github.Evdalix.Pdfviewer.Link.ILinkHandlerInvoker")]
+	public interface ILinkHandler : IJavaObject
+	{
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer.link']/interface[@name='LinkHandler']/method[@name='handleLinkEvent' and count(parameter)=1 and parameter[1][@type='com.github.evdalix.pdfviewer.model.LinkTapEvent']]"
+		[Register ("handleLinkEvent", "(Lcom/github/evdalix/pdfviewer/model/LinkTapEvent;)V", "GetHandleLinkEvent_Lcom_github_evdalix_pdfviewer_model_LinkTapEvent_Handler:Com.Github.Evdalix.Pdfviewer.Link.ILinkHandlerInvoker, AndroidPdfViewerBinding")]
+		void HandleLinkEvent (LinkTapEvent p0);
+
+	}
+}

@@ -1,0 +1,15 @@
+using Android.Runtime;
+
+namespace Com.Github.Evdalix.Pdfviewer.Listener
+{
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.github.evdalix.pdfviewer.listener']/interface[@name='OnLoadCompleteListener']"
+	[Register ("com/github/evdalix/pdfviewer/listener/OnLoadCompleteListener", "", "Com.Github.Evdalix.Pdfviewer.Listener.IOnLoadCompleteListenerInvoker")]
+	public interface IOnLoadCompleteListener : IJavaObject
+	{
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer.listener']/interface[@name='OnLoadCompleteListener']/method[@name='loadComplete' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("loadComplete", "(I)V", "GetLoadComplete_IHandler:Com.Github.Evdalix.Pdfviewer.Listener.IOnLoadCompleteListenerInvoker, AndroidPdfViewerBinding")]
+		void LoadComplete (int p0);
+
+	}
+}

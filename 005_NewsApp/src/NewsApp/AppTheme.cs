@@ -1,0 +1,10 @@
+namespace NewsApp
+{
+    public enum AppTheme
+    {
+        Everest,
+        Nebelhorn,
+        Rows,
+        Kilimanjaro,
+    }	
+}

@@ -1,0 +1,8 @@
+namespace NewsApp
+{
+	public enum CommentType
+	{
+		Comment,
+		Reply,
+	}
+}

@@ -1,0 +1,8 @@
+namespace NewsApp
+{
+	public enum HomeScreenType
+	{
+		Homepresets,
+		RecentArticles
+	}
+}

@@ -1,0 +1,7 @@
+namespace NewsApp
+{
+	public interface IAppSettings
+	{
+		string AppName();
+	}
+}

@@ -1,0 +1,7 @@
+namespace NewsApp
+{
+	public interface IClipboardService
+	{
+		void SetText(string text);
+	}
+}

@@ -1,0 +1,7 @@
+namespace NewsApp
+{
+    public interface IConfigLoader
+    {
+        string GetConfigJson();
+    }
+}

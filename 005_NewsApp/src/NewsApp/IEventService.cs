@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace NewsApp
+{
+	public interface IEventService
+	{
+		Task<EventInfo> GetEventInfo(int eventId);
+	}
+}

@@ -1,0 +1,7 @@
+namespace NewsApp
+{
+    public interface IPlatformSpecificMail
+    {
+        void ShowMailPage(string to, string subject);
+    }
+}

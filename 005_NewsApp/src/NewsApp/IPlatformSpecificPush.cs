@@ -1,0 +1,7 @@
+namespace NewsApp
+{
+    public interface IPlatformSpecificPush
+    {
+        void ResubscribeToNotificationHub();
+    }
+}

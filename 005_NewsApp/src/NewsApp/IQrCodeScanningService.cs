@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace NewsApp
+{
+    public interface IQrCodeScanningService
+    {
+        Task<string> ScanAsync();
+
+        bool IsCameraAuthorized();
+    }
+}

@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace NewsApp
+{
+    /// <summary>
+    /// Wraps the image object; only its "src" is read.
+    /// </summary>
+    public class Img
+    {
+        [JsonProperty("src")]
+        public string Url { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace NewsApp
+{
+    public enum LocationPinType
+    {
+        Green,
+        Purple,
+        Red
+    }
+}

@@ -1,0 +1,7 @@
+namespace NewsApp.Navigation
+{
+	public interface ISupportedOrientation
+	{
+		bool IsSupportLandscape{ get; }
+	}
+}

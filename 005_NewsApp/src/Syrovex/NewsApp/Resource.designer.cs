@@ -1,0 +1,11 @@
+#pragma warning disable 1591
+
+namespace Syrovex.NewsApp {
+    
+    public class Resource : global::_Microsoft.Android.Resource.Designer.ResourceConstant {
+        
+        public Resource() {
+        }
+    }
+}
+#pragma warning restore 1591
