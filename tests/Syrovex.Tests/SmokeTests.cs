@@ -1,0 +1,10 @@
+using Xunit;
+
+namespace Syrovex.Tests
+{
+    public class SmokeTests
+    {
+        [Fact]
+        public void MauiControlsLoad() => Assert.NotNull(typeof(Microsoft.Maui.Controls.Application));
+    }
+}
