@@ -8,7 +8,7 @@ using NewsApp.Navigation;
 
 namespace NewsApp
 {
-    public class App : Application
+    public partial class App : Application
     {
         static readonly ILogger _logger = LogFactory.Create (typeof(App));
         ApplicationNavigation _navigation;

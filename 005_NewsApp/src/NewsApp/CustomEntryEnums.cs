@@ -4,6 +4,7 @@ namespace NewsApp
 	{
 		Default,
 		Url,
+		VehicleLicensePlate,
 	}
 
 	public enum CustomEntryReturnButtonType
@@ -11,12 +12,14 @@ namespace NewsApp
 		Default,
 		Done,
 		Next,
+		Send,
 	}
 
 	public enum CustomEntryTextAligment
 	{
 		Left,
 		Right,
+		Center,
 	}
 
 }

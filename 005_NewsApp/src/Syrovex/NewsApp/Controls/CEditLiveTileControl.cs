@@ -1,0 +1,27 @@
+using System.Collections;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Syrovex.NewsApp.Model;
+
+namespace Syrovex.NewsApp.Controls
+{
+	/// <summary>
+	/// A live tile in edit mode: picks what the tile of its module shows from ModuleInfoList.
+	/// </summary>
+	public class CEditLiveTileControl : CLiveTileBaseControl
+	{
+		public static readonly BindableProperty ModuleInfoListProperty = BindableProperty.Create(nameof(ModuleInfoList), typeof(IList), typeof(CEditLiveTileControl), null);
+		public static readonly BindableProperty SelectedModuleInfoProperty = BindableProperty.Create(nameof(SelectedModuleInfo), typeof(object), typeof(CEditLiveTileControl), null, BindingMode.TwoWay);
+
+		public IList ModuleInfoList { get => (IList)GetValue(ModuleInfoListProperty); set => SetValue(ModuleInfoListProperty, value); }
+		public object SelectedModuleInfo { get => GetValue(SelectedModuleInfoProperty); set => SetValue(SelectedModuleInfoProperty, value); }
+
+		public CEditLiveTileControl(CLiveNewsModule oModule) : base(oModule)
+		{
+			var oPicker = new Picker { ItemDisplayBinding = new Binding("Name"), Margin = new Thickness(10) };
+			oPicker.SetBinding(Picker.ItemsSourceProperty, new Binding(nameof(ModuleInfoList), source: this));
+			oPicker.SetBinding(Picker.SelectedItemProperty, new Binding(nameof(SelectedModuleInfo), BindingMode.TwoWay, source: this));
+			Content = oPicker;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+// Stand-in for Xamarin.Forms.PancakeView: a ContentView that keeps its corner radius (drawn square here).
+using Xamarin.Forms;
+
+namespace Xamarin.Forms.PancakeView
+{
+    public class PancakeView : ContentView
+    {
+        public static readonly BindableProperty CornerRadiusProperty =
+            BindableProperty.Create(nameof(CornerRadius), typeof(CornerRadius), typeof(PancakeView), default(CornerRadius));
+
+        public CornerRadius CornerRadius
+        {
+            get => (CornerRadius)GetValue(CornerRadiusProperty);
+            set => SetValue(CornerRadiusProperty, value);
+        }
+    }
+}
