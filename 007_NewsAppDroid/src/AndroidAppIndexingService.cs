@@ -8,6 +8,7 @@ using Android.Net;
 using NewsApp.Services;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidAppIndexingService))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -9,6 +9,7 @@ using Android.Support.V4.App;
 using Java.Util;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidCalendarService))]
 namespace NewsApp.Droid
 {
     /// <summary>

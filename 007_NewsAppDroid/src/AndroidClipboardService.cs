@@ -3,6 +3,7 @@ using Android.Widget;
 using NewsApp;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidClipboardService))]
 namespace NewsApp.Droid
 {
     internal class AndroidClipboardService : IClipboardService

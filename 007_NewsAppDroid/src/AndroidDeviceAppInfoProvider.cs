@@ -1,6 +1,7 @@
 using Android.Content.PM;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidDeviceAppInfoProvider))]
 namespace NewsApp.Droid
 {
 	public class AndroidDeviceAppInfoProvider : IDeviceAppInfoProvider

@@ -4,6 +4,7 @@ using Android.Gms.Analytics.HitBuilders;
 using NewsApp.Droid;
 using Tracker = Android.Gms.Analytics.Tracker;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidGoogleAnalyticsService))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -7,6 +7,7 @@ using Directory = System.IO.Directory;
 using File = System.IO.File;
 using Path = System.IO.Path;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidIOService))]
 namespace NewsApp.Droid
 {
     public class AndroidIOService : IIOService

@@ -1,6 +1,7 @@
 using Android.Net;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidReachabilityService))]
 namespace NewsApp.Droid
 {
     public class AndroidReachabilityService : IReachabilityService

@@ -1,6 +1,7 @@
 using System;
 using Java.Util;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AndroidUuidGenerator))]
 namespace NewsApp.Droid
 {
     public class AndroidUuidGenerator : IUuidGenerator

@@ -2,6 +2,7 @@ using Android.Content;
 using NewsApp.Droid;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AppSettings))]
 namespace NewsApp.Droid
 {
 	public class AppSettings : IAppSettings

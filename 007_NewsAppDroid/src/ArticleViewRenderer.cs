@@ -29,6 +29,7 @@ using ProgressBar = Android.Widget.ProgressBar;
 using Button = Android.Widget.Button;
 using ImageButton = Android.Widget.ImageButton;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.ArticleView), typeof(NewsApp.Droid.ArticleViewRenderer))]
 namespace NewsApp.Droid
 {
     public class ArticleViewRenderer : ArticleRendererBase, IVisualElementRenderer ,IDisposable
@@ -569,7 +570,7 @@ namespace NewsApp.Droid
                     {
                         ViewModel.Map.ClickCommand.Execute(null);
                     };
-                    var mapView = (MapView)_view.FindViewById(Resource.Id.mapview);
+                    var mapView = (Android.Gms.Maps.MapView)_view.FindViewById(Resource.Id.mapview);
                     mapView.OnCreate(null);
                     mapView.OnResume();
                     _map = mapView.Map;

@@ -11,13 +11,14 @@ using Xamarin.Forms.Platform.Android;
 using System.Linq;
 using Location = NewsApp.Location;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.CarFinderMap), typeof(NewsApp.Droid.CarFinderMapRenderer))]
 namespace NewsApp.Droid
 {
 	/// <summary>
 	/// Native Google map showing a parked car marker and a live user position marker, driven by
 	/// CarFinderViewModel.
 	/// </summary>
-	public class CarFinderMapRenderer : ViewRenderer<CarFinderMap, MapView>, IOnMapReadyCallback, ILocationListener
+	public class CarFinderMapRenderer : ViewRenderer<CarFinderMap, Android.Gms.Maps.MapView>, IOnMapReadyCallback, ILocationListener
 	{
 		private GoogleMap _map;
         private bool userLoactionWasShowed;
@@ -52,7 +53,7 @@ namespace NewsApp.Droid
         {
 			if (!_mapInited)
 			{
-				var mapView = new MapView (Context);
+				var mapView = new Android.Gms.Maps.MapView (Context);
 				// A MapView made in code needs OnCreate and OnResume forwarded by hand before it
 				// draws.
 				mapView.OnCreate (null);

@@ -15,6 +15,7 @@ using ModernHttpClient;
 
 using Newtonsoft.Json;
 using NewsApp.Resources;
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.ChatServices))]
 namespace NewsApp.Droid
 {
     /// <summary>

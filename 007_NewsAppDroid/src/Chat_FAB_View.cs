@@ -9,6 +9,8 @@ using Android.Widget;
 using IO.Intercom.Android.Sdk;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using ImageButton = Android.Widget.ImageButton;
+using RelativeLayout = Android.Widget.RelativeLayout;
 
 namespace NewsApp.Droid
 {

@@ -3,6 +3,7 @@ using System.IO;
 using Android.App;
 using Android.Content.Res;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.ConfigLoader))]
 namespace NewsApp.Droid
 {
     public class ConfigLoader: IConfigLoader

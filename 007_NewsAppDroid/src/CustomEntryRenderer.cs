@@ -6,6 +6,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using NewsApp.Resources;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.CustomEntry), typeof(NewsApp.Droid.CustomEntryRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

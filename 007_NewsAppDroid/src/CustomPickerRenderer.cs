@@ -4,6 +4,7 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.CustomPicker), typeof(NewsApp.Droid.CustomPickerRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -5,6 +5,7 @@ using Android.Graphics;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.CustomTimePicker), typeof(NewsApp.Droid.CustomTimePickerRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

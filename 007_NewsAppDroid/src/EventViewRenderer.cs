@@ -18,6 +18,7 @@ using Java.Lang;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.EventView), typeof(NewsApp.Droid.EventViewRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -14,6 +14,7 @@ using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Runtime;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.FacebookItemView), typeof(NewsApp.Droid.FacebookItemViewRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -10,6 +10,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ListView = Android.Widget.ListView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.FavoritesNativeListView), typeof(NewsApp.Droid.FavoritesNativeListViewRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -3,6 +3,7 @@ using Android.Locations;
 using System.Linq;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.GeocoderService))]
 namespace NewsApp.Droid
 {
     public class GeocoderService : IGeocoderService

@@ -13,6 +13,7 @@ using Xamarin.Forms.Platform.Android;
 using Environment = Android.OS.Environment;
 using Uri = Android.Net.Uri;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.InAppWebView), typeof(NewsApp.Droid.InAppWebViewRender))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -9,6 +9,7 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.LocationsView), typeof(NewsApp.Droid.LocationsViewRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -3,6 +3,7 @@ using Android.App;
 using Xamarin.Auth;
 
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.LoginStore))]
 namespace NewsApp.Droid
 {
     /// <summary>

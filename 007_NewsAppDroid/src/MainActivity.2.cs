@@ -19,6 +19,7 @@ using ListView = Xamarin.Forms.ListView;
 using View = Android.Views.View;
 using RelativeLayout = Android.Widget.RelativeLayout;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.SearchListView), typeof(NewsApp.Droid.SearchListViewRenderer))]
 namespace NewsApp.Droid {
     /// <summary>
     /// Renders a SearchListView as a native ExpandableListView whose rows never have children, so

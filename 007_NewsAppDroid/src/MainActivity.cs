@@ -82,7 +82,7 @@ namespace NewsApp.Droid
                 .ImageDownloader(new CustomImageDownloader(this))
 				.Build();
 
-			ImageLoader.Instance.Init (config); 
+			UniversalImageLoader.Core.ImageLoader.Instance.Init (config); 
 
             parseIntentData(); // <<-- Parse Branch Data & Push Data
 			

@@ -17,6 +17,7 @@ using Android.Content.Res;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.InformationPage), typeof(NewsApp.Droid.MainPageRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

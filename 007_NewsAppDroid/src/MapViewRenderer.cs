@@ -5,6 +5,7 @@ using Android.OS;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.MapView), typeof(NewsApp.Droid.MapViewRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -29,9 +29,8 @@ namespace NewsApp.Droid
 
         public Bitmap Load(string resourceName, Android.Graphics.Color color)
         {
-            // The resource name doubles as the cache key, so a later call with another color for
-            // the same name can get the first color back.
-            return Load(resourceName, name => LoadInner(name, color));
+            // The cache key holds the color too, so each color of a mask is its own bitmap.
+            return Load(resourceName, resourceName + "_" + color.ToArgb(), name => LoadInner(name, color));
         }
 
         Bitmap LoadInner(string resourceName, Android.Graphics.Color color)
@@ -45,7 +44,7 @@ namespace NewsApp.Droid
         public Bitmap LoadInverted(string resourceName, Android.Graphics.Color color)
         {
             // The suffix keeps inverted bitmaps apart from plain recolored ones in the cache.
-            var key = resourceName + "_Inverted";
+            var key = resourceName + "_Inverted_" + color.ToArgb();
             return Load(resourceName, key, name => 
             {
                 var d = (Android.Graphics.Drawables.BitmapDrawable)ResourceManager.GetDrawable(Forms.Context.Resources, resourceName);

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using ModernHttpClient;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.NativeHttpClientWrapper))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -10,6 +10,7 @@ using SwipeRefreshLayout = Android.Support.V4.Widget.SwipeRefreshLayout;
 using View = Android.Views.View;
 using ScrollView = Android.Widget.ScrollView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.PullToRefreshContentView), typeof(NewsApp.Droid.PullToRefreshContentViewRenderer))]
 namespace NewsApp.Droid
 {
     /// <summary>

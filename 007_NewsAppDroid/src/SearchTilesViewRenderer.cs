@@ -9,6 +9,7 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.SearchTilesView), typeof(NewsApp.Droid.SearchTilesViewRenderer))]
 namespace NewsApp.Droid
 {
 	public class SearchTilesViewRenderer : ViewRenderer<SearchTilesView, SwipeRefreshLayout>

@@ -188,7 +188,7 @@ namespace NewsApp.Droid
         {
             base.OnElementPropertyChanged(sender, e);
 
-            if (e.PropertyName == BindingContextProperty.PropertyName)
+            if (e.PropertyName == Xamarin.Forms.BindableObject.BindingContextProperty.PropertyName)
             {
                 SetViewModel();
             }

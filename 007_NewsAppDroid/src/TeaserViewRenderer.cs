@@ -118,7 +118,7 @@ namespace NewsApp.Droid
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             base.OnElementPropertyChanged(sender, e);
-            if (e.PropertyName == BindingContextProperty.PropertyName)
+            if (e.PropertyName == Xamarin.Forms.BindableObject.BindingContextProperty.PropertyName)
             {
                 SetData();
             }

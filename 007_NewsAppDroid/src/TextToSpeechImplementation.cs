@@ -4,11 +4,13 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(TextToSpeechImplementation))]
+
 /// <summary>
 /// Lazily creates one TextToSpeech engine; the first Speak call is deferred until OnInit reports
 /// the engine ready.
 /// </summary>
-public class TextToSpeechImplementation : Java.Lang.Object, TextToSpeech.IOnInitListener {
+public class TextToSpeechImplementation : Java.Lang.Object, TextToSpeech.IOnInitListener, NewsApp.ITextToSpeech {
     private TextToSpeech speaker;
     private string toSpeak;
     private Java.Util.Locale _lang;
@@ -35,6 +37,13 @@ public class TextToSpeechImplementation : Java.Lang.Object, TextToSpeech.IOnInit
             // Flush drops any speech still queued, so a new call interrupts the current text.
             speaker.Speak(toSpeak, QueueMode.Flush, utteranceParams);
         }
+    }
+
+    /// <summary>
+    /// The shared pages' call: the text in the device's language.
+    /// </summary>
+    public void Speak(string text) {
+        Speak(text, Java.Util.Locale.Default, "ThisUtterance");
     }
 
     /// <summary>

@@ -8,6 +8,7 @@ using Android.Views;
 using Android.Widget;
 using ModernHttpClient;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.TilesView), typeof(NewsApp.Droid.TilesViewRenderer))]
 namespace NewsApp.Droid
 {
     public class TilesViewRenderer : ViewRenderer<TilesView, SwipeRefreshLayout>

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using NewsApp.Droid;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.WebImage), typeof(NewsApp.Droid.WebImageRenderer))]
 namespace NewsApp.Droid
 {
     public class WebImageRenderer : ImageRenderer

@@ -789,14 +789,6 @@ namespace Com.Github.Evdalix.Pdfviewer
 				cb_onBitmapRendered_Lcom_github_evdalix_pdfviewer_model_PagePart_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnBitmapRendered_Lcom_github_evdalix_pdfviewer_model_PagePart_);
 			return cb_onBitmapRendered_Lcom_github_evdalix_pdfviewer_model_PagePart_;
 		}
-		static void n_OnBitmapRendered_Lcom_github_evdalix_pdfviewer_model_PagePart_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Github.Evdalix.Pdfviewer.PDFView __this = global::Java.Lang.Object.GetObject<global::Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			// The PagePart type lives in a model namespace that is not among the imports, so it is
-			// fully qualified here.
-			var p0 = global::Java.Lang.Object.GetObject<global::Com.Github.Evdalix.Pdfviewer.Model.PagePart> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.OnBitmapRendered (p0);
-		}
 
 		[global::Android.Runtime.Register ("com/github/evdalix/pdfviewer/PDFView$Configurator", DoNotGenerateAcw=true)]
 		public partial class Configurator : global::Java.Lang.Object
@@ -1362,6 +1354,26 @@ namespace Com.Github.Evdalix.Pdfviewer
 			/// methods on PDFView$Configurator, not on PDFView.
 			/// </summary>
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/github/evdalix/pdfviewer/PDFView$Configurator", typeof (PDFView.Configurator));
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView.Configurator']/method[@name='pageFitPolicy' and count(parameter)=1 and parameter[1][@type='com.github.evdalix.pdfviewer.util.FitPolicy']]"
+			[Register ("pageFitPolicy", "(Lcom/github/evdalix/pdfviewer/util/FitPolicy;)Lcom/github/evdalix/pdfviewer/PDFView$Configurator;", "GetPageFitPolicy_Lcom_github_evdalix_pdfviewer_util_FitPolicy_Handler")]
+			public virtual unsafe global::Com.Github.Evdalix.Pdfviewer.PDFView.Configurator PageFitPolicy (global::Com.Github.Evdalix.Pdfviewer.Util.FitPolicy p0)
+			{
+				const string __id = "pageFitPolicy.(Lcom/github/evdalix/pdfviewer/util/FitPolicy;)Lcom/github/evdalix/pdfviewer/PDFView$Configurator;";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Github.Evdalix.Pdfviewer.PDFView.Configurator> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer']/class[@name='PDFView.Configurator']/method[@name='scrollHandle' and count(parameter)=1 and parameter[1][@type='com.github.evdalix.pdfviewer.scroll.ScrollHandle']]"
+			[Register ("scrollHandle", "(Lcom/github/evdalix/pdfviewer/scroll/ScrollHandle;)Lcom/github/evdalix/pdfviewer/PDFView$Configurator;", "GetScrollHandle_Lcom_github_evdalix_pdfviewer_scroll_ScrollHandle_Handler")]
+			public virtual unsafe global::Com.Github.Evdalix.Pdfviewer.PDFView.Configurator ScrollHandle (global::Com.Github.Evdalix.Pdfviewer.Scroll.IScrollHandle p0)
+			{
+				const string __id = "scrollHandle.(Lcom/github/evdalix/pdfviewer/scroll/ScrollHandle;)Lcom/github/evdalix/pdfviewer/PDFView$Configurator;";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (((global::Java.Lang.Object) p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Github.Evdalix.Pdfviewer.PDFView.Configurator> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			}
 		}
 	}
 }

@@ -89,3 +89,19 @@ internal delegate long _JniMarshal_PP_J (IntPtr jnienv, IntPtr klass);
 internal delegate IntPtr _JniMarshal_PP_L (IntPtr jnienv, IntPtr klass);
 [UnmanagedFunctionPointer (CallingConvention.Winapi)]
 internal delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate void _JniMarshal_PPFFZ_V (IntPtr jnienv, IntPtr klass, float p0, float p1, bool p2);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate void _JniMarshal_PPFZ_V (IntPtr jnienv, IntPtr klass, float p0, bool p1);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate bool _JniMarshal_PPIL_Z (IntPtr jnienv, IntPtr klass, int p0, IntPtr p1);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate void _JniMarshal_PPIZ_V (IntPtr jnienv, IntPtr klass, int p0, bool p1);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate bool _JniMarshal_PPL_Z (IntPtr jnienv, IntPtr klass, IntPtr p0);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate IntPtr _JniMarshal_PPZ_L (IntPtr jnienv, IntPtr klass, bool p0);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate void _JniMarshal_PPZ_V (IntPtr jnienv, IntPtr klass, bool p0);
+[UnmanagedFunctionPointer (CallingConvention.Winapi)]
+internal delegate bool _JniMarshal_PP_Z (IntPtr jnienv, IntPtr klass);

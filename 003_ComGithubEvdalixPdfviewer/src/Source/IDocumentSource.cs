@@ -7,7 +7,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Source
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.github.evdalix.pdfviewer.source']/interface[@name='DocumentSource']"
 	[Register ("com/github/evdalix/pdfviewer/source/DocumentSource", "", "Com.Github.Evdalix.Pdfviewer.Source.IDocumentSourceInvoker")]
-	public interface IDocumentSource : IJavaObject
+	public interface IDocumentSource : IJavaObject, global::Java.Interop.IJavaPeerable
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer.source']/interface[@name='DocumentSource']/method[@name='createDocument' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='com.shockwave.pdfium.PdfiumCore'] and parameter[3][@type='java.lang.String']]"

@@ -34,7 +34,7 @@ namespace NewsApp
 
             // A null or empty parent id makes this a top-level comment; any other value makes it a
             // reply.
-            CommentType = string.IsNullOrEmpty(parentCommentId) ? CommentType.Normal : CommentType.Reply;
+            CommentType = string.IsNullOrEmpty(parentCommentId) ? CommentType.Comment : CommentType.Reply;
             // The command does not wait for a running submit, so a second tap while IsInProgress
             // is true can send the comment again.
             DoneCommand = new DelegateCommand(async () => await DoneCommandExecute());
@@ -142,7 +142,7 @@ namespace NewsApp
             // IsInProgress is only reset when AddComment returns; if the call throws, it stays
             // true.
             IsInProgress = false;
-            if (response.Error.Code!= NewsApp.Constants.ErrorInfo.Success)
+            if (response.Error.Code!= ErrorCode.NoError)
             {
                 await _page.DisplayAlert(ApplicationLanguage.Tip, response.Error.Message, "OK");
             }

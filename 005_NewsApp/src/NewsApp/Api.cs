@@ -7,9 +7,9 @@ using Newtonsoft.Json;
 
 namespace NewsApp
 {
-	class Api
+	partial class Api
 	{
-		private const string BackendUrl = "https://draravia.com";
+		private static string BackendUrl { get { return App.Config.AppBackendUrl; } }
 
 		private readonly string _server;
 
@@ -174,7 +174,7 @@ namespace NewsApp
 
 			// All data travels in the query string; the form body is always empty.
 			var result = await _http.Post (method, new Dictionary<string, string> ());
-			AddCommentResponse responseResult = JsonConvert.DeserializeObject<AddCommentResponseRootObject> (result).Response;
+			AddCommentResponse responseResult = JsonConvert.DeserializeObject<AddCommentResponseRootObject> (Api.FilterResponse (result)).Response;
 
 			return responseResult;
 		}

@@ -19,9 +19,9 @@ namespace NewsApp
         private Page _rootPage;
         private InformationPage _page;
 
-        Settings _settings;
+        public static Settings _settings;
         BackendSettings _backendSettings;
-        Categories _categories;
+        public static Categories _categories;
 
         ReadyToStartAccumulator _prerequisites; 
 
@@ -33,6 +33,11 @@ namespace NewsApp
 
         public App (string newUri)
         {
+            // The shared services are registered here so that DependencyService.Get finds them.
+            DependencyService.Register<IArticleService, ArticleService> ();
+            DependencyService.Register<IContentService, ContentService> ();
+            DependencyService.Register<IEventService, EventService> ();
+
             _presenter = DependencyService.Get<ILoginPresenter> ();
 
             Storage = new Storage ();
@@ -72,6 +77,7 @@ namespace NewsApp
 
                 _presenter.OnShowLoginPageRequested += (object sender, Page page) => {
                     MainPage = page;                 
+                    DoLogin ();
                 };
                 _presenter.OnShowMainPageRequested += (object sender, EventArgs e) => {
                     Api = CreateApi(changedUrl);
@@ -187,6 +193,7 @@ namespace NewsApp
             var path = ios.GetCacheFolder ();
             ios.DeleteFolder (path);
             OnClearCache ();
+            ClearBranchData ();
 
             _logger.Out ();
         }

@@ -90,5 +90,14 @@ namespace NewsApp
         /// Its values live in device storage too, under keys prefixed with AdMob's own type name.
         /// </summary>
         public AdMob AdMob { get; set; }
+
+        /// <summary>
+        /// False until the dealer onboarding has been shown once.
+        /// </summary>
+        public bool OnboardingShown
+        {
+            get { return CrossSettings.Current.GetValueOrDefault( this.GetType().FullName + "OnboardingShown", false ); }
+            set { CrossSettings.Current.AddOrUpdateValue( this.GetType().FullName + "OnboardingShown", value ); }
+        }
     }
 }

@@ -21,6 +21,14 @@ namespace NewsApp
 
 		public static int UseFeatureImageOriginalSize { get; set; }
 
+        public static bool ChatIsActive { get; set; }
+
+        public static int ShowOnboarding { get; set; }
+
+        public static int ShowTextToSpeechInArticle { get; set; }
+
+        public static string Lang { get; set; }
+
         /// <summary>
         /// Overwrites all six values at once; call again after the blog changes.
         /// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using NewsApp.Client.Shared;
 using NewsApp.Navigation;
 using NewsApp.Views;
 using Xamarin.Forms;

@@ -25,8 +25,8 @@ namespace NewsApp
 
         public override string GetRequestUrl( string server )
         {
-            // Always targets the fixed host regardless of the server argument.
-            return base.GetRequestUrl( "https://draravia.com/" );
+            // Always targets the app backend host regardless of the server argument.
+            return base.GetRequestUrl( App.Config.AppBackendUrl );
         }
 
         protected override BackendSettings GetData( BackendSettingsRootObject root )

@@ -10,7 +10,7 @@ namespace NewsApp
         /// <summary>
         /// User interaction defaults to enabled.
         /// </summary>
-        public static readonly BindableProperty UserInteractionProperty = BindableProperty.Create<CarFinderMap, bool>(p => p.UserInteraction, true);
+        public static readonly BindableProperty UserInteractionProperty = BindableProperty.Create(nameof(UserInteraction), typeof(bool), typeof(CarFinderMap), true);
 
         public bool UserInteraction
         {
@@ -22,7 +22,7 @@ namespace NewsApp
         /// <summary>
         /// Null by default, meaning no car location is set.
         /// </summary>
-        public static readonly BindableProperty CarLocationProperty = BindableProperty.Create<CarFinderMap, Location>(p => p.CarLocation, null);
+        public static readonly BindableProperty CarLocationProperty = BindableProperty.Create(nameof(CarLocation), typeof(Location), typeof(CarFinderMap), null);
         public Location CarLocation
         {
             get { return (Location)GetValue(CarLocationProperty); }

@@ -145,6 +145,18 @@ namespace NewsApp
             }
         }
 
+        private bool? _pushActive;
+
+        /// <summary>
+        /// Whether pushes of this category are wanted: the stored subscription until a screen sets it.
+        /// </summary>
+        [JsonIgnore]
+        public bool PushActive
+        {
+            get { return _pushActive ?? this.IsSubscribedToPushes(); }
+            set { _pushActive = value; }
+        }
+
         /// <summary>
         /// Debug text, for example "12(3) -&gt; Sport".
         /// </summary>

@@ -148,7 +148,7 @@ namespace NewsApp
 
 				// A null settings result or any error code counts as failure and leaves the page
 				// open with an error message.
-				if( settings == null || settings.Error.Code != ErrorCode.None )
+				if( settings == null || settings.Error.Code != ErrorCode.NoError )
 				{
 					Error = "A problem occured - please make sure that you have the Draravia WordPress plugin installed and your URL is correct!";
 				}

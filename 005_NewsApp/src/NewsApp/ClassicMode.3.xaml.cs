@@ -7,9 +7,22 @@ using NewsApp.ViewModels;
 using System.Linq;
 namespace NewsApp
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ClassicMode : ContentPage
     {
+        private ImageButton BackButton;
+        private ImageButton ShareIcon;
+        private CollectionView CustomTabsView;
+        private ActivityIndicator pbar1;
+
+        /// <summary>
+        /// Keeps the tab of the shown page in view in the tab strip.
+        /// </summary>
+        private void CarouselView_CurrentItemChanged(object sender, CurrentItemChangedEventArgs e)
+        {
+            if (e.CurrentItem != null)
+                CustomTabsView.ScrollTo(e.CurrentItem, position: ScrollToPosition.MakeVisible, animate: true);
+        }
+
         /// <summary>
         /// Page-local resources are looked up before application resources; a missing style key
         /// yields null.
@@ -59,16 +72,10 @@ namespace NewsApp
 
             var resources = new ResourceDictionary();
 
-            var personLoader = new PersonTemplateLoader();
-            var personTemplate = new DataTemplate(personLoader.LoadDataTemplate);
-            personLoader.parentValues = new object[] { personTemplate, resources, this };
-            personLoader.root = this;
+            var personTemplate = CreateArticleTemplate();
             resources.Add("personTemplate", personTemplate);
 
-            var counterLoader = new CounterTemplateLoader();
-            var counterTemplate = new DataTemplate(counterLoader.LoadDataTemplate);
-            counterLoader.parentValues = new object[] { counterTemplate, resources, this };
-            counterLoader.root = this;
+            var counterTemplate = new DataTemplate(CreateAdBannerCell);
             resources.Add("counterTemplate", counterTemplate);
 
             resources.Add("personDataTemplateSelector", new NewsTemplate
@@ -176,11 +183,7 @@ namespace NewsApp
             };
             CustomTabsView.SetBinding(ItemsView.ItemsSourceProperty, "TabVms");
             CustomTabsView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("CurrentTabVm", BindingMode.TwoWay));
-            var tabLoader = new TabTemplateLoader();
-            var tabTemplate = new DataTemplate(tabLoader.LoadDataTemplate);
-            tabLoader.parentValues = new object[] { tabTemplate, CustomTabsView, tabsGrid, mainGrid, this };
-            tabLoader.root = this;
-            CustomTabsView.ItemTemplate = tabTemplate;
+            CustomTabsView.ItemTemplate = new DataTemplate(CreateTabItem);
             tabsGrid.Children.Add(CustomTabsView);
             mainGrid.Children.Add(tabsGrid);
 
@@ -195,11 +198,7 @@ namespace NewsApp
             pagesView.SetBinding(CarouselView.CurrentItemProperty, new Binding("CurrentTabVm", BindingMode.TwoWay));
             pagesView.CurrentItemChanged += CarouselView_CurrentItemChanged;
             pagesView.SetBinding(ItemsView.ItemsSourceProperty, "TabVms");
-            var pageLoader = new PageTemplateLoader();
-            var pageTemplate = new DataTemplate(pageLoader.LoadDataTemplate);
-            pageLoader.parentValues = new object[] { pageTemplate, pagesView, mainGrid, this };
-            pageLoader.root = this;
-            pagesView.ItemTemplate = pageTemplate;
+            pagesView.ItemTemplate = new DataTemplate(CreateNewsList);
             mainGrid.Children.Add(pagesView);
 
             pbar1 = new ActivityIndicator

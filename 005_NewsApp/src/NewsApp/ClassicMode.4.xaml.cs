@@ -21,7 +21,7 @@ namespace NewsApp
 		/// </summary>
 		private void __InitComponentRuntime()
 		{
-			Extensions.LoadFromXaml(this, typeof(ClassicMode));
+			Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(ClassicMode));
 			// Lookups must follow LoadFromXaml, since names exist only once the markup is loaded;
 			// a missing name leaves the field null.
 			BackButton = this.FindByName<ImageButton>("BackButton");

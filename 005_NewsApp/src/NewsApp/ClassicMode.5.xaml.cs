@@ -1,23 +1,16 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Firebase.Storage;
 using NewsApp.Models;
 
 namespace NewsApp
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ClassicMode : ContentPage
     {
         public IEnumerable<BookmarkModel> bm;
         public IEnumerable<CountModel> count;
         public IEnumerable<ArticleModel> bmlist;
         public IEnumerable<ArticleModel> all;
-
-        public ClassicMode()
-        {
-            InitializeComponent();
-        }
 
         private DataTemplate CreateArticleTemplate()
         {

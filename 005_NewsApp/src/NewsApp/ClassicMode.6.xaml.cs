@@ -3,14 +3,8 @@ using Xamarin.Forms.Xaml;
 
 namespace NewsApp
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ClassicMode : ContentPage
     {
-        public ClassicMode()
-        {
-            InitializeComponent();
-        }
-
         private object CreateAdBannerCell()
         {
             var banner = new FullAdBanner

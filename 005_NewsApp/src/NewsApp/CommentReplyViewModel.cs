@@ -3,7 +3,7 @@ namespace NewsApp
     /// <summary>
     /// A reply shown under a comment.
     /// </summary>
-    public class CommentReplyViewModel
+    public class CommentReplyViewModel : ViewModelBase
     {
         public string Title { get; set; }
 

@@ -42,6 +42,21 @@ namespace NewsApp
         public bool IsPreviewApp { get; set; }
 
         /// <summary>
+        /// Host of the app backend (backend settings, push history); config.json may name another.
+        /// </summary>
+        public string AppBackendUrl { get; set; } = "https://draravia.com/";
+
+        public bool IsMobilApp { get; set; }
+
+        public string PlayStoreLink { get; set; }
+
+        public bool Chat_IsActive { get; set; }
+
+        public string IntercomAppId { get; set; }
+
+        public string IntercomAppApiKey_Android { get; set; }
+
+        /// <summary>
         /// Builds the config and picks the blog URL matching the device locale.
         /// </summary>
         public static Config Load()

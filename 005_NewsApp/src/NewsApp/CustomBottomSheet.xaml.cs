@@ -142,7 +142,7 @@ namespace NewsApp
 
         async void factsTapped(object sender, EventArgs e)
         {
-            Page secondPage = new factsPage();
+            Page secondPage = new factsPage("Today's Fact");
             // The sheet closes only after the modal page push completes.
             await Navigation.PushModalAsync(secondPage);
             IsOpen = false;
@@ -153,7 +153,7 @@ namespace NewsApp
 
         async void storyTapped(object sender, EventArgs e)
         {
-            Page secondPage = new storyPage();
+            Page secondPage = new storyPage("Today's Story");
             await Navigation.PushModalAsync(secondPage);
             IsOpen = false;
         }
@@ -190,7 +190,7 @@ namespace NewsApp
 
         async void hacksTapped(object sender, EventArgs e)
         {
-            Page secondPage = new hackPage();
+            Page secondPage = new hackPage("Today's hack");
             await Navigation.PushModalAsync(secondPage);
             IsOpen = false;
         }

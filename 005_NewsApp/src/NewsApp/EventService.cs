@@ -30,7 +30,7 @@ namespace NewsApp
 				string URL = string.Format("{0}?{1}&nh_id={2}&nh_b={3}&nh_h={4}&nh_pl={5}&nh_pv={6}&nh_d=x86_64&nh_av={7}",
          			server, _url, eventId, App.DeviceAppInfo.ScreenWidth, App.DeviceAppInfo.ScreenHeight, App.DeviceAppInfo.OsName.ToLower(), App.DeviceAppInfo.OsVersion, App.DeviceAppInfo.AppVersion);
 
-				var response = await _httpClient.Get(URL);
+				var response = Api.FilterResponse(await _httpClient.Get(URL));
 
 				result = JsonConvert.DeserializeObject<EventRootObject>(response).Event;
 			}

@@ -245,7 +245,7 @@ namespace NewsApp
                     CreateArticleViewModel(viewModel.Id, viewModel.CategoryId, viewModel.Title);
 
                 // First attempt loads from the network and updates the cache, before navigating.
-                bool isLoaded = await articleViewModel.LoadData(readDataFromCache: false, updateCache: true);
+                bool isLoaded = await articleViewModel.LoadData(false, true);
 
                 await NavigateToInformationView(articleViewModel);
 
@@ -253,7 +253,7 @@ namespace NewsApp
                 // the cache. Otherwise a refresh runs.
                 if (!isLoaded)
                 {
-                    await articleViewModel.LoadData(readDataFromCache: false, updateCache: false);
+                    await articleViewModel.LoadData(false, false);
                 }
                 else
                 {

@@ -3,6 +3,7 @@ namespace NewsApp
 	public enum HomeScreenType
 	{
 		Homepresets,
-		RecentArticles
+		RecentArticles,
+		CustomWebsite
 	}
 }

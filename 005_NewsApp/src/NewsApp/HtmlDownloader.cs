@@ -40,7 +40,7 @@ namespace NewsApp
 
             // A stale entry still carries its content, so a caller can fall back to it.
             result.Result =
-				totalms > _duration ? CacheResult.Stale : CacheResult.Ok;
+				totalms > _duration ? CacheResult.Expired : CacheResult.Ok;
 
 			// Only the read is locked; the existence and age checks run outside, so a concurrent
 			// Put can land between them.
@@ -171,7 +171,7 @@ namespace NewsApp
 				var totalMs = (System.DateTime.UtcNow - time).TotalMilliseconds;
 
 	            result.Result =
-					totalMs > _duration ? CacheResult.Stale : CacheResult.Ok;
+					totalMs > _duration ? CacheResult.Expired : CacheResult.Ok;
 			
 				result.Content = _io.ReadAllTextFromFile(fileName);
 			}

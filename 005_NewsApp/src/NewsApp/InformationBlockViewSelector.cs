@@ -44,7 +44,16 @@ namespace NewsApp
             {
                 var map = new CarFinderMap();
                 map.SetBinding(CarFinderMap.CarLocationProperty, "CarLocation");
-                return map;
+                var park = new Button();
+                park.SetBinding(Button.CommandProperty, "AddRemoveCarCommand");
+                park.SetBinding(Button.TextProperty, "AddCarButtonImage");
+                var locate = new Button();
+                locate.SetBinding(Button.CommandProperty, "ShowLocationCommand");
+                locate.SetBinding(Button.TextProperty, "LocationButtonImage");
+                var grid = new Grid { RowDefinitions = { new RowDefinition(), new RowDefinition { Height = GridLength.Auto } } };
+                grid.Children.Add(map, 0, 0);
+                grid.Children.Add(new StackLayout { Orientation = StackOrientation.Horizontal, Children = { park, locate } }, 0, 1);
+                return grid;
             }
             if (viewModel is PushCenterInformationViewModel)
             {

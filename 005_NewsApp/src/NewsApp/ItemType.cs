@@ -16,6 +16,7 @@ namespace NewsApp
 		ChangeUrl,
 		CarFinder,
 		Favorites,
-        QRScanner
+        QRScanner,
+        Chat
 	}
 }

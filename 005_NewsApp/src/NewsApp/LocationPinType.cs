@@ -4,6 +4,7 @@ namespace NewsApp
     {
         Green,
         Purple,
-        Red
+        Red,
+        Violet
     }
 }

@@ -1,8 +1,13 @@
+// The Chromecast handlers at the end need the Android head's Cast API (Android.Gms.Cast,
+// NewsApp.Droid.CastClass), which this shared assembly cannot reference: they build only with
+// CHROMECAST defined, and MainPage.xaml.cs holds the handlers of the same names.
+#if CHROMECAST
 using Android.Gms.Cast;
 using Android.Gms.Cast.Framework;
 using Android.Gms.Cast.Framework.Media;
-using Lottie.Forms;
 using NewsApp.Droid;
+#endif
+using Lottie.Forms;
 using PanCardView;
 using System;
 using System.ComponentModel;
@@ -23,10 +28,13 @@ namespace NewsApp
         private Image playButton;
         private ImageButton TVIcon;
         private ActivityIndicator pbar1;
+        private System.Threading.CancellationTokenSource cts;
 
         public MainPage()
         {
             InitializeComponent();
+            // Xamarin.Forms 5 has no application-wide background colour; the page takes it.
+            BackgroundColor = Color.White;
         }
 
         /// <summary>
@@ -36,7 +44,7 @@ namespace NewsApp
         private void InitializeComponent()
         {
             var personTemplate = new DataTemplate(LoadPersonTemplate);
-            var counterTemplate = new DataTemplate(LoadCounterTemplate);
+            var counterTemplate = new DataTemplate(CreateAdvertisementView);
             var resources = new ResourceDictionary();
             resources.Add("personTemplate", personTemplate);
             resources.Add("counterTemplate", counterTemplate);
@@ -159,6 +167,7 @@ namespace NewsApp
             Content = grid;
         }
 
+#if CHROMECAST
         private void playTapped(object sender, EventArgs e)
         {
             MediaControlChannel mPlayer = CastClass.CastContext.SessionManager.CurrentCastSession.RemoteMediaClient;
@@ -186,5 +195,6 @@ namespace NewsApp
         {
 
         }
+#endif
     }
 }

@@ -11,7 +11,6 @@ namespace NewsApp
 {
     // Learn more about making custom code visible in the Xamarin.Forms previewer
     // by visiting https://aka.ms/xamarinforms-previewer
-    [DesignTimeVisible(false)]
     public partial class MainPage : ContentPage
     {
         protected override void OnAppearing()
@@ -20,7 +19,14 @@ namespace NewsApp
             
             // This runs on every OnAppearing, so the template is replaced each time the page comes
             // back into view and existing cards are rebuilt.
-            this.castList.ItemTemplate = new DataTemplate(() =>
+            this.castList.ItemTemplate = new DataTemplate(LoadPersonTemplate);
+        }
+
+        /// <summary>
+        /// Builds one news card: picture above, title, text, author, date and the details link.
+        /// </summary>
+        private View LoadPersonTemplate()
+        {
             {
                 var headerLabel = new Label
                 {
@@ -137,8 +143,7 @@ namespace NewsApp
                     }
                 };
 
-            });
-
+            }
         }
     }
 }

@@ -8,14 +8,8 @@ using Xamarin.Forms;
 
 namespace NewsApp
 {
-    [DesignTimeVisible(false)]
     public partial class MainPage : ContentPage
     {
-        public MainPage()
-        {
-            // Sets the application-wide background, not just this page's.
-            Application.Current.BackgroundColor = Color.White;
-        }
 
         private View CreateAdvertisementView()
         {

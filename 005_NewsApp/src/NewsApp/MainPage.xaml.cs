@@ -99,7 +99,7 @@ namespace NewsApp
         {
             Label ld = sender as Label;
             // Assumes the tapped label is bound to an Article.
-            var article = ld.BindingContext as Article;
+            var article = ld.BindingContext as General1.Article;
             await Navigation.PushAsync(new WebPage(article.url));
         }
 
@@ -118,7 +118,7 @@ namespace NewsApp
         {
             
             // Shares the selected card's title and URL followed by a promotional message.
-            var item = castList.SelectedItem as Article;
+            var item = castList.SelectedItem as General1.Article;
             await DependencyService.Get<IShare>().Show("Shorties",
                 item.title + " " + item.url + " Download Shorties app now to get all exciting news headlines https://play.google.com/store/apps/details?id=com.example.newsapp", "");
         }
@@ -257,7 +257,7 @@ namespace NewsApp
         async void Button_Clicked(object sender, EventArgs e)
         {
             var ib1 = sender as ImageButton;
-            var article = ib1.BindingContext as Article;
+            var article = ib1.BindingContext as General1.Article;
             await Navigation.PushModalAsync(new WebPage(article.url));
         }
 

@@ -14,7 +14,7 @@ namespace NewsApp
         {
             // Only Article items get PersonTemplate; anything else, including null, falls through
             // to CounterTemplate.
-            if (item is Article)
+            if (item is General1.Article)
             {
                 return PersonTemplate;
             }

@@ -57,6 +57,16 @@ namespace NewsApp
         }
 
         /// <summary>
+        /// Ids, as strings, of the blog's categories that are not subscribed.
+        /// </summary>
+        public static List<string> GetDeactiveCategories()
+        {
+            var subscribed = App.Storage.PushSettings.SubscribedCategories;
+            var all = App._categories?.Items ?? new List<Category>();
+            return all.Where(c => !subscribed.Contains(c.Id)).Select(c => c.Id.ToString()).ToList();
+        }
+
+        /// <summary>
         /// Ids as strings in stored order.
         /// </summary>
         public static List<string> GetSubscribedCategories()

@@ -28,9 +28,9 @@ namespace NewsApp
 
         public override string GetRequestUrl( string server )
         {
-            // Ignores the server passed in and always builds the URL against this fixed host,
+            // Ignores the server passed in and always builds the URL against the app backend host,
             // unlike the other requests.
-            return base.GetRequestUrl( "https://draravia.com/" );
+            return base.GetRequestUrl( App.Config.AppBackendUrl );
         }
 
         protected override List< PushHistoryInfo > GetData(PushHistoryRootObject root)

@@ -7,6 +7,7 @@ namespace NewsApp
         /// <summary>
         /// Explicit 3 leaves 2 unused, keeping Kilimanjaro's value equal to AppTheme.Kilimanjaro.
         /// </summary>
-        Kilimanjaro = 3
+        Kilimanjaro = 3,
+        Text
     }
 }

@@ -77,8 +77,23 @@ namespace NewsApp
         public StartScreenInformationViewModel(Settings settings, Categories categories, InformationPage mainPage, ApplicationNavigation navigation)
             : base(settings, categories, mainPage, navigation)
         {
+            // Links tapped on a custom website home screen: the blog's own pages open as articles,
+            // others in the in-app browser.
+            LoadUrlCommand = new Command(async url =>
+            {
+                if (((string)url).StartsWith(App.Config.Url))
+                {
+                    await ShowRelativePostByUrl((string)url);
+                }
+                else
+                {
+                    NavigateToInformationViewByItemType(ItemType.WebView, 0, null, null, (string)url);
+                }
+            });
             LoadData();
         }
+
+        public System.Windows.Input.ICommand LoadUrlCommand { get; set; }
 
         /// <summary>
         /// In a preview app the refresh goes through the reload path instead of the API, and a task
@@ -88,7 +103,7 @@ namespace NewsApp
         {
             if (App.Config.IsPreviewApp)
             {
-                po.GoToReloadData();  
+                _navigation.GoToReloadData();  
                 return Task.FromResult<object>(null);
             }
             // Warns when the network is unreachable but still reloads, skipping the cache.
@@ -144,7 +159,7 @@ namespace NewsApp
 
             await App.Api.LoadFromCacheAndNetwork(teaserReq);
 
-            if (Settings.HomeScreenType == HomepageType.HOMEPRESETS)
+            if (Settings.HomeScreenType == HomeScreenType.Homepresets)
             {
                 var homePresetsReq = new HomePresetsRequest(
                     homepresets =>

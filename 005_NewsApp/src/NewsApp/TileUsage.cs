@@ -18,6 +18,23 @@ namespace NewsApp
         RelatedPosts = 1 << 7,
         Homepresets = 1 << 8,
 		RecentArticles = 1 << 9,
-        Hugo = 1 << 10
+        Hugo = 1 << 10,
+        Home = 1 << 11,
+        CategoriesTile = 1 << 12,
+        RelatedPostsView = 1 << 13,
+        BigMenu = 1 << 14,
+        LeftMenu = 1 << 15,
+        WhiteMagazine = 1 << 16,
+        ShowDogEar = 1 << 17,
+        ShowEmbeddedImages = 1 << 18,
+        TopicMain = 1 << 19,
+        TopicNormal = 1 << 20,
+        TopicHeadline = 1 << 21,
+        Lifestyle = 1 << 22,
+        SecondaryTile = 1 << 23,
+        StartScreenText = 1 << 24,
+        TextOnly = 1 << 25,
+        UseMainColor = 1 << 26,
+        UseMainTitleColor = 1 << 27
 	}
 }

@@ -241,7 +241,7 @@ namespace NewsApp
             // or answers a callback that was left waiting.
             _articlesGetDataCallback = null;
             _articles = null;
-            App.AppIndex.OnPageAppear(_category.Title, $"?category={_categoryId}");
+            App.AppIndex.OnPageAppear(_category.Title, $"?category={_categoryId}", null);
             // Если есть подкатегории
             if (_category.ShowSubcategories)
             {
@@ -416,7 +416,7 @@ namespace NewsApp
             if (article != null)
             {
                 var informationViewModel = CreateArticleViewModel(article.Id, article.CategoryId, title: article.Title);
-                var success = await informationViewModel.LoadData(isRefresh: false, isQuickLoad: true);
+                var success = await informationViewModel.LoadData(isRefresh: false, isFirstCall: true);
                 await NavigateToInformationView(informationViewModel);
                 if (success)
                 {
@@ -424,7 +424,7 @@ namespace NewsApp
                 }
                 else
                 {
-                    await informationViewModel.LoadData(isRefresh: false, isQuickLoad: false);
+                    await informationViewModel.LoadData(isRefresh: false, isFirstCall: false);
                 }
             }
 
@@ -451,8 +451,8 @@ namespace NewsApp
             {
                 if (category != null)
                 {
-                    var informationViewModel = CreateArticleViewModel(category.PostId, category.Id);
-                    var success = await informationViewModel.LoadData(isRefresh: false, isQuickLoad: true);
+                    var informationViewModel = CreateArticleViewModel(category.PostId, category.Id, null);
+                    var success = await informationViewModel.LoadData(isRefresh: false, isFirstCall: true);
                     await NavigateToInformationView(informationViewModel);
                     if (success)
                     {
@@ -460,7 +460,7 @@ namespace NewsApp
                     }
                     else
                     {
-                        await informationViewModel.LoadData(isRefresh: false, isQuickLoad: false);
+                        await informationViewModel.LoadData(isRefresh: false, isFirstCall: false);
                     }
                 }
             }

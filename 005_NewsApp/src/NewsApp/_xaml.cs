@@ -5,6 +5,13 @@ namespace NewsApp
 {
 	public partial class hackPage : ContentPage
 	{
+		private Grid mainGrid;
+		private ImageButton BackButton;
+		private Label MainTitle;
+		private ImageButton ShareIcon;
+		private Label txt1;
+		private ActivityIndicator pbar1;
+
 		/// <summary>
 		/// Always translates from English.
 		/// </summary>

@@ -6,7 +6,6 @@ using CodeHollow.FeedReader;
 using Lottie.Forms;
 using PanCardView.Processors;
 using PanCardView.Extensions;
-using Firebase.Storage;
 using System.Net;
 using Firebase.Database;
 using Xamarin.Forms;
@@ -18,13 +17,19 @@ using Xamarin.Essentials;
 using Newtonsoft.Json.Linq;
 using Plugin.Connectivity;
 using System.ServiceModel.Syndication;
-using Firebase.Storage.Streaming;
 using System.Net.Http;
 
 namespace NewsApp
 {
     public partial class factsPage : ContentPage
     {
+        private Grid mainGrid;
+        private ImageButton BackButton;
+        private Label MainTitle;
+        private ImageButton ShareIcon;
+        private Label txt1;
+        private ActivityIndicator pbar1;
+
         private void InitializeComponent()
         {
             NavigationPage.SetHasNavigationBar(this, false);

@@ -113,7 +113,7 @@ namespace Android.OS
 
         public bool IsCurrentThread => Thread == Thread.CurrentThread;
 
-        static long Now => Environment.TickCount64;
+        static long Now => System.Environment.TickCount64;
 
         internal void Enqueue(Action action, long delayMillis)
         {

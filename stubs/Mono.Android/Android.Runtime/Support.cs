@@ -92,6 +92,18 @@ namespace Android.Runtime
     public static partial class AndroidEnvironment
     {
         public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
+
+        // For the stand-in's main-thread queue: an exception that escapes a queued call goes to the app's handlers,
+        // as Android does; true when one of them marks it handled.
+        internal static bool RaiseUnhandledException (Exception e)
+        {
+            var handler = UnhandledExceptionRaiser;
+            if (handler == null)
+                return false;
+            var args = new RaiseThrowableEventArgs (e);
+            handler (null, args);
+            return args.Handled;
+        }
     }
 
     [AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]

@@ -17,17 +17,17 @@ namespace Java.Interop
             if (value == null)
                 return IntPtr.Zero;
             var handle = NewHandle ();
-            lock (values)
-                values [handle] = value;
+            Register (handle, value);
             return handle;
         }
 
+        // A managed peer is held weakly (it lives as long as the app keeps it); other values are held until deleted.
         internal static void Register (IntPtr handle, object value)
         {
             if (handle == IntPtr.Zero)
                 return;
             lock (values)
-                values [handle] = value;
+                values [handle] = value is Android.Runtime.IJavaObject ? new WeakReference (value) : value;
         }
 
         static readonly Dictionary<string, IntPtr> named = new Dictionary<string, IntPtr> ();
@@ -47,7 +47,7 @@ namespace Java.Interop
             if (handle == IntPtr.Zero)
                 return null;
             lock (values)
-                return values.TryGetValue (handle, out var value) ? value : null;
+                return values.TryGetValue (handle, out var value) ? (value is WeakReference weak ? weak.Target : value) : null;
         }
 
         internal static void Remove (IntPtr handle)

@@ -8,6 +8,9 @@ using Xamarin.Forms.Internals;
 
 namespace NewsApp.ViewModels
 {
+    // Inside namespace NewsApp a plain Article would be the Draravia NewsApp.Article.
+    using Article = NewsApp.General1.Article;
+
     /// <summary>
     /// Holds the tab strip, the four two-line headings and the article list of the first tab, all
     /// filled once in the constructor for the language in App.lan.
@@ -427,33 +430,29 @@ namespace NewsApp.ViewModels
 
                     }
 
-                    // These loops walk CurrentTabVm.newsList, which at this point is the empty
-                    // list set above, not temp. The entity cleanup therefore touches no parsed
-                    // article.
+                    // The entity cleanup works on the parsed articles in temp.
                     switch (App.lan)
                     {
                         case "te":
-                            // Casting each item to Article would throw InvalidCastException if the
-                            // list held a FullAdBanner.
-                            foreach (Article x in CurrentTabVm.newsList)
+                            foreach (Article x in temp)
                             {
                                 x.description = x.description.Replace("&zwnj;", "");
                             }
                             break;
                         case "ka":
-                            foreach (Article x in CurrentTabVm.newsList)
+                            foreach (Article x in temp)
                             {
                                 x.description = x.description.Replace("&zwnj;", "");
                             } 
                             break;
                         case "gu":
-                            foreach (Article x in CurrentTabVm.newsList)
+                            foreach (Article x in temp)
                             {
                                 // The two Gujarati passes strip the escaped paragraph tags. A null
                                 // description would throw here.
                                 x.description = x.description.Replace("&lt;p&gt;", "");
                             }
-                            foreach (Article x in CurrentTabVm.newsList)
+                            foreach (Article x in temp)
                             {
                                 x.description = x.description.Replace("&lt;/p&gt;", "");
                             }

@@ -4,6 +4,7 @@ using Android.Gms.Ads;
 using Android.App;
 using Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.AdmobInterstitial))]
 namespace NewsApp.Droid
 {
 	/// <summary>

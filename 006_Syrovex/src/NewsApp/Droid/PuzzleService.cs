@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NewsApp.Droid.PuzzleService))]
 namespace NewsApp.Droid
 {
     /// <summary>

@@ -23,21 +23,19 @@ public enum RequestResult : int
 public enum RequestAction
 {
 	/// <summary>
-	/// Every member after this one starts with a leading comma, so the attributes written above ",
-	/// Name" belong to that member, not to the one before it. Keep a new member's attributes
-	/// directly above its comma and name. A misplaced comma or attribute block quietly moves the
-	/// attributes onto a neighbouring action. Undefined is value 0, so it is what a default or
+	/// Each member ends with a comma, and the attributes written above a name belong to that
+	/// member. Keep a new member's attributes directly above its name. Undefined is value 0, so it is what a default or
 	/// unassigned RequestAction holds, and it carries only a priority.
 	/// </summary>
 	[Priority(Priority.Undefined)]
-	Undefined                                 = 0
+	Undefined                                 = 0,
 
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Nothing)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, Configuration                           = 1
+	Configuration                           = 1,
 
 	// PrintStoryXsl
 	[HttpMethod(HttpMethod.Get)]
@@ -45,7 +43,7 @@ public enum RequestAction
 	[Access(MobileDownloadMode.Nothing)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, PrintStoryXsl                           = 2
+	PrintStoryXsl                           = 2,
 
 	// Stories
 	[HttpMethod(HttpMethod.Get)]
@@ -53,63 +51,63 @@ public enum RequestAction
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, LiveNewsStories                         = 3
+	LiveNewsStories                         = 3,
 	// Story
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Nothing)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, LiveNewsStory                           = 4
+	LiveNewsStory                           = 4,
 	// StoryUrl
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Nothing)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, LiveNewsStoryUrl                        = 5
+	LiveNewsStoryUrl                        = 5,
 	// Localities
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, LiveNewsLocalities                      = 6
+	LiveNewsLocalities                      = 6,
 	// Sections
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, LiveNewsSections                        = 7
+	LiveNewsSections                        = 7,
 	// Topics
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, LiveNewsTopics                          = 8
+	LiveNewsTopics                          = 8,
 	// UserPersonalization
 	[HttpMethod(HttpMethod.Post)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, LiveNewsUserPersonalization             = 9
+	LiveNewsUserPersonalization             = 9,
 	// SetUserPersonalization
 	[HttpMethod(HttpMethod.Post)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, SetLiveNewsUserPersonalization          = 10
+	SetLiveNewsUserPersonalization          = 10,
 	// SearchInternetTags
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, SearchInternetTags                      = 11
+	SearchInternetTags                      = 11,
 
 	// Modules
 	[HttpMethod(HttpMethod.Get)]
@@ -117,14 +115,14 @@ public enum RequestAction
 	[Access(MobileDownloadMode.Nothing)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, Modules                                 = 12
+	Modules                                 = 12,
 	// SetModule
 	[HttpMethod(HttpMethod.Post)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Nothing)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, SetModule                               = 13
+	SetModule                               = 13,
 
 	// WatchList
 	[HttpMethod(HttpMethod.Post)]
@@ -132,49 +130,49 @@ public enum RequestAction
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, WatchList                               = 14
+	WatchList                               = 14,
 	// AddToWatchList
 	[HttpMethod(HttpMethod.Post)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, AddToWatchList                          = 15
+	AddToWatchList                          = 15,
 	// RemoveFromWatchList
 	[HttpMethod(HttpMethod.Post)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, RemoveFromWatchList                     = 16
+	RemoveFromWatchList                     = 16,
 
 	// UpdateUserClient
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.All)]
 	[DownloadType(DownloadType.EPaper)]
-	, UpdateUserClient                        = 17
+	UpdateUserClient                        = 17,
 
 	// MayUseEPaper
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.All)]
 	[DownloadType(DownloadType.EPaper)]
-	, MayUseEPaper                            = 18
+	MayUseEPaper                            = 18,
 	// NewsAppImage
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.All)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, NewsAppImage                            = 19
+	NewsAppImage                            = 19,
 	// LiveNewsImages
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.All)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.LiveNews)]
-	, LiveNewsImages                          = 20
+	LiveNewsImages                          = 20,
 
 	// EPaperEditions
 	[HttpMethod(HttpMethod.Get)]
@@ -182,90 +180,90 @@ public enum RequestAction
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperEditions                          = 21
+	EPaperEditions                          = 21,
 	// EPaperIssues
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.Restricted), NoCache]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperIssues                            = 22
+	EPaperIssues                            = 22,
 	// EPaperIssue
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Low)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperIssue                             = 23
+	EPaperIssue                             = 23,
 	// EPaperIssueAccess
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.Nothing)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, EPaperIssueAccess                       = 24
+	EPaperIssueAccess                       = 24,
 	// EPaperIssueThumb
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperIssueThumb                        = 25
+	EPaperIssueThumb                        = 25,
 	// EPaperIssueThumbs
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.Restricted), NoCache]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperIssueThumbs                       = 26
+	EPaperIssueThumbs                       = 26,
 	// EPaperSupplementThumb
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperSupplementThumb                   = 27
+	EPaperSupplementThumb                   = 27,
 	// SupplementThumb
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, SupplementThumb                         = 28
+	SupplementThumb                         = 28,
 	// SupplementPdf
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, SupplementPdf                           = 29
+	SupplementPdf                           = 29,
 	// EPaperSupplementPage
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperSupplementPage                    = 30
+	EPaperSupplementPage                    = 30,
 	// EPaperPages
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperPages                             = 31
+	EPaperPages                             = 31,
 	// EPaperExpiredPages
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Low)]
 	[Access(MobileDownloadMode.All)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperExpiredPages                      = 32
+	EPaperExpiredPages                      = 32,
 	// EPaperExpiredPageIds
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Low)]
 	[Access(MobileDownloadMode.All)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperExpiredPageIds                    = 33
+	EPaperExpiredPageIds                    = 33,
 	// ModifiedIssuePages
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Low)]
@@ -273,77 +271,77 @@ public enum RequestAction
 	[NoCache]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, ModifiedIssuePages                      = 34
+	ModifiedIssuePages                      = 34,
 	// EPaperPageThumbs
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperPageThumbs                        = 35
+	EPaperPageThumbs                        = 35,
 	// EPaperPageListThumbs
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Low)]
 	[Access(MobileDownloadMode.All)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.Common)]
-	, EPaperPageListThumbs                    = 36
+	EPaperPageListThumbs                    = 36,
 	// EPaperOnPage
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperOnPage                            = 37
+	EPaperOnPage                            = 37,
 	// EPaperPageImage
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperPageImage                         = 38
+	EPaperPageImage                         = 38,
 	// EPaperPicItems
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperPicItems                          = 39
+	EPaperPicItems                          = 39,
 	// EPaperVideoPreviews
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperVideoPreviews                     = 40
+	EPaperVideoPreviews                     = 40,
 	// EPaperPrintStoryPic
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.High)]
 	[Access(MobileDownloadMode.All)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, EPaperPrintStoryPic                     = 41
+	EPaperPrintStoryPic                     = 41,
 	// PageJpg2Pdf
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Restricted)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, PageJpg2Pdf                             = 42
+	PageJpg2Pdf                             = 42,
 
 	// BackupPurchasedIssues
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.All)]
 	[DownloadType(DownloadType.EPaper)]
-	, BackupPurchasedIssues                   = 43
+	BackupPurchasedIssues                   = 43,
 	// RestorePurchasedIssues
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.All)]
 	[SupportsRequestData]
 	[DownloadType(DownloadType.EPaper)]
-	, RestorePurchasedIssues                  = 44
+	RestorePurchasedIssues                  = 44,
 
 	// Ping
 	[HttpMethod(HttpMethod.Get)]
@@ -352,7 +350,7 @@ public enum RequestAction
 	[SupportsRequestData]
 	[IgnoreWifiRestriction]
 	[DownloadType(DownloadType.Common)]
-	, Ping                                    = 45
+	Ping                                    = 45,
 
 	// IsActive
 	[HttpMethod(HttpMethod.Get)]
@@ -360,21 +358,21 @@ public enum RequestAction
 	[Access(MobileDownloadMode.Nothing)]
 	[IgnoreWifiRestriction]
 	[DownloadType(DownloadType.Common)]
-	, IsActive                                = 46
+	IsActive                                = 46,
 	// Deactivate
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Nothing)]
 	[IgnoreWifiRestriction]
 	[DownloadType(DownloadType.Common)]
-	, Deactivate                              = 47
+	Deactivate                              = 47,
 	// token
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.VeryHigh)]
 	[Access(MobileDownloadMode.Nothing)]
 	[IgnoreWifiRestriction]
 	[DownloadType(DownloadType.Common)]
-	, token                                   = 48
+	token                                   = 48,
 
 	// StartSession
 	[HttpMethod(HttpMethod.Get)]
@@ -383,7 +381,7 @@ public enum RequestAction
 	[SupportsRequestData]
 	[IgnoreWifiRestriction]
 	[DownloadType(DownloadType.Common)]
-	, StartSession                            = 49
+	StartSession                            = 49,
 	// EndSession
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
@@ -391,7 +389,7 @@ public enum RequestAction
 	[SupportsRequestData]
 	[IgnoreWifiRestriction]
 	[DownloadType(DownloadType.Common)]
-	, EndSession                              = 50
+	EndSession                              = 50,
 	// PrintStoryView
 	[HttpMethod(HttpMethod.Get)]
 	[Priority(Priority.Medium)]
@@ -399,6 +397,6 @@ public enum RequestAction
 	[SupportsRequestData]
 	[IgnoreWifiRestriction]
 	[DownloadType(DownloadType.Common)]
-	, PrintStoryView                          = 51
+	PrintStoryView                          = 51
 }
 }

@@ -42,7 +42,7 @@ namespace Syrovex.NewsApp.Controls
 					foreach (CheckBox oBox in oBoxes.Where(oBox => oBox.IsEnabled))
 						oBox.IsChecked = e.Value;
 				};
-				m_ctrlList.Add(Row(oAll, new Label { Text = Resources.Strings.SelectAll, VerticalOptions = LayoutOptions.Center, FontAttributes = FontAttributes.Bold }));
+				m_ctrlList.Add(Row(oAll, new Label { Text = global::Syrovex.NewsApp.Resources.Strings.SelectAll, VerticalOptions = LayoutOptions.Center, FontAttributes = FontAttributes.Bold }));
 			}
 
 			foreach (object oItem in ItemSource)

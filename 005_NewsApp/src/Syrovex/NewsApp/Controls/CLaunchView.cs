@@ -33,9 +33,9 @@ namespace Syrovex.NewsApp.Controls
 				VerticalOptions = LayoutOptions.Center
 			};
 
-			LoginButton = new Button { Text = Resources.Strings.Login, AutomationId = "LaunchView_LoginButton" };
+			LoginButton = new Button { Text = global::Syrovex.NewsApp.Resources.Strings.Login, AutomationId = "LaunchView_LoginButton" };
 			LoginButton.SetBinding(Button.CommandProperty, new Binding(nameof(LoginCommand), source: this));
-			SkipButton = new Button { Text = Resources.Strings.Skip, AutomationId = "LaunchView_SkipButton" };
+			SkipButton = new Button { Text = global::Syrovex.NewsApp.Resources.Strings.Skip, AutomationId = "LaunchView_SkipButton" };
 			SkipButton.SetBinding(Button.CommandProperty, new Binding(nameof(SkipCommand), source: this));
 
 			var oButtons = new VerticalStackLayout { Spacing = 10, Margin = new Thickness(40, 0, 40, 60), VerticalOptions = LayoutOptions.End, Children = { LoginButton, SkipButton } };

@@ -118,7 +118,7 @@ public partial class CIconCell : ContentView
 				if (this.IsEnabled == true)
 				{
                     // Add the animation here
-                    var animationTask = this.m_ctrlRoot.ColorTo(Colors.White, Colors.WhiteSmoke, color => { this.m_ctrlRoot.BackgroundColor = color; }, 250, Easing.BounceIn);                    
+                    var animationTask = this.m_ctrlRoot.ColorTo(Microsoft.Maui.Graphics.Colors.White, Microsoft.Maui.Graphics.Colors.WhiteSmoke, color => { this.m_ctrlRoot.BackgroundColor = color; }, 250, Easing.BounceIn);                    
 
                     // Fire and forget
                     this.Command?.Execute(this.CommandParameter);
@@ -128,12 +128,12 @@ public partial class CIconCell : ContentView
 
                     // Runs only after the first fade finishes, so the background returns to White
                     // whether or not the command is still running.
-                    await this.m_ctrlRoot.ColorTo(Colors.WhiteSmoke, Colors.White, color => { this.m_ctrlRoot.BackgroundColor = color; }, 250, Easing.BounceOut);
+                    await this.m_ctrlRoot.ColorTo(Microsoft.Maui.Graphics.Colors.WhiteSmoke, Microsoft.Maui.Graphics.Colors.White, color => { this.m_ctrlRoot.BackgroundColor = color; }, 250, Easing.BounceOut);
                 }
 			}
 			catch (Exception exc)
 			{
-				CNewsTool.WriteLine(exc.ToString(), bIsImportant: false);
+				CNewsTool.WriteLine(exc.ToString(), isDebug: false);
 			}
 		};
 

@@ -5,7 +5,7 @@ namespace Syrovex.NewsApp.Controls
 {
 	/// <summary>
 	/// The bar of page thumbnails under the e-paper pages. Position is the shown page; tapping a
-	/// thumbnail moves it there. Items bind ThumbId, Name, PageNo and ImagePath.
+	/// thumbnail moves it there. Items bind Id, Name, PageNo and ThumbPath (a CPage).
 	/// </summary>
 	public class PageThumbListView : ContentView
 	{
@@ -32,10 +32,10 @@ namespace Syrovex.NewsApp.Controls
 		private object CreateThumb()
 		{
 			var oThumb = new CPageThumbControl();
-			oThumb.SetBinding(CPageThumbControl.ThumbIdProperty, "ThumbId");
+			oThumb.SetBinding(CPageThumbControl.ThumbIdProperty, "Id");
 			oThumb.SetBinding(CPageThumbControl.NameProperty, "Name");
 			oThumb.SetBinding(CPageThumbControl.PageNoProperty, "PageNo");
-			oThumb.SetBinding(CPageThumbControl.ImagePathProperty, "ImagePath");
+			oThumb.SetBinding(CPageThumbControl.ImagePathProperty, "ThumbPath");
 			oThumb.SetBinding(WidthRequestProperty, new Binding(nameof(PageWidth), source: this));
 			oThumb.ThumbnailClicked += (oSender, nId) => SelectItem(oThumb.BindingContext);
 			return oThumb;

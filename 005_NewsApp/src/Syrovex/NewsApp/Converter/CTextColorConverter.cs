@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 
-using Xamarin.Forms;
 
 namespace Syrovex.NewsApp.Converter
 {
@@ -29,7 +28,7 @@ namespace Syrovex.NewsApp.Converter
 				else
 				{
 					// Null or non-bool values fall back to the platform default colour.
-					oValue = Color.Default;
+					oValue = default(Color);
 				}
 			}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using Syrovex.NewsApp.Util;
-using Xamarin.Forms;
 
 namespace Syrovex.NewsApp.Converter
 {
@@ -40,12 +39,12 @@ namespace Syrovex.NewsApp.Converter
 						}
 						else
 						{
-							oValue = Color.Default;
+							oValue = default(Color);
 						}
 					}
 					else
 					{
-						oValue = Color.Default;
+						oValue = default(Color);
 					}
 				}
 				catch(Exception oEx)

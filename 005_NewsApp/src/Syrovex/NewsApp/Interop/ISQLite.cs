@@ -1,4 +1,3 @@
-using Syrovex.NewsApp.Helpers;
 using SQLite;
 
 namespace Syrovex.NewsApp.Interop

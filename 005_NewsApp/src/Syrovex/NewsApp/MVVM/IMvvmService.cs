@@ -1,4 +1,4 @@
-namespace Syrovex.NewsApp.MVVM
+namespace Syrovex.NewsApp
 {
     /// <summary>
     /// Marker of the app's services, which MauiProgram registers as singletons.
@@ -6,7 +6,10 @@ namespace Syrovex.NewsApp.MVVM
     public interface IMvvmService
     {
     }
+}
 
+namespace Syrovex.NewsApp.MVVM
+{
     /// <summary>
     /// Base of every view model contract; IView.SetViewModel takes it.
     /// </summary>

@@ -68,6 +68,13 @@ namespace Syrovex.NewsApp.Services
 			});
 		}
 
+		/// <summary>
+		/// The back ends keep no user of their own, so signing out stops nothing here.
+		/// </summary>
+		public void SignOut(CLogin oLogin)
+		{
+		}
+
 		private void InitFIAnalytics()
 		{
 			CFIAnalytics oFIAnalytics = new CFIAnalytics(m_oRequestService, m_oDataService);

@@ -1,8 +1,6 @@
 using Syrovex.NewsApp.Model;
 using Syrovex.NewsApp.Services;
 
-using MvvmNano;
-
 
 namespace Syrovex.NewsApp.Util
 {
@@ -13,8 +11,7 @@ namespace Syrovex.NewsApp.Util
     /// </summary>
     public static void SignOut (CLogin oLogin)
     {
-      IAnalyticsService oAnalytics = MvvmNanoIoC.Resolve<IAnalyticsService> ();
-      if (oAnalytics != null)
+      if (CNewsTool.GetService (out IAnalyticsService oAnalytics))
       {
         oAnalytics.SignOut (oLogin);
       }

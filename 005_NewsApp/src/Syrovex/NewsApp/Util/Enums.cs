@@ -257,7 +257,10 @@ namespace Syrovex.NewsApp.Util
         LiveNewsWatchlist,
         EPaperMyIssues,
         EPaperArchive,
-        EPaperLoadedIssues
+        EPaperLoadedIssues,
+        NewsAppStart,
+        ePersonal,
+        eGeneral
     }
 
     public enum PageAnimation

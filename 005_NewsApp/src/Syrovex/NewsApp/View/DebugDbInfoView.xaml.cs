@@ -1,5 +1,4 @@
 using Syrovex.NewsApp.Api;
-using Syrovex.NewsApp.Input;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.ViewModel;
 using Microsoft.Maui.Controls.Xaml;

@@ -15,7 +15,7 @@ public partial class CEPaperIssueView : CBaseView<CEPaperIssueViewModel>
             var root = new ContentView();
             // The cards view reads this attached value to announce the selected card, so screen
             // readers hear the issue date in long form rather than a thumbnail.
-            root.SetBinding(AccessibleCardsViewProperties.SelectedItemAccessibilityLabelProperty,
+            root.SetBinding(AccessibleCarouselViewProperties.SelectedItemAccessibilityLabelProperty,
                 new Binding("Date", stringFormat: "{0:D}"));
 
             var preview = new IssuePreviewControl

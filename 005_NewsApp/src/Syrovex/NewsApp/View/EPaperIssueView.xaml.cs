@@ -3,7 +3,7 @@ using Syrovex.NewsApp.Messages;
 using Syrovex.NewsApp.Model;
 using Syrovex.NewsApp.Resources;
 using Syrovex.NewsApp.Util;
-using Syrovex.NewsApp.Util.Values;
+using static Syrovex.NewsApp.Util.Values;
 using Syrovex.NewsApp.ViewModel;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;

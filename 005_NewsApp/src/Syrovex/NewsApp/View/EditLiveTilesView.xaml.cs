@@ -1,7 +1,5 @@
 using Syrovex.NewsApp.Controls;
 using Syrovex.NewsApp.Model;
-using Syrovex.NewsApp.Pages;
-using Syrovex.NewsApp.Resources.Local;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.ViewModel;
 
@@ -38,7 +36,7 @@ public partial class CEditLiveTilesView : CLiveTileBaseView<CEditLiveTilesViewMo
         // Two-way so a selection made in the tile is written back to the view model; both paths
         // resolve against the binding context the tile inherits.
         oControl.SetBinding(CEditLiveTileControl.SelectedModuleInfoProperty, nameof(CEditLiveTilesViewModel.SelectedModuleInfo), BindingMode.TwoWay);
-        oControl.BackgroundColor = Colors.DarkGray;
+        oControl.BackgroundColor = Microsoft.Maui.Graphics.Colors.DarkGray;
         return oControl;
     }
 

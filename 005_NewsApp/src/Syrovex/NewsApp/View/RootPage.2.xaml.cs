@@ -3,7 +3,6 @@ using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.Api;
 using Microsoft.Maui.Layouts;
 using Microsoft.VisualBasic;
-using static Syrovex.NewsApp.Util.CTypes;
 
 
 

@@ -10,7 +10,7 @@ public partial class CSettingsView : CBaseView<CSettingsViewModel>
     /// inherited BindingContext. nameof keeps the property names checked at compile time when they
     /// are renamed.
     /// </summary>
-    private View BuildSettingsLayout()
+    private Microsoft.Maui.Controls.View BuildSettingsLayout()
     {
         var loginLabel = new Label();
         loginLabel.SetBinding(Label.TextProperty, nameof(CSettingsViewModel.Login));

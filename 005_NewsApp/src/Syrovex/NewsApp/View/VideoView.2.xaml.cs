@@ -10,7 +10,7 @@ namespace Syrovex.NewsApp.View
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CVideoView : CBaseView<ViewModel.CVideoViewModel>
 	{
-		public CVideoView()
+		public CVideoView() : base(null, null)
 		{
 			InitializeComponent ();
 		}

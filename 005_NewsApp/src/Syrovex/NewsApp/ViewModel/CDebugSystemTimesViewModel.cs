@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 
 using Syrovex.NewsApp.Model;
+using Syrovex.NewsApp.MVVM;
 using Syrovex.NewsApp.Services;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.View;
-
-using MvvmNano;
 
 namespace Syrovex.NewsApp.ViewModel
 {
@@ -15,7 +14,7 @@ namespace Syrovex.NewsApp.ViewModel
   /// </summary>
   public class CDebugSystemTimesViewModel : CMvvmBaseViewModel<IViewModelBaseData>
   {
-    public CDebugSystemTimesViewModel (IMessenger oMessenger, IDataService oDataService) : base (oMessenger)
+    public CDebugSystemTimesViewModel (IPresenter oPresenter, IDataService oDataService) : base (oPresenter)
     {
       m_oDataService = oDataService;
     }

@@ -91,7 +91,7 @@ namespace Com.Shockwave.Pdfium {
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
 			public unsafe Meta () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+				if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != IntPtr.Zero)
 					return;
 
 				const string __id = "()V";
@@ -440,7 +440,7 @@ namespace Com.Shockwave.Pdfium {
 			[global::Android.Runtime.Register (".ctor", "(Landroid/graphics/RectF;Ljava/lang/Integer;Ljava/lang/String;)V", "")]
 			public unsafe Link (global::Android.Graphics.RectF? bounds, global::Java.Lang.Integer? destPageIdx, string? uri) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+				if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != IntPtr.Zero)
 					return;
 
 				IntPtr native_uri = JNIEnv.NewString (uri);
@@ -604,7 +604,7 @@ namespace Com.Shockwave.Pdfium {
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
 			public unsafe Bookmark () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+				if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != IntPtr.Zero)
 					return;
 
 				const string __id = "()V";

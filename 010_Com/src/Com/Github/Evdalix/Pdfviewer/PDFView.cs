@@ -37,7 +37,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 // operator assumes a managed object always exists for a view that calls back.
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __this.MidZoom = midZoom;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 // An exception must not unwind across the JNI boundary into Java, so it is handed
                 // to the runtime here instead. Any part of the setter that already ran stays done.
                 __r.OnUserUnhandledException (ref __envRef, __e);
@@ -95,7 +95,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.MinZoom;
                 return __retval;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 // After an exception the callback also returns 0.0f, so the Java caller sees a
                 // plausible value rather than an error.
@@ -120,7 +120,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
             try {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __this.MinZoom = minZoom;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);
@@ -165,7 +165,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.PageCount;
                 return __retval;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -203,7 +203,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 __retval = __this.PageFitPolicy;
                 // The result is a new local reference for the Java caller, owned by its frame.
                 return JNIEnv.ToLocalJniHandle (__retval);
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -240,7 +240,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 __retval = __this.PageSnap;
                 // Java booleans cross JNI as a single byte, so true is sent as 1 and false as 0.
                 return __retval ? (sbyte) 1 : (sbyte) 0;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -265,7 +265,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 // Any nonzero byte counts as true, so 1 or 2 gives true and only 0 gives false.
                 bool pageSnap = native_pageSnap != 0;
                 __this.PageSnap = pageSnap;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);
@@ -306,7 +306,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.PositionOffset;
                 return __retval;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -331,7 +331,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 // Java calls this argument progress. It is stored into PositionOffset unchanged,
                 // with no range check on this side.
                 __this.PositionOffset = progress;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);
@@ -372,7 +372,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.SpacingPx;
                 return __retval;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -410,7 +410,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.SwipeEnabled;
                 return __retval ? (sbyte) 1 : (sbyte) 0;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -434,7 +434,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 bool enableSwipe = native_enableSwipe != 0;
                 __this.SwipeEnabled = enableSwipe;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);
@@ -477,7 +477,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 // The managed list is turned into a java.util.List handle for the Java caller, and
                 // Java reads the bookmarks through that handle.
                 return JavaList<global::Com.Shockwave.Pdfium.PdfDocument.Bookmark>.ToLocalJniHandle (__retval);
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -513,7 +513,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.Zoom;
                 return __retval;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -551,7 +551,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.DoRenderDuringScale ();
                 return __retval ? (sbyte) 1 : (sbyte) 0;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -589,7 +589,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 __retval = __this.DocumentFitsView ();
                 return __retval ? (sbyte) 1 : (sbyte) 0;
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
                 return default;
             } finally {
@@ -627,7 +627,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 // The byte has already been turned into a bool above, so an override here only
                 // ever receives true or false.
                 __this.EnableAnnotationRendering (annotationRendering);
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);
@@ -659,7 +659,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 bool enableAntialiasing = native_enableAntialiasing != 0;
                 __this.EnableAntialiasing (enableAntialiasing);
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);
@@ -691,7 +691,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 var __this = Java.Lang.Object.GetObject<Com.Github.Evdalix.Pdfviewer.PDFView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 bool renderDuringScale = native_renderDuringScale != 0;
                 __this.EnableRenderDuringScale (renderDuringScale);
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);
@@ -724,7 +724,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
                 // The page index is passed through as given. Which indexes are valid is decided by
                 // the view, not here.
                 __this.FitToWidth (page);
-            } catch (Exception __e) {
+            } catch (global::System.Exception __e) {
                 __r.OnUserUnhandledException (ref __envRef, __e);
             } finally {
                 JniEnvironment.EndMarshalMethod (ref __envRef);

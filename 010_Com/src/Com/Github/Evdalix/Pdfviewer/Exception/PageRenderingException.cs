@@ -58,7 +58,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Exception
                 // page goes to Java as a plain int by value, so there is no reference to release.
                 __args[0] = new global::Java.Interop.JniArgumentValue(page);
                 // A null cause becomes a null Java reference.
-                __args[1] = new global::Java.Interop.JniArgumentValue((cause == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object)cause).Handle);
+                __args[1] = new global::Java.Interop.JniArgumentValue((cause == null) ? global::System.IntPtr.Zero : cause.Handle);
                 var __r = _members.InstanceMethods.StartCreateInstance("(ILjava/lang/Throwable;)V", GetType(), __args);
                 SetHandle(__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance("(ILjava/lang/Throwable;)V", this, __args);

@@ -31,7 +31,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Listener {
 	{
 		object sender;
 
-		public IOnTapListenerImplementor (object sender)
+		public unsafe IOnTapListenerImplementor (object sender)
 			: base ((global::System.IntPtr)0, JniHandleOwnership.DoNotTransfer)
 		{
 			// If a Java peer is already bound to this instance, skip creating another Java object.

@@ -12,7 +12,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Util
     [global::Android.Runtime.Register("com/github/evdalix/pdfviewer/util/PageSizeCalculator", DoNotGenerateAcw = true)]
     public class PageSizeCalculator : global::Java.Lang.Object
     {
-        public virtual global::Com.Shockwave.Pdfium.Util.SizeF OptimalMaxHeightPageSize
+        public virtual unsafe global::Com.Shockwave.Pdfium.Util.SizeF OptimalMaxHeightPageSize
         {
             // The connector name must match the static handler method below; renaming either one
             // breaks dispatch when a managed subclass overrides this getter.
@@ -25,7 +25,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Util
             }
         }
 
-        public virtual global::Com.Shockwave.Pdfium.Util.SizeF OptimalMaxWidthPageSize
+        public virtual unsafe global::Com.Shockwave.Pdfium.Util.SizeF OptimalMaxWidthPageSize
         {
             [global::Android.Runtime.Register("getOptimalMaxWidthPageSize", "()Lcom/shockwave/pdfium/util/SizeF;", "GetGetOptimalMaxWidthPageSizeHandler")]
             get

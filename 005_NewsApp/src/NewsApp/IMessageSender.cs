@@ -1,0 +1,9 @@
+namespace NewsApp
+{
+    /// <summary>
+    /// Sender type of the speech results sent under "STT" through MessagingCenter.
+    /// </summary>
+    public interface IMessageSender
+    {
+    }
+}

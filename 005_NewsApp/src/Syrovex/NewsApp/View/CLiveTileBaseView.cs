@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using Syrovex.NewsApp.Controls;
+using Syrovex.NewsApp.Model;
+
+namespace Syrovex.NewsApp.View
+{
+    /// <summary>
+    /// A view model whose view shows one live tile per module.
+    /// </summary>
+    public interface ILiveTileViewModel
+    {
+        List<CLiveNewsModule> Modules { get; }
+    }
+
+    /// <summary>
+    /// A view that lays out one live tile per module of its view model; subclasses make the tile
+    /// controls and own the layout. The tiles are rebuilt whenever the modules change.
+    /// </summary>
+    public abstract class CLiveTileBaseView<TViewModel> : CBaseView<TViewModel> where TViewModel : MVVM.IViewModel
+    {
+        protected CLiveTileBaseView(TViewModel oViewModel, ViewModel.IViewModelBaseData oViewModelData) : base(oViewModel, oViewModelData)
+        {
+            if (BindingContext is System.ComponentModel.INotifyPropertyChanged oNotifier)
+            {
+                oNotifier.PropertyChanged += (oSender, oArgs) =>
+                {
+                    if (oArgs.PropertyName == nameof(ILiveTileViewModel.Modules))
+                        MainThread.BeginInvokeOnMainThread(CreateLiveTiles);
+                };
+            }
+        }
+
+        protected abstract CLiveTileBaseControl GetLiveTileControl(CLiveNewsModule oModule);
+
+        protected abstract void ClearLayout();
+
+        protected abstract void AddToLayout(CLiveTileBaseControl oControl);
+
+        public override void OnAppearing()
+        {
+            base.OnAppearing();
+            CreateLiveTiles();
+        }
+
+        protected void CreateLiveTiles()
+        {
+            ClearLayout();
+            foreach (CLiveNewsModule oModule in (BindingContext as ILiveTileViewModel)?.Modules ?? new List<CLiveNewsModule>())
+                AddToLayout(GetLiveTileControl(oModule));
+        }
+    }
+}

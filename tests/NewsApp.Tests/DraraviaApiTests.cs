@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using DraraviaBackend;
+using Xamarin.Forms;
+using Xunit;
+
+// App keeps its platform services, config and storage in statics, so test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NewsApp.Tests
+{
+    [CollectionDefinition("Draravia")]
+    public class DraraviaCollection : ICollectionFixture<DraraviaFixture>
+    {
+    }
+
+    /// <summary>
+    /// Runs Xamarin.Forms, starts the blog backend stand-in on 127.0.0.1 and registers the platform
+    /// services the shared code asks DependencyService for (the Android head's are not in this build).
+    /// </summary>
+    public sealed class DraraviaFixture : IDisposable
+    {
+        public const string Data = @"{
+ ""appId"": 1,
+ ""settings"": { ""logoUrl"": ""http://127.0.0.1/logo.png"",
+   ""menu"": [ { ""id"": -99, ""type"": ""cat"", ""title"": ""Hidden"" }, { ""id"": 1, ""type"": ""cat"", ""title"": ""News"", ""item_id"": 1 },
+     { ""id"": -2, ""type"": ""pushCenter"", ""title"": ""Pushes"" }, { ""id"": 5, ""type"": ""fb"", ""title"": ""Facebook"" } ],
+   ""lang_array"": { ""Today"": ""Heute"" },
+   ""color-01"": ""#1E73BE"", ""color-02"": ""#F5F5F5"", ""color-navbar"": ""#102030"", ""color-menu"": ""#222222"",
+   ""color-text"": ""#333333"", ""color-headline"": ""#111111"", ""color-subheadline"": ""#777777"",
+   ""homescreentype"": 1, ""theme"": 1, ""comments"": 1, ""related"": 1 },
+ ""backend"": { ""options"": { ""active"": 1, ""admob"": { ""active"": 1, ""banner"": 1, ""banner-id"": ""banner-7"" } }, ""menu"": [] },
+ ""categories"": [ { ""id"": 1, ""parent_id"": 0, ""title"": ""News"", ""pos"": 1, ""type"": ""cat"", ""img"": """", ""showsubcategories"": 0, ""showoverviewposts"": 1 } ],
+ ""posts"": [
+  { ""id"": 101, ""cat_id"": 1, ""type"": ""article"", ""title"": ""Tram line approved"", ""content"": ""<p>a</p>"", ""timestamp"": 1796000000, ""comment_status"": ""open"" },
+  { ""id"": 102, ""cat_id"": 1, ""type"": ""article"", ""title"": ""Library opens on Sundays"", ""content"": ""<p>b</p>"", ""timestamp"": 1796100000, ""comment_status"": ""open"" } ],
+ ""comments"": []
+}";
+
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "draravia-tests-" + Guid.NewGuid().ToString("N"));
+
+        public BlogBackend Backend { get; }
+
+        public DraraviaFixture()
+        {
+            Directory.CreateDirectory(Folder);
+            var dataFile = Path.Combine(Folder, "blog.json");
+            File.WriteAllText(dataFile, Data);
+            Backend = BlogBackend.Start(dataFile);
+
+            XamarinForms.Start();
+            var config = "{\"LocalUrls\":{\"de\":\"" + Backend.BaseUrl + "\"},\"AppId\":1,\"AppBackendUrl\":\"" + Backend.BaseUrl + "\"}";
+            DependencyService.RegisterSingleton<IConfigLoader>(new TestConfigLoader(config));
+            DependencyService.RegisterSingleton<IDeviceAppInfoProvider>(new TestDeviceAppInfoProvider());
+            DependencyService.RegisterSingleton<IHttpClient>(new TestHttpClient());
+            DependencyService.RegisterSingleton<IIOService>(new TestIOService(Path.Combine(Folder, "cache")));
+            if (Application.Current == null)
+            {
+                Application.Current = new Application();
+            }
+            App.DeviceAppInfo = DependencyService.Get<IDeviceAppInfoProvider>().GetInfo();
+            // App.Config is loaded once per process; another test class may have loaded it first.
+            App.Config.AppBackendUrl = Backend.BaseUrl;
+        }
+
+        public void Dispose()
+        {
+            Backend.Dispose();
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+
+    [Collection("Draravia")]
+    public class DraraviaApiTests
+    {
+        private readonly DraraviaFixture _fixture;
+
+        public DraraviaApiTests(DraraviaFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public async Task StartDataIsReadFromTheEnvelopedAnswers()
+        {
+            Settings settings = null;
+            BackendSettings backend = null;
+            Categories categories = null;
+            string failure = null;
+            var start = new ReadyToStartAccumulator((s, b, c) => { settings = s; backend = b; categories = c; }, m => failure = m);
+
+            await start.GetAll(App.CreateApi(_fixture.Backend.BaseUrl), true, 1);
+
+            Assert.Null(failure);
+            Assert.Equal("http://127.0.0.1/logo.png", settings.LogoUrl);
+            Assert.Equal(HomeScreenType.RecentArticles, settings.HomeScreenType);
+            Assert.Equal(Color.FromHex("#102030"), settings.Colors.Navbar);
+            Assert.Equal("Heute", settings.LangArray["Today"]);
+            Assert.Equal(new[] { ItemType.Category, ItemType.PushCenter, ItemType.FaceBook }, settings.Menu.Select(m => m.Type));
+            Assert.Equal("banner-7", backend.Options.AdMobOptions.BannerId);
+            Assert.Equal("News", categories.Items.Single().Title);
+        }
+
+        [Fact]
+        public async Task AnErrorObjectReachesTheFailureCallback()
+        {
+            List<HomePresetItem> presets = null;
+            Error error = null;
+            var request = new HomePresetsRequest(p => presets = p, e => error = e);
+
+            await App.CreateApi(_fixture.Backend.BaseUrl).LoadFromNetwork(request);
+
+            Assert.Null(presets);
+            Assert.Equal(ErrorCode.NoHomepresets, error.Code);
+            Assert.False(string.IsNullOrEmpty(error.Message));
+        }
+
+        [Fact]
+        public async Task WithoutTheBlogSettingsTheStartFails()
+        {
+            Settings settings = null;
+            string failure = null;
+            var start = new ReadyToStartAccumulator((s, b, c) => settings = s, m => failure = m);
+
+            await start.GetAll(App.CreateApi("http://127.0.0.1:9/"), true, 1);
+
+            Assert.Null(settings);
+            Assert.NotNull(failure);
+        }
+
+        [Fact]
+        public async Task ArticlesStayInTheCacheForTheNextStart()
+        {
+            List<ArticleInfo> loaded = null;
+            await App.CreateApi(_fixture.Backend.BaseUrl).LoadFromCacheAndNetwork(new RecentArticlesRequest(20, 0, a => loaded = a));
+
+            // The server is gone now; the cache keyed by the request still answers the first page.
+            var offline = App.CreateApi("http://127.0.0.1:9/");
+            List<ArticleInfo> cached = null;
+            bool firstPage = offline.TryLoadFromCache(new RecentArticlesRequest(20, 0, a => cached = a));
+            bool secondPage = offline.TryLoadFromCache(new RecentArticlesRequest(20, 20, a => { }));
+
+            Assert.Equal(new[] { 102, 101 }, loaded.Select(a => a.Id));
+            Assert.True(firstPage);
+            Assert.Equal(new[] { 102, 101 }, cached.Select(a => a.Id));
+            Assert.False(secondPage);
+        }
+
+        [Fact]
+        public async Task ACachedAnswerIsNotDeliveredTwice()
+        {
+            var api = App.CreateApi(_fixture.Backend.BaseUrl);
+            await api.LoadFromCacheAndNetwork(new CategoriesRequest(c => { }, e => { }));
+
+            int deliveries = 0;
+            await api.LoadFromCacheAndNetwork(new CategoriesRequest(c => deliveries++, e => { }));
+
+            Assert.Equal(1, deliveries);
+        }
+
+        [Fact]
+        public async Task ACommentIsPostedAndReadBack()
+        {
+            var api = App.CreateApi(_fixture.Backend.BaseUrl);
+
+            var response = await api.AddComment("Good news & more", "ann@example.org", "Ann", 102);
+            var comments = await api.GetComments(102);
+
+            Assert.Equal("ok", response.Status);
+            var comment = comments.Items.Single();
+            Assert.Equal("Ann", comment.Name);
+            Assert.Equal("Good news & more", comment.Text);
+        }
+    }
+
+    internal sealed class TestConfigLoader : IConfigLoader
+    {
+        private readonly string _json;
+
+        public TestConfigLoader(string json)
+        {
+            _json = json;
+        }
+
+        public string GetConfigJson()
+        {
+            return _json;
+        }
+    }
+
+    internal sealed class TestDeviceAppInfoProvider : IDeviceAppInfoProvider
+    {
+        public DeviceAppInfo GetInfo()
+        {
+            return new DeviceAppInfo { DeviceName = "test", OsName = "Android", OsVersion = "14", ScreenWidth = 1080, ScreenHeight = 1920, AppVersion = "3.0", Locale = "de" };
+        }
+    }
+
+    internal sealed class TestHttpClient : IHttpClient
+    {
+        private static readonly HttpClient Http = new HttpClient();
+
+        public Task<string> Get(string url)
+        {
+            return Http.GetStringAsync(url);
+        }
+
+        public async Task<string> Post(string url, Dictionary<string, string> dataDictionary)
+        {
+            var response = await Http.PostAsync(url, new FormUrlEncodedContent(dataDictionary));
+            return await response.Content.ReadAsStringAsync();
+        }
+    }
+
+    internal sealed class TestIOService : IIOService
+    {
+        private readonly string _cache;
+
+        public TestIOService(string cache)
+        {
+            _cache = cache;
+        }
+
+        public void CreateDirectoryIfNotExists(string apiDir) => Directory.CreateDirectory(apiDir);
+        public bool FileExists(string cachePath) => File.Exists(cachePath);
+        public DateTime GetLastFileWriteTimeUt(string cachePath) => File.GetLastWriteTimeUtc(cachePath);
+        public string ReadAllTextFromFile(string path) => File.ReadAllText(path);
+        public void WriteAllTextToFile(string path, string text) => File.WriteAllText(path, text);
+        public string GetCacheFolder() => _cache;
+        public void DownloadFile(string url, string path) => throw new NotSupportedException();
+        public void DeleteFolder(string directory) { if (Directory.Exists(directory)) Directory.Delete(directory, true); }
+        public long GetFolderSize(string path) => Directory.Exists(path) ? new DirectoryInfo(path).EnumerateFiles("*", SearchOption.AllDirectories).Sum(f => f.Length) : 0;
+    }
+
+    /// <summary>
+    /// Makes Xamarin.Forms run in the test process, as the Android stand-in's Forms.Init does.
+    /// </summary>
+    internal static class XamarinForms
+    {
+        private static bool _started;
+
+        public static void Start()
+        {
+            if (!_started)
+            {
+                Forms.Init(null, null);
+                _started = true;
+            }
+        }
+    }
+}
