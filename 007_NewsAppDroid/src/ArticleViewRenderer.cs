@@ -10,6 +10,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Webkit;
 using Android.Gms.Maps;
+using Android.Runtime;
 using Android.Gms.Maps.Model;
 using Android.Graphics;
 using Android.Graphics.Drawables;

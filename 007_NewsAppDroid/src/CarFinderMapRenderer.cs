@@ -215,7 +215,7 @@ namespace NewsApp.Droid
 
 		private void InitializeLocationManager()
 		{
-			_locationManager = (LocationManager)Android.App.Application.Context.GetSystemService (Context.LocationService);
+			_locationManager = (LocationManager)Android.App.Application.Context.GetSystemService (Android.Content.Context.LocationService);
 			Criteria criteriaForLocationService = new Criteria {
 				Accuracy = Accuracy.Fine
 			};

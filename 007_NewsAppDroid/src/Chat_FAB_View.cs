@@ -11,6 +11,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ImageButton = Android.Widget.ImageButton;
 using RelativeLayout = Android.Widget.RelativeLayout;
+using View = Android.Views.View;
 
 namespace NewsApp.Droid
 {

@@ -102,7 +102,7 @@ namespace NewsApp.Droid
         /// Does nothing until the native control and adapter exist, so an open request that arrives
         /// before the data loads is ignored.
         /// </summary>
-        private void OnOpen(long categoryId)
+        private void OnOpen(int categoryId)
         {
             if (Control == null)
             {
@@ -127,13 +127,13 @@ namespace NewsApp.Droid
         readonly Android.Content.Context _context;
         readonly ExpandableListView _listView;
         readonly System.Collections.Generic.List<Category> _rootCategories;
-        readonly System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<Category>> _childCategories;
+        readonly System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<Category>> _childCategories;
         readonly Color _bgColor;
         readonly Color _color;
         readonly Android.Graphics.Bitmap _categoryOpenBitmap;
         readonly Android.Graphics.Bitmap _categoryCloseBitmap;
 
-        public event Action<long, bool> SubscriptionChanged = delegate { };
+        public event Action<int, bool> SubscriptionChanged = delegate { };
 
         public PushOptionsMenuAdapter(Android.Content.Context context, ExpandableListView listView, System.Collections.IEnumerable items, Color bgColor, Color color)
         {
@@ -161,7 +161,7 @@ namespace NewsApp.Droid
         /// Expands the given root and collapses all the others. An Id that is not a root does
         /// nothing.
         /// </summary>
-        public void ExpandCategory(long categoryId)
+        public void ExpandCategory(int categoryId)
         {
             var rootGroup = _rootCategories.Select((c, index) => new { c.Id, index }).FirstOrDefault(c => c.Id == categoryId);
 

@@ -12,7 +12,7 @@ namespace IO.Intercom.Android.Sdk
         public string ApiKey { get; }
         public string AppId { get; }
         public Identity.Registration Registration { get; private set; }
-        public IDictionary<string, Java.Lang.Object> UserAttributes { get; } = new Dictionary<string, Java.Lang.Object>();
+        public IDictionary<string, object> UserAttributes { get; } = new Dictionary<string, object>();
         public int MessengerShown { get; private set; }
 
         public static void Initialize(global::Android.App.Application application, string apiKey, string appId) => s_client = new Intercom(apiKey, appId);
@@ -21,7 +21,7 @@ namespace IO.Intercom.Android.Sdk
 
         public void RegisterIdentifiedUser(Identity.Registration registration) => Registration = registration;
         public void RegisterUnidentifiedUser() => Registration = null;
-        public void UpdateUser(IDictionary<string, Java.Lang.Object> attributes) { foreach (var a in attributes) UserAttributes[a.Key] = a.Value; }
+        public void UpdateUser(IDictionary<string, object> attributes) { foreach (var a in attributes) UserAttributes[a.Key] = a.Value; }
         public void DisplayMessenger() => MessengerShown++;
         public void Logout() { Registration = null; UserAttributes.Clear(); }
     }

@@ -57,11 +57,11 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    public class EntryRenderer : ViewRenderer<Entry, FormsEditText>
+    public class EntryRenderer : ViewRenderer<Entry, EntryEditText>
     {
         public EntryRenderer() { }
         public EntryRenderer(Context context) : base(context) { }
-        protected override FormsEditText CreateNativeControl() => new EntryEditText(Context);
+        protected override EntryEditText CreateNativeControl() => new EntryEditText(Context);
 
         protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
         {

@@ -175,6 +175,36 @@ namespace NewsApp.Tests
             Assert.Equal("Ann", comment.Name);
             Assert.Equal("Good news & more", comment.Text);
         }
+        [Fact]
+        public void LoginPagesAndTheLoginErrorAreHandedToThePresenter()
+        {
+            var presenter = new RecordingLoginPresenter();
+            DependencyService.RegisterSingleton<ILoginPresenter>(presenter);
+
+            Assert.Null(Api.FilterResponse("{\"error\":{\"error_code\":130,\"error_message\":\"login\"}}"));
+            Assert.Null(Api.FilterResponse("<!DOCTYPE html><form name=credentials>"));
+            Assert.Null(Api.FilterResponse("<!DOCTYPE html><a href=\"?password-protected=login\">"));
+            Assert.Null(Api.FilterResponse("<!DOCTYPE html>[!!!NH-Category-Login!!!]", 101));
+            // Without an article id the category marker is an ordinary page; other error codes pass on.
+            Assert.Equal("<!DOCTYPE html>[!!!NH-Category-Login!!!]", Api.FilterResponse("<!DOCTYPE html>[!!!NH-Category-Login!!!]"));
+            Assert.Equal("{\"error\":{\"error_code\":36}}", Api.FilterResponse("{\"error\":{\"error_code\":36}}"));
+
+            Assert.Equal(new[] { "login", "login", "password", "category 101" }, presenter.Shown);
+        }
+    }
+
+    internal sealed class RecordingLoginPresenter : ILoginPresenter
+    {
+        public readonly List<string> Shown = new List<string>();
+
+        public event EventHandler<Page> OnShowLoginPageRequested = (s, e) => { };
+        public event EventHandler<Page> OnShowCategoryLoginPageRequested = (s, e) => { };
+        public event EventHandler OnShowMainPageRequested = (s, e) => { };
+        public event EventHandler<bool> OnShowPageRequested = (s, e) => { };
+        public string BaseUrl { set { } }
+        public void ShowOnePasswordAuthentificationPage() => Shown.Add("password");
+        public void ShowLoginPasswordAuthentificationPage() => Shown.Add("login");
+        public void ShowCategoryLoginPasswordAuthentificationPage(int articleID) => Shown.Add("category " + articleID);
     }
 
     internal sealed class TestConfigLoader : IConfigLoader

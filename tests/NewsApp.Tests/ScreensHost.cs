@@ -15,7 +15,7 @@ namespace NewsApp.Tests
         readonly string _folder = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
 
         public BlogBackend Backend { get; }
-        public App App { get; }
+        public App App { get; private set; }
         public PushCounter Push { get; } = new PushCounter();
 
         public ScreensHost()
@@ -41,14 +41,15 @@ namespace NewsApp.Tests
 
             new AppSettings().BackendUrl = Backend.BaseUrl;
             App.Config.AppBackendUrl = Backend.BaseUrl;
-            App = new App(null);
+            // Started from the main queue as MainActivity does, so App's awaits come back to it.
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => App = new App(null));
             Until(() => Page?.ViewModel is StartScreenInformationViewModel);
         }
 
         /// <summary>The page on top of the navigation stack.</summary>
         public InformationPage Page
         {
-            get { return (App.MainPage as NavigationPage)?.CurrentPage as InformationPage; }
+            get { return (App?.MainPage as NavigationPage)?.CurrentPage as InformationPage; }
         }
 
         /// <summary>Shows the top page as the platform does after a push, so the next push is taken.</summary>

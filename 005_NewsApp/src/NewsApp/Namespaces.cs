@@ -4,6 +4,7 @@ namespace NewsApp.Localization { }
 namespace NewsApp.Models { }
 namespace NewsApp.Models.Api { }
 namespace NewsApp.Models.ApiImpl { }
+namespace NewsApp.Models.Requests { }
 namespace NewsApp.ModelAdapters { }
 namespace NewsApp.Pages { }
 namespace NewsApp.Services.IApi { }
@@ -12,4 +13,5 @@ namespace NewsApp.Services.Utils { }
 namespace NewsApp.Utils { }
 namespace NewsApp.ViewModels.Common { }
 namespace NewsApp.ViewModels.InformationViewModel { }
+namespace NewsApp.ViewModels.Start { }
 namespace NewsApp.Views { }

@@ -531,7 +531,7 @@ namespace Android.App
     public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x08000000, Immutable = 0x04000000, Mutable = 0x02000000 }
 
     /// <summary>An intent to send later: Send() starts the activity, broadcast or service it was made for.</summary>
-    public partial class PendingIntent : Java.Lang.Object
+    public partial class PendingIntent : Java.Lang.Object, IParcelable
     {
         readonly Context _context;
         readonly Action<Context, Intent> _send;

@@ -589,7 +589,7 @@ namespace Android.Content.PM
     public enum Permission { Denied = -1, Granted = 0 }
 
     [Flags]
-    public enum PackageInfoFlags { Activities = 1, MetaData = 128 }
+    public enum PackageInfoFlags { Activities = 1, MetaData = 128, MatchDefaultOnly = 65536 }
 
     public partial class PackageItemInfo : Java.Lang.Object
     {
@@ -609,6 +609,8 @@ namespace Android.Content.PM
     {
         public ActivityInfo ActivityInfo { get; set; }
         public Java.Lang.ICharSequence LoadLabel(PackageManager pm) => ActivityInfo?.NonLocalizedLabel;
+        public Android.Graphics.Drawables.Drawable LoadIcon(PackageManager pm) => new Android.Graphics.Drawables.ColorDrawable(Android.Graphics.Color.Transparent);
+        public string LoadLabelFormatted(PackageManager pm) => LoadLabel(pm)?.ToString();
     }
 
     public partial class PackageInfo : Java.Lang.Object

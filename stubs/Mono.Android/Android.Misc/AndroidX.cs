@@ -22,6 +22,9 @@ namespace Android.App
         public TSelf SetContentTitle(string title) => Set(n => n.ContentTitle = title);
         public TSelf SetContentText(string text) => Set(n => n.ContentText = text);
         public TSelf SetTicker(string text) => Set(n => n.TickerText = text);
+        public TSelf SetContentTitle(Java.Lang.ICharSequence title) => SetContentTitle(title?.ToString());
+        public TSelf SetContentText(Java.Lang.ICharSequence text) => SetContentText(text?.ToString());
+        public TSelf SetTicker(Java.Lang.ICharSequence text) => SetTicker(text?.ToString());
         public TSelf SetContentInfo(string info) => Set(n => n.ContentInfo = info);
         public TSelf SetAutoCancel(bool autoCancel) => Set(n => n.Flags = autoCancel ? n.Flags | NotificationFlags.AutoCancel : n.Flags & ~NotificationFlags.AutoCancel);
         public TSelf SetLargeIcon(Bitmap icon) => Set(n => n.LargeIcon = icon);

@@ -6,7 +6,7 @@ using System.Linq;
 namespace Android.Net
 {
     /// <summary>An immutable URI reference, parsed as Android does (opaque URIs such as mailto: keep their scheme-specific part).</summary>
-    public abstract partial class Uri : Java.Lang.Object
+    public abstract partial class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
         public static readonly Uri Empty = Parse("");
 

@@ -74,6 +74,9 @@ namespace Android.Views
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Context Context { get; private set; }
+        public Android.Content.Res.Resources Resources => (Context ?? Android.App.Application.Context).Resources;
+        public virtual bool Selected { get; set; }
+        public virtual bool Activated { get; set; }
         public virtual int Id { get; set; } = NoId;
         public virtual Java.Lang.Object Tag { get; set; }
         public virtual ViewStates Visibility { get; set; }
@@ -720,7 +723,6 @@ namespace Android.Views.InputMethods
         public bool IsAcceptingText { get; private set; }
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) { var was = IsAcceptingText; IsAcceptingText = false; return was; }
         public bool ShowSoftInput(View view, ShowFlags flags) { IsAcceptingText = true; return true; }
-        public bool ShowSoftInput(View view, ShowSoftInputFlags flags) { IsAcceptingText = true; return true; }
         public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) => IsAcceptingText = !IsAcceptingText;
     }
 }

@@ -61,7 +61,6 @@ namespace Android.Widget
         public int LineCount => Text.Split('\n').Length;
         public Color CurrentTextColor { get; private set; } = Color.Black;
         public Color CurrentHintTextColor { get; private set; } = Color.Gray;
-        public bool Selected { get; set; }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
@@ -510,6 +509,9 @@ namespace Android.Widget
         protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public const int ItemViewTypeIgnore = -1;
+        public const int InvalidPosition = -1;
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
         public event EventHandler<ItemLongClickEventArgs> ItemLongClick;

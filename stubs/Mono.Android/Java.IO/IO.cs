@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Java.IO, Java.Net and Java.Util: files, URL connections, Locale, TimeZone, UUID on .NET.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Net.Http;
 
@@ -133,6 +134,7 @@ namespace Java.Util
         public static Locale German => new Locale("de", "DE");
         public static Locale English => new Locale("en");
         public static Locale Us => new Locale("en", "US");
+        public static Locale[] GetAvailableLocales() => System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.SpecificCultures).Select(c => FromCulture(c)).ToArray();
         public string DisplayLanguage => Language;
         public string ToLanguageTag() => Country == "" ? Language : Language + "-" + Country;
         public override string ToString() => Country == "" ? Language : Language + "_" + Country;
