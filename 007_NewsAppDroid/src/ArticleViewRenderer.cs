@@ -472,7 +472,7 @@ namespace NewsApp.Droid
                 foreach (int id in ViewModel.CatIdArray)
                 {
                     Category category;
-                    App._categories.ItemsDictionary.TryGetValue((long)id, out category);
+                    App._categories.ItemsDictionary.TryGetValue(id, out category);
                     if (category != null)
                     {
                         if (cat.Equals(string.Empty))
@@ -488,7 +488,7 @@ namespace NewsApp.Droid
             }
             else
             {
-                long id = ViewModel._categoryId ?? 0;
+                int id = ViewModel._categoryId ?? 0;
                 Category category;
                 var pass = App._categories.ItemsDictionary.TryGetValue(id, out category);
                 if (pass)

@@ -124,6 +124,7 @@ namespace DraraviaBackend
                     return Wrap(new JObject { ["comments"] = CommentList(q) });
                 case "nh_social": return Wrap(new JObject { ["social"] = Social(q) });
                 case "nh_event": return Wrap(new JObject { ["event"] = Event(q) });
+                case "nh_events": return Wrap(new JObject { ["events"] = EventList() });
                 case "nh_homepresets": return Wrap(new JObject { ["homepresets"] = HomePresets() });
                 case "nh_teaser": return Wrap(new JObject { ["teaser"] = Teaser() });
                 case "nh_locations": return Wrap(new JObject { ["locations"] = Locations() });
@@ -136,6 +137,9 @@ namespace DraraviaBackend
         static string Wrap(string content) => StartMarker + content + EndMarker;
 
         static JObject Error(int code, string message) => new JObject { ["error_code"] = code, ["error_message"] = message };
+
+        /// <summary>The error object of a successful answer (the app reads its code without a null check).</summary>
+        static JObject NoError() => Error(0, "");
 
         IEnumerable<JObject> Posts => ((JArray)_data["posts"] ?? new JArray()).Cast<JObject>();
 
@@ -173,7 +177,7 @@ namespace DraraviaBackend
         JObject Settings()
         {
             var settings = (JObject)_data["settings"].DeepClone();
-            settings["error"] = null;
+            settings["error"] = NoError();
             return settings;
         }
 
@@ -182,7 +186,7 @@ namespace DraraviaBackend
             if (q["id"] == null) return new JObject { ["error"] = Error(MissingId, "id missing") };
             if (Int(q, "id", -1) != (int)_data["appId"]) return new JObject { ["error"] = Error(InactiveId, "app not active") };
             var backend = (JObject)_data["backend"].DeepClone();
-            backend["error"] = null;
+            backend["error"] = NoError();
             return backend;
         }
 
@@ -203,7 +207,7 @@ namespace DraraviaBackend
             }
             return new JObject
             {
-                ["error"] = null,
+                ["error"] = NoError(),
                 ["changes"] = 1,
                 ["items"] = items,
                 ["ass_cats"] = byId,
@@ -232,7 +236,7 @@ namespace DraraviaBackend
             var page = posts.OrderByDescending(p => (long)p["timestamp"]).Skip(offset).Take(limit).ToList();
             var result = new JObject
             {
-                ["error"] = null,
+                ["error"] = NoError(),
                 ["changes"] = 1,
                 ["timestamp"] = LatestTimestamp(posts),
                 ["orderby"] = "date",
@@ -277,7 +281,7 @@ namespace DraraviaBackend
             long ts = (long)post["timestamp"];
             return new JObject
             {
-                ["error"] = null,
+                ["error"] = NoError(),
                 ["id"] = post["id"],
                 ["title"] = post["title"],
                 ["showFeatureImageInPost"] = 1,
@@ -318,7 +322,7 @@ namespace DraraviaBackend
                 ["content"] = c["content"],
                 ["date"] = c["date"],
             }).ToList();
-            return new JObject { ["error"] = null, ["count"] = items.Count, ["items"] = new JArray(items) };
+            return new JObject { ["error"] = NoError(), ["count"] = items.Count, ["items"] = new JArray(items) };
         }
 
         JObject AddComment(NameValueCollection q)
@@ -341,14 +345,14 @@ namespace DraraviaBackend
                 ["date"] = Now(),
             });
             File.WriteAllText(_dataFile, _data.ToString(Formatting.Indented));
-            return new JObject { ["error"] = null, ["status"] = "ok" };
+            return new JObject { ["error"] = NoError(), ["status"] = "ok" };
         }
 
         JObject Social(NameValueCollection q)
         {
             if (q["nh_n"] != "fb") return new JObject { ["error"] = Error(UnknownSocialNetwork, "unknown social network") };
             var items = ((JArray)_data["social"] ?? new JArray()).Cast<JObject>().OrderByDescending(i => (long)i["created_time"]);
-            return new JObject { ["error"] = null, ["items"] = new JArray(items) };
+            return new JObject { ["error"] = NoError(), ["items"] = new JArray(items) };
         }
 
         JObject Event(NameValueCollection q)
@@ -357,8 +361,19 @@ namespace DraraviaBackend
             var ev = ((JArray)_data["events"] ?? new JArray()).Cast<JObject>().FirstOrDefault(e => (int)e["id"] == id);
             if (ev == null) return new JObject { ["error"] = Error(NoEvents, "no event") };
             var result = (JObject)ev.DeepClone();
-            result["error"] = null;
+            result["error"] = NoError();
             return result;
+        }
+
+        JObject EventList()
+        {
+            var items = ((JArray)_data["events"] ?? new JArray()).Cast<JObject>().OrderBy(e => (long)e["start"]).ToList();
+            return new JObject
+            {
+                ["error"] = items.Count == 0 ? Error(NoEvents, "no events") : NoError(),
+                ["items"] = new JArray(items),
+                ["timestamp"] = items.Select(e => (long)e["timestamp"]).DefaultIfEmpty(0).Max(),
+            };
         }
 
         JObject HomePresets()
@@ -366,7 +381,7 @@ namespace DraraviaBackend
             var items = ((JArray)_data["homepresets"] ?? new JArray()).Cast<JObject>().OrderBy(i => (int)i["pos"]).ToList();
             return new JObject
             {
-                ["error"] = items.Count == 0 ? Error(NoHomepresets, "no home presets") : null,
+                ["error"] = items.Count == 0 ? Error(NoHomepresets, "no home presets") : NoError(),
                 ["changes"] = 1,
                 ["items"] = new JArray(items),
                 ["timestamp"] = LatestTimestamp(Posts),
@@ -385,7 +400,7 @@ namespace DraraviaBackend
                 ["url"] = ShareLink(p),
                 ["thumb"] = p["img"] ?? p["thumb"],
             });
-            return new JObject { ["error"] = null, ["items"] = new JArray(items), ["timestamp"] = LatestTimestamp(Posts) };
+            return new JObject { ["error"] = NoError(), ["items"] = new JArray(items), ["timestamp"] = LatestTimestamp(Posts) };
         }
 
         JObject Locations()
@@ -407,7 +422,7 @@ namespace DraraviaBackend
                 });
             return new JObject
             {
-                ["error"] = null,
+                ["error"] = NoError(),
                 ["title"] = _data["locationsTitle"],
                 ["items"] = new JArray(items),
                 ["timestamp"] = LatestTimestamp(Posts),
@@ -422,7 +437,7 @@ namespace DraraviaBackend
             var page = all.Skip(offset).Take(limit).ToList();
             return new JObject
             {
-                ["error"] = page.Count == 0 && offset > 0 ? Error(NoAdditionalItems, "no additional items") : null,
+                ["error"] = page.Count == 0 && offset > 0 ? Error(NoAdditionalItems, "no additional items") : NoError(),
                 ["changes"] = 1,
                 ["orderby"] = "ts",
                 ["order"] = "desc",

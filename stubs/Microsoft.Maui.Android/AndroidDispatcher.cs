@@ -15,12 +15,14 @@ namespace Microsoft.Maui
         public IDispatcher GetForCurrentThread() => s_dispatcher;
 
         /// <summary>
-        /// Sets this provider as MAUI's current one unless one is set.
+        /// Sets this provider as MAUI's current one unless one is set, with the Android platform's
+        /// other services (named font sizes).
         /// </summary>
         public static void EnsureCurrent()
         {
             if (DispatcherProvider.Current?.GetForCurrentThread() == null)
                 DispatcherProvider.SetCurrent(new AndroidDispatcherProvider());
+            AndroidFontNamedSizeService.EnsureRegistered();
         }
     }
 

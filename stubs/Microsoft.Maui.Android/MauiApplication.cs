@@ -46,8 +46,9 @@ namespace Microsoft.Maui
     }
 
     /// <summary>
-    /// The Android activity that shows the MAUI application's window (MauiWindow) and raises the
-    /// Android lifecycle events.
+    /// The Android activity that shows the MAUI application's window (MauiWindow): it raises the
+    /// Android lifecycle events and passes the activity's states on to the window (and so to the
+    /// application's OnStart, OnSleep and OnResume).
     /// </summary>
     public class MauiAppCompatActivity : AndroidX.AppCompat.App.AppCompatActivity
     {
@@ -65,7 +66,11 @@ namespace Microsoft.Maui
             base.OnCreate(savedInstanceState);
             MauiApplication oApp = MauiApplication.Current;
             if (oApp?.Application != null)
+            {
                 MauiWindow = oApp.Application.CreateWindow(new ActivationState(new MauiContext(oApp.Services)));
+                // The window's Created starts the application (Application.OnStart).
+                MauiWindow?.Created();
+            }
             oApp?.InvokeLifecycleEvents<AndroidLifecycle.OnCreate>(nameof(AndroidLifecycle.OnCreate), del => del(this, savedInstanceState));
         }
 
@@ -75,27 +80,37 @@ namespace Microsoft.Maui
             MauiApplication.Current?.InvokeLifecycleEvents<AndroidLifecycle.OnStart>(nameof(AndroidLifecycle.OnStart), del => del(this));
         }
 
+        protected override void OnRestart()
+        {
+            base.OnRestart();
+            MauiWindow?.Resumed();
+        }
+
         protected override void OnResume()
         {
             base.OnResume();
+            MauiWindow?.Activated();
             MauiApplication.Current?.InvokeLifecycleEvents<AndroidLifecycle.OnResume>(nameof(AndroidLifecycle.OnResume), del => del(this));
         }
 
         protected override void OnPause()
         {
             MauiApplication.Current?.InvokeLifecycleEvents<AndroidLifecycle.OnPause>(nameof(AndroidLifecycle.OnPause), del => del(this));
+            MauiWindow?.Deactivated();
             base.OnPause();
         }
 
         protected override void OnStop()
         {
             MauiApplication.Current?.InvokeLifecycleEvents<AndroidLifecycle.OnStop>(nameof(AndroidLifecycle.OnStop), del => del(this));
+            MauiWindow?.Stopped();
             base.OnStop();
         }
 
         protected override void OnDestroy()
         {
             MauiApplication.Current?.InvokeLifecycleEvents<AndroidLifecycle.OnDestroy>(nameof(AndroidLifecycle.OnDestroy), del => del(this));
+            MauiWindow?.Destroying();
             base.OnDestroy();
         }
 

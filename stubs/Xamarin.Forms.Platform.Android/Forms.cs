@@ -40,7 +40,22 @@ namespace Xamarin.Forms
             Device.Info = new AndroidDeviceInfo(Context);
             Device.SetIdiom(TargetIdiom.Phone);
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportCellAttribute), typeof(ExportImageSourceHandlerAttribute) });
+            RegisterDependencies();
             IsInitialized = true;
+        }
+
+        static readonly MethodInfo s_register = typeof(DependencyService).GetMethods().First(m => m.Name == nameof(DependencyService.Register) && m.GetGenericArguments().Length == 1 && m.GetParameters().Length == 0);
+
+        // DependencyService reads [assembly: Dependency] only once; an Init after more assemblies were loaded registers theirs too.
+        static void RegisterDependencies()
+        {
+            foreach (var assembly in Device.GetAssemblies())
+            {
+                if (assembly.IsDynamic) continue;
+                foreach (var data in assembly.GetCustomAttributesData())
+                    if (data.AttributeType == typeof(DependencyAttribute) && data.ConstructorArguments.Count == 1 && data.ConstructorArguments[0].Value is Type implementor)
+                        s_register.MakeGenericMethod(implementor).Invoke(null, null);
+            }
         }
 
         public static void SetFlags(params string[] flags) => Device.SetFlags(flags);

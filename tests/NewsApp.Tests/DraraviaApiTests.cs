@@ -175,6 +175,7 @@ namespace NewsApp.Tests
             Assert.Equal("Ann", comment.Name);
             Assert.Equal("Good news & more", comment.Text);
         }
+
         [Fact]
         public void LoginPagesAndTheLoginErrorAreHandedToThePresenter()
         {

@@ -18,7 +18,7 @@ namespace NewsApp.Tests
         public App App { get; private set; }
         public PushCounter Push { get; } = new PushCounter();
 
-        public ScreensHost()
+        public ScreensHost(bool withBlogAddress = true)
         {
             Directory.CreateDirectory(_folder);
             var data = Path.Combine(_folder, "blog.json");
@@ -39,17 +39,27 @@ namespace NewsApp.Tests
             DependencyService.RegisterSingleton<ICookiesService>(new Cookies());
             MessagingCenter.Subscribe<Xamarin.Forms.Page, Xamarin.Forms.Internals.AlertArguments>(this, Xamarin.Forms.Page.AlertSignalName, (page, alert) => alert.SetResult(true));
 
-            new AppSettings().BackendUrl = Backend.BaseUrl;
+            // Without a stored blog address (and none in the config) the app asks for one.
+            new AppSettings().BackendUrl = withBlogAddress ? Backend.BaseUrl : string.Empty;
+            App.Config.Url = withBlogAddress ? Backend.BaseUrl : null;
             App.Config.AppBackendUrl = Backend.BaseUrl;
             // Started from the main queue as MainActivity does, so App's awaits come back to it.
             new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => App = new App(null));
-            Until(() => Page?.ViewModel is StartScreenInformationViewModel);
+            Until(() => withBlogAddress ? Page?.ViewModel is StartScreenInformationViewModel : App?.MainPage is ChangeUrlPage);
         }
 
         /// <summary>The page on top of the navigation stack.</summary>
         public InformationPage Page
         {
             get { return (App?.MainPage as NavigationPage)?.CurrentPage as InformationPage; }
+        }
+
+        /// <summary>
+        /// Attaches the page to the platform as Android does when it shows it; only then do its alerts go out.
+        /// </summary>
+        public static void Attach(Xamarin.Forms.Page page)
+        {
+            typeof(VisualElement).GetProperty("IsPlatformEnabled", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(page, true);
         }
 
         /// <summary>Shows the top page as the platform does after a push, so the next push is taken.</summary>

@@ -63,7 +63,7 @@ namespace NewsApp.Tests
 
                 Assert.Equal(new[] { "Open-air cinema returns", "Home team wins the derby" }, start.Teaser.Items.Select(t => t.Title));
                 Assert.Equal(new[] { "News", "Sport" }, start.HomePresets.Tiles.Single().Select(t => t.Title));
-                Assert.Equal(new[] { "News", "Sport", "Culture", "Push notifications" }, start.Menu.Items.Select(i => i.Title));
+                Assert.Equal(new[] { "News", "Sport", "Culture", "Push notifications", "Events", "Jazz night" }, start.Menu.Items.Select(i => i.Title));
                 Assert.True(start.NavigationBar.IsLogoVisible);
                 // First start: every category is subscribed to pushes.
                 Assert.Equal(new[] { 1, 2, 3, 4 }, App.Storage.PushSettings.SubscribedCategories.OrderBy(c => c));
@@ -97,8 +97,8 @@ namespace NewsApp.Tests
             }
         }
 
-        [Fact(Skip = "waits for the backend stand-in to answer an added comment with an error object")]
-        public async Task ArticleShowsItsCommentsAndAnAddedReply()
+        [Fact]
+        public void ArticleShowsItsCommentsAndAnAddedReply()
         {
             using (var host = new ScreensHost())
             {
@@ -112,7 +112,8 @@ namespace NewsApp.Tests
                 var article = host.Shown<ArticleInformationAsyncViewModel>();
                 ScreensHost.Until(() => article.Content != null);
                 // The article view loads related posts and comments when it reaches the bottom.
-                await article.LoadBottomContent();
+                var bottom = article.LoadBottomContent();
+                ScreensHost.Until(() => bottom.IsCompleted);
                 Assert.Equal("City council approves new tram line", article.Title);
                 Assert.True(article.IsCommentsVisible);
                 var anna = article.Comments.Comments.Single();
@@ -122,7 +123,9 @@ namespace NewsApp.Tests
                 // Reply to Anna through the form the comments open.
                 anna.AddCommentCommand.Execute(null);
                 ScreensHost.Until(() => host.App.MainPage.Navigation.ModalStack.Count == 1);
-                var form = (AddCommentViewModel)host.App.MainPage.Navigation.ModalStack[0].BindingContext;
+                var formPage = host.App.MainPage.Navigation.ModalStack[0];
+                ScreensHost.Attach(formPage);
+                var form = (AddCommentViewModel)formPage.BindingContext;
                 form.Email = "carl@example.org";
                 form.Name = "Carl";
                 form.Text = "See you at the opening.";
@@ -191,6 +194,48 @@ namespace NewsApp.Tests
                 pushCenter.CategorySubscriptionChangedCommand.Execute(new PushSubscriptionChangedEventArgs { CategoryId = 2, IsSubscribed = true });
                 Assert.Contains(2, App.Storage.PushSettings.SubscribedCategories);
                 Assert.Equal(before + 2, host.Push.Resubscribed);
+            }
+        }
+        [Fact]
+        public void EventsAreListedAndAnEventOpensFromTheListAndFromTheMenu()
+        {
+            using (var host = new ScreensHost())
+            {
+                Open(host.Page.ViewModel, "Events");
+                var events = host.Shown<EventsInformationViewModel>();
+                ScreensHost.Until(() => events.IsTilesReady);
+                var tile = events.Tiles.Tiles.Single().Single();
+                Assert.Equal("Jazz night", tile.Title);
+
+                tile.SelectCommand.Execute(null);
+                var jazz = host.Shown<EventInformationViewModel>();
+                Assert.Equal("Mill street 1", jazz.Address);
+                Assert.True(jazz.IsShowMap);
+                Assert.Equal(51.5136, jazz.Location.Latitude);
+                Assert.True(jazz.IsShowContent);
+
+                // The menu's event is fetched by id through the EventService that App registers.
+                Open(jazz, "Jazz night");
+                ScreensHost.Until(() => host.Page.ViewModel != jazz && host.Page.ViewModel is EventInformationViewModel);
+                var fromMenu = host.Shown<EventInformationViewModel>();
+                Assert.Equal("Jazz night", fromMenu.Title);
+                Assert.Equal(jazz.Time, fromMenu.Time);
+            }
+        }
+
+        [Fact]
+        public void WithoutABlogAddressTheAppAsksForOneAndStartsWithIt()
+        {
+            using (var host = new ScreensHost(withBlogAddress: false))
+            {
+                var changeUrl = (ChangeUrlViewModel)((ChangeUrlPage)host.App.MainPage).BindingContext;
+                Assert.False(changeUrl.CanCancel);
+
+                changeUrl.Url = host.Backend.BaseUrl.Replace("http://", string.Empty);
+                changeUrl.CompletedCommand.Execute(null);
+
+                host.Shown<StartScreenInformationViewModel>();
+                Assert.Equal(host.Backend.BaseUrl, App.Storage.AppSettings.BackendUrl);
             }
         }
     }

@@ -74,6 +74,31 @@ namespace Syrovex.Tests
         }
 
         [Fact]
+        public async Task WaitingRequestsGoByPriority()
+        {
+            System.Threading.ManualResetEventSlim oRelease = new(false);
+            using LocalServer oServer = new LocalServer((oRequest, _) =>
+            {
+                if (oRequest.Url.AbsolutePath == "/c/Modules")
+                    oRelease.Wait(TimeSpan.FromSeconds(10));
+                return LocalServer.Text("{\"Result\":0,\"Content\":\"ok\"}");
+            });
+            CRestService oRest = new CRestService(new CDataService()) { MaxParallelDownloads = 1 };
+            string strUrl = oServer.BaseUrl + "c";
+
+            // The first request holds the only slot; the others wait, a VeryHigh one ahead of a Low one.
+            Task oFirst = oRest.Request<string>(null, strUrl, false, RequestAction.Modules, null, null, null);
+            while (oServer.Requests.IsEmpty)
+                await Task.Delay(10);
+            Task oLow = oRest.Request<string>(null, strUrl, false, RequestAction.EPaperIssue, null, null, null);
+            Task oVeryHigh = oRest.Request<string>(null, strUrl, false, RequestAction.Configuration, null, null, null);
+            oRelease.Set();
+            await Task.WhenAll(oFirst, oLow, oVeryHigh);
+
+            Assert.Equal(new[] { "/c/Modules", "/c/Configuration", "/c/EPaperIssue" }, oServer.Requests.Select(o => o.PathAndQuery));
+        }
+
+        [Fact]
         public void EnumAttributesStandOnTheirOwnActions()
         {
             Assert.Equal((int)Priority.VeryHigh, RequestAction.Configuration.GetPriority());

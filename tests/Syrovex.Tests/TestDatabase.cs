@@ -5,6 +5,9 @@ using Microsoft.Maui.Controls;
 using SQLite;
 using Syrovex.NewsApp.Interop;
 
+// The tests share the app's static service access (ServiceHelper), so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Syrovex.Tests
 {
     /// <summary>

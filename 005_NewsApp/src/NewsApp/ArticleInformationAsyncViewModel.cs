@@ -41,7 +41,7 @@ namespace NewsApp
 		private readonly IContentService _articleContentService = DependencyService.Get<IContentService>();
 		private readonly ILoginPresenter _presenter = DependencyService.Get<ILoginPresenter>();
 		private int _articleId;
-		private int? _categoryId;
+		internal int? _categoryId;
 		private Article _article;
 		private string _relatedUrl;
 		private readonly ApplicationNavigation _navigation;
@@ -165,6 +165,31 @@ namespace NewsApp
 		public ICommand ContentLoadedCommand { get; set; }
 
 		public ICommand LoadUrlCommand { get; set; }
+
+		/// <summary>
+		/// Read by the Android article view. This app's article answer has no author, no image caption
+		/// or copyright and no car screen, so these stay empty and the command does nothing.
+		/// </summary>
+		public string AuthorName { get; set; }
+
+		public string ImageCaption { get; set; }
+
+		public string ImageCopyright { get; set; }
+
+		public ICommand NavigateToSimpleCarViewCommand { get; set; } = new DelegateCommand(() => { });
+
+		/// <summary>
+		/// The article's categories (its one category here).
+		/// </summary>
+		public List<int> CatIdArray
+		{
+			get { return _article?.CategoryId != null ? new List<int> { _article.CategoryId.Value } : null; }
+		}
+
+		public bool IsTextToSpeechButtonVisible
+		{
+			get { return IsContentVisible; }
+		}
 
 		private void Initialization()
 		{

@@ -67,6 +67,9 @@ namespace NewsApp
 
         [JsonProperty("brands")]
         public List<Brands> brands { get; set; }
+
+        [JsonProperty("default")]
+        public bool IsDefault { get; set; }
     }
 
     public class Brands

@@ -82,10 +82,31 @@ namespace NewsApp
     public class Vehicle
     {
         [JsonProperty("car_id")]
-        public string CarId { get; set; }
+        public int CarId { get; set; }
 
+        /// <summary>
+        /// 1 for the default vehicle.
+        /// </summary>
         [JsonProperty("default")]
-        public bool Default { get; set; }
+        public int Default { get; set; }
+
+        [JsonProperty("car_manufacturer")]
+        public string Carmanufacturer { get; set; }
+
+        [JsonProperty("car_model")]
+        public string Carmodel { get; set; }
+
+        [JsonProperty("car_type")]
+        public string CarType { get; set; }
+
+        [JsonProperty("chassis_number")]
+        public string Chassisnumber { get; set; }
+
+        [JsonProperty("license_plate")]
+        public string Licenseplate { get; set; }
+
+        [JsonProperty("mileage")]
+        public string MileAge { get; set; }
     }
 
     public class ProfileRootObject

@@ -104,6 +104,12 @@ namespace NewsApp
 			}
 		}
 
+		/// <summary>
+		/// The page shown as home screen when HomeScreenType is CustomWebsite.
+		/// </summary>
+		[JsonProperty("homescreenurl")]
+		public string HomeScreenUrl { get; set; }
+
 		[JsonProperty("theme")]
 		int ThemeInternal { get; set; }
 

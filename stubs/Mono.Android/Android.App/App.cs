@@ -19,10 +19,11 @@ namespace Android.App
     {
         static Context s_context;
 
-        public Application() { Current = this; }
-        public Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Current = this; }
+        public Application() { Register(this); }
+        public Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Register(this); }
 
-        static Application Current { set { if (s_context == null || !(s_context is Application)) s_context = value; } }
+        // The app's own [Application] class replaces the plain one made before it.
+        static void Register(Application app) { if (s_context == null || s_context.GetType() == typeof(Application)) s_context = app; }
 
         /// <summary>The application context: the [Application] instance once created, else a plain application.</summary>
         public static Context Context

@@ -36,7 +36,7 @@ namespace Android.Content.Res
                         try { types = asm.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
                         foreach (var t in types)
                         {
-                            if (!t.IsNested || t.DeclaringType.Name != "Resource") continue;
+                            if (!t.IsNested || (t.DeclaringType.Name != "Resource" && t.DeclaringType.Name != "ResourceConstant")) continue;
                             foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Static))
                                 if (f.FieldType == typeof(int) && f.GetValue(null) is int v && v != 0 && !s_names.ContainsKey(v))
                                     s_names[v] = (t.Name.ToLowerInvariant(), f.Name);
@@ -60,9 +60,11 @@ namespace Android.Content.Res
         {
             var n = ResourceName(id);
             if (n == null || !Directory.Exists(ResourcesRoot)) return null;
-            foreach (var dir in Directory.GetDirectories(ResourcesRoot).Where(d => Path.GetFileName(d) == n.Value.kind || Path.GetFileName(d).StartsWith(n.Value.kind + "-")).OrderBy(d => d.Length))
-                foreach (var file in Directory.GetFiles(dir))
-                    if (Path.GetFileNameWithoutExtension(file).Equals(n.Value.name, StringComparison.OrdinalIgnoreCase)) return file;
+            var dirs = Directory.GetDirectories(ResourcesRoot).Where(d => Path.GetFileName(d) == n.Value.kind || Path.GetFileName(d).StartsWith(n.Value.kind + "-")).OrderBy(d => d.Length).ToList();
+            foreach (var comparison in new[] { StringComparison.Ordinal, StringComparison.OrdinalIgnoreCase })
+                foreach (var dir in dirs)
+                    foreach (var file in Directory.GetFiles(dir))
+                        if (Path.GetFileNameWithoutExtension(file).Equals(n.Value.name, comparison)) return file;
             return null;
         }
     }
@@ -114,8 +116,7 @@ namespace Android.Content.Res
 
         static View Create(Context context, XElement e)
         {
-            var type = ViewType(e.Name.LocalName == "view" ? (string)e.Attribute("class") : e.Name.LocalName);
-            if (type == null) return new Android.Widget.FrameLayout(context);
+            var type = ViewType(e.Name.LocalName == "view" ? (string)e.Attribute("class") : e.Name.LocalName) ?? typeof(Android.Widget.FrameLayout);
             var attrs = new XmlAttributeSet(e);
             View view = null;
             var ctor2 = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
@@ -125,7 +126,7 @@ namespace Android.Content.Res
                 var ctor1 = type.GetConstructor(new[] { typeof(Context) });
                 if (ctor1 != null) view = (View)ctor1.Invoke(new object[] { context });
             }
-            if (view == null) return new Android.Widget.FrameLayout(context);
+            if (view == null) view = new Android.Widget.FrameLayout(context);
             var id = (string)e.Attribute(XName.Get("id", AndroidNs));
             if (id != null && id.Contains("id/")) { var v = Resources.ResourceId("id", id.Substring(id.IndexOf("id/") + 3)); if (v != 0) view.Id = v; }
             var visibility = (string)e.Attribute(XName.Get("visibility", AndroidNs));
@@ -139,7 +140,28 @@ namespace Android.Content.Res
 
         static readonly string[] Packages = { "Android.Widget.", "Android.Views.", "Android.Webkit." };
 
-        static Type ViewType(string tag)
+        static bool s_referencesLoaded;
+
+        /// <summary>Loads the assemblies the loaded ones reference (views of a library may not be loaded yet).</summary>
+        static void LoadReferences()
+        {
+            if (s_referencesLoaded) return;
+            s_referencesLoaded = true;
+            var seen = new HashSet<string>(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name));
+            var queue = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic));
+            while (queue.Count > 0)
+                foreach (var r in queue.Dequeue().GetReferencedAssemblies())
+                {
+                    if (!seen.Add(r.Name)) continue;
+                    try { queue.Enqueue(Assembly.Load(r)); } catch (Exception) { }
+                }
+        }
+
+        static Type ViewType(string tag) => FindViewType(tag) ?? (s_referencesLoaded ? null : LoadReferencesThen(tag));
+
+        static Type LoadReferencesThen(string tag) { LoadReferences(); return FindViewType(tag); }
+
+        static Type FindViewType(string tag)
         {
             if (string.IsNullOrEmpty(tag)) return null;
             var asms = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).ToArray();

@@ -584,7 +584,7 @@ namespace Android.Content.PM
 
     public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
 
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, User = 2, Behind = 3, Sensor = 4, Nosensor = 5, FullSensor = 10, Locked = 14, FullUser = 13 }
+    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, User = 2, Behind = 3, Sensor = 4, Nosensor = 5, FullSensor = 10, Locked = 14, FullUser = 13, SensorLandscape = 6, SensorPortrait = 7, UserLandscape = 11, UserPortrait = 12 }
 
     public enum Permission { Denied = -1, Granted = 0 }
 

@@ -150,6 +150,7 @@ namespace Android.OS
             var old = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
             try { next(); }
+            catch (Exception e) when (Android.Runtime.AndroidEnvironment.RaiseUnhandledException(e)) { }
             finally { SynchronizationContext.SetSynchronizationContext(old); }
             return true;
         }

@@ -225,7 +225,7 @@ namespace Android.Views
         }
 
         public virtual bool DispatchKeyEvent(KeyEvent e) => false;
-        public virtual bool DispatchHoverEvent(MotionEvent e) => false;
+        protected virtual bool DispatchHoverEvent(MotionEvent e) => false;
         public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
 
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);

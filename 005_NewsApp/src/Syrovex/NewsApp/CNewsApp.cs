@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
+using Syrovex.NewsApp.Api;
+using Syrovex.NewsApp.Model;
 using Syrovex.NewsApp.MVVM;
 using Syrovex.NewsApp.Services;
 using Syrovex.NewsApp.Util;
@@ -22,6 +25,28 @@ namespace Syrovex.NewsApp
         {
             AddStyles();
             SetUpPresenter(oPresenter);
+        }
+
+        /// <summary>
+        /// The server's part of the configuration (the SSO addresses the login needs) is loaded at
+        /// every start.
+        /// </summary>
+        protected override void OnStart()
+        {
+            base.OnStart();
+            LoadServerConfiguration();
+        }
+
+        public static void LoadServerConfiguration()
+        {
+            if (!CNewsTool.GetService(out IRestService oRestService) || !CNewsTool.GetService(out IDataService oDataService))
+                return;
+            CNewsTool.GetService(out ILoginService oLoginService);
+            oRestService.Request<CNewsAppConfiguration>(oLoginService, GetControllerUrl(), false, RequestAction.Configuration, oConfiguration =>
+            {
+                if (oConfiguration != null)
+                    oDataService.SaveAll(new List<CNewsAppConfiguration> { oConfiguration }, true);
+            }, null, strError => CNewsTool.WriteLine(strError, false, nameof(LoadServerConfiguration))).LogExceptions();
         }
 
         public static int ScreenWidth { get; set; }
@@ -49,12 +74,24 @@ namespace Syrovex.NewsApp
         /// </summary>
         public static void PushViewToStack(Type tViewModel, IViewModelBaseData oViewModelData, PageAnimation eAnimation, bool bShowBackButton, ClearStack eClearStack)
         {
-            MainThread.BeginInvokeOnMainThread(() => PushView(tViewModel, oViewModelData, eAnimation, bShowBackButton, eClearStack));
+            OnMainThread(() => PushView(tViewModel, oViewModelData, eAnimation, bShowBackButton, eClearStack));
         }
 
         public static void PopViewFromStack()
         {
-            MainThread.BeginInvokeOnMainThread(() => PopView());
+            OnMainThread(() => PopView());
+        }
+
+        /// <summary>
+        /// Runs on the app's dispatcher when one is needed, else at once.
+        /// </summary>
+        private static void OnMainThread(Action fnAction)
+        {
+            IDispatcher oDispatcher = Current?.Dispatcher;
+            if (oDispatcher != null && oDispatcher.IsDispatchRequired)
+                oDispatcher.Dispatch(fnAction);
+            else
+                fnAction();
         }
 
         static partial void PushView(Type tViewModel, IViewModelBaseData oViewModelData, PageAnimation eAnimation, bool bShowBackButton, ClearStack eClearStack);

@@ -21,6 +21,17 @@ namespace Syrovex.NewsApp.Controls
 
 		public void RegisterAction(Action<string> dCallback) => m_dAction = dCallback;
 
+		private Action m_dReload;
+		private Action m_dRefresh;
+
+		/// <summary>
+		/// The platform view loads the file again (Reload) or clears its cache first (Refresh).
+		/// </summary>
+		public void RegisterOnReload(Action dCallback) => m_dReload = dCallback;
+		public void RegisterOnRefresh(Action dCallback) => m_dRefresh = dCallback;
+		public void Reload() => m_dReload?.Invoke();
+		public void Refresh() => m_dRefresh?.Invoke();
+
 		public void Cleanup() => m_dAction = null;
 
 		public void InvokeAction(string strData)

@@ -81,13 +81,13 @@ namespace Syrovex.NewsApp.Controls
 			var oSize = new Label();
 			oSize.SetBinding(Label.TextProperty, new Binding(nameof(Size), source: this, converter: new CFileSizeConverter()));
 
-			var oPermanent = Symbol(Util.MaterialSymbols.Settings);
+			var oPermanent = Symbol(Util.MaterialSymbols.Bookmark);
 			oPermanent.SetBinding(OpacityProperty, new Binding(nameof(IsPermanent), source: this, converter: new COpacityStateConverter()));
 			var oPermanentTap = new TapGestureRecognizer();
 			oPermanentTap.Tapped += (s, e) => Run(PermanentCommand, PermanentCommandParameter);
 			oPermanent.GestureRecognizers.Add(oPermanentTap);
 
-			var oDownloaded = Symbol(Util.MaterialSymbols.ChevronForward);
+			var oDownloaded = Symbol(Util.MaterialSymbols.Download);
 			oDownloaded.SetBinding(IsVisibleProperty, new Binding(nameof(IsDownloaded), source: this));
 			var oSelected = new CheckBox { IsEnabled = false };
 			oSelected.SetBinding(CheckBox.IsCheckedProperty, new Binding(nameof(IsSelected), source: this));

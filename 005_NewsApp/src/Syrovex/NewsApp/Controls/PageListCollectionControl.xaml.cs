@@ -1,7 +1,6 @@
 using CarouselView.Maui;
 using Syrovex.NewsApp.Api;
 using Syrovex.NewsApp.Converter;
-using Syrovex.NewsApp.ViewModels;
 using Microsoft.Maui.ApplicationModel;
 using System.Windows.Input;
 using System.Windows;
@@ -59,13 +58,13 @@ public partial class PageListCollectionControl : ScrollView
         
         foreach (IPageList oPageList in this.PageLists)
         {
-            View ctrl = GetControl(oPageList);
+            Microsoft.Maui.Controls.View ctrl = GetControl(oPageList);
             UpdateControlLayout(ctrl, nIndex, m_ctrlLayout.Width, m_ctrlLayout.Height, true);
             nIndex++;
         }
     }
 
-    private View GetControl(IPageList oPageList)
+    private Microsoft.Maui.Controls.View GetControl(IPageList oPageList)
     {
         IssuePreviewControl oCtrlPreview = new IssuePreviewControl();
         oCtrlPreview.SetBinding(IssuePreviewControl.IsPermanentProperty, "Permanent");
@@ -135,7 +134,7 @@ public partial class PageListCollectionControl : ScrollView
 
                 for (int nIndex = 0; nIndex < m_ctrlLayout.Count; nIndex++)
                 {
-                    UpdateControlLayout((View)m_ctrlLayout[nIndex], nIndex, dblWidth, dblHeight, false);
+                    UpdateControlLayout((Microsoft.Maui.Controls.View)m_ctrlLayout[nIndex], nIndex, dblWidth, dblHeight, false);
                 }
             }
             catch (Exception ex)
@@ -152,7 +151,7 @@ public partial class PageListCollectionControl : ScrollView
     /// <summary>
     /// Updates an issue preview control's layout
     /// </summary>
-    private void UpdateControlLayout(View oControl, int nIndex, double dblWidth, double dblHeight, bool bAddControl)
+    private void UpdateControlLayout(Microsoft.Maui.Controls.View oControl, int nIndex, double dblWidth, double dblHeight, bool bAddControl)
     {
         // Every coordinate is scaled by the width alone, so a preview's height stays 1.9 times its
         // width in both orientations.

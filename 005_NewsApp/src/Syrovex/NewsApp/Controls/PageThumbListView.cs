@@ -11,7 +11,7 @@ namespace Syrovex.NewsApp.Controls
 	{
 		public static readonly BindableProperty PageThumbListProperty = BindableProperty.Create(nameof(PageThumbList), typeof(IEnumerable), typeof(PageThumbListView), null, propertyChanged: (b, o, n) => ((PageThumbListView)b).m_ctrlList.ItemsSource = (IEnumerable)n);
 		public static readonly BindableProperty PageWidthProperty = BindableProperty.Create(nameof(PageWidth), typeof(double), typeof(PageThumbListView), 60d);
-		public static readonly BindableProperty PositionProperty = BindableProperty.Create(nameof(Position), typeof(int), typeof(PageThumbListView), 0, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((PageThumbListView)b).ScrollToPosition());
+		public static readonly BindableProperty PositionProperty = BindableProperty.Create(nameof(Position), typeof(int), typeof(PageThumbListView), 0, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((PageThumbListView)b).ScrollToCurrent());
 
 		private readonly CollectionView m_ctrlList;
 
@@ -55,7 +55,7 @@ namespace Syrovex.NewsApp.Controls
 			}
 		}
 
-		private void ScrollToPosition()
+		private void ScrollToCurrent()
 		{
 			if (PageThumbList != null && Position >= 0 && Handler != null)
 				m_ctrlList.ScrollTo(Position, position: ScrollToPosition.Center, animate: false);

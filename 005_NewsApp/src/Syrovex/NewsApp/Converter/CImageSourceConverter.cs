@@ -66,17 +66,17 @@ namespace Syrovex.NewsApp.Converter
 			Color oColor;
 			if (IsSet(0))
 			{
-				strGlyph = Util.MaterialSymbols.Refresh;
+				strGlyph = Util.MaterialSymbols.Download;
 				oColor = Util.Colors.BaseColor;
 			}
 			else if (IsSet(1))
 			{
-				strGlyph = Util.MaterialSymbols.ChevronForward;
+				strGlyph = Util.MaterialSymbols.Login;
 				oColor = Microsoft.Maui.Graphics.Colors.DarkGray;
 			}
 			else if (IsSet(2))
 			{
-				strGlyph = Util.MaterialSymbols.EventList;
+				strGlyph = Util.MaterialSymbols.Newspaper;
 				oColor = Util.Colors.BaseColor;
 			}
 			else

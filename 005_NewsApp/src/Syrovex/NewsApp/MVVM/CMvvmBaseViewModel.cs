@@ -65,6 +65,11 @@ namespace Syrovex.NewsApp.MVVM
         public virtual void OnDisappearing()
         {
             StopAnimations?.Invoke();
+            UnsubscribeFromMessages();
+        }
+
+        private void UnsubscribeFromMessages()
+        {
             foreach (Action oUnsubscribe in m_oUnsubscribeMessageActions)
                 oUnsubscribe();
             m_oUnsubscribeMessageActions.Clear();
@@ -115,7 +120,7 @@ namespace Syrovex.NewsApp.MVVM
 
         public virtual void Dispose()
         {
-            OnDisappearing();
+            UnsubscribeFromMessages();
         }
     }
 }

@@ -36,7 +36,8 @@ namespace Syrovex.NewsApp.MVVM
 
         public Task NavigateToViewModelAsync<TViewModel, TNavigationParameter>(TNavigationParameter parameter)
         {
-            return MainThread.InvokeOnMainThreadAsync(() => NavigateToViewModel<TViewModel, TNavigationParameter>(parameter));
+            NavigateToViewModel<TViewModel, TNavigationParameter>(parameter);
+            return Task.CompletedTask;
         }
 
         public IView CreateViewFor<TViewModel>()
@@ -60,6 +61,16 @@ namespace Syrovex.NewsApp.MVVM
                 return null;
 
             object oViewModel = CSystemTool.CreateViewModel(tViewModel, oViewModelData);
+            // The view's (view model, data) constructor; chosen here because a null data argument
+            // gives ActivatorUtilities no type to match.
+            System.Reflection.ConstructorInfo oConstructor = tView.GetConstructors().FirstOrDefault(oCtor =>
+            {
+                System.Reflection.ParameterInfo[] arrParams = oCtor.GetParameters();
+                return arrParams.Length == 2 && arrParams[0].ParameterType.IsInstanceOfType(oViewModel)
+                    && (oViewModelData == null ? !arrParams[1].ParameterType.IsValueType : arrParams[1].ParameterType.IsInstanceOfType(oViewModelData));
+            });
+            if (oConstructor != null)
+                return (Microsoft.Maui.Controls.View)oConstructor.Invoke(new[] { oViewModel, oViewModelData });
             return (Microsoft.Maui.Controls.View)ActivatorUtilities.CreateInstance(ServiceHelper.Services, tView, oViewModel, oViewModelData);
         }
 

@@ -131,8 +131,11 @@ namespace Syrovex.NewsApp.Model
         public bool IsDownloaded { get; set; }
         public bool IsAuthentificationActive { get; set; }
 
+        /// <summary>
+        /// The issue view fades the tapped edition out and in again.
+        /// </summary>
         [Ignore, JsonIgnore]
-        public double Opacity => IsActive ? 1.0 : 0.5;
+        public double Opacity { get; set; } = 1.0;
     }
 
     [Table("Issue")]

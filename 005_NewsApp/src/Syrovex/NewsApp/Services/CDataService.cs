@@ -24,7 +24,7 @@ namespace Syrovex.NewsApp.Services
         {
             typeof(CLiveNewsStory), typeof(CPrintStory), typeof(CPrintStoryInfo), typeof(CTopic), typeof(CImage), typeof(CNavItem),
             typeof(CVideo), typeof(CEdition), typeof(CIssue), typeof(CPage), typeof(CPageOnIssue), typeof(CSupplement), typeof(CLogin),
-            typeof(CSettings), typeof(CSystem), typeof(CNewsAppConfiguration), typeof(CInternetTag), typeof(CLiveNewsModule)
+            typeof(CSettings), typeof(CSystem), typeof(CNewsAppConfiguration), typeof(CInternetTag), typeof(CLiveNewsModule), typeof(CPurchase)
         };
 
         private readonly object m_oLock = new object();

@@ -19,6 +19,8 @@ namespace Syrovex.NewsApp.Util
 
         public static bool IsNullOrEmpty(this string strValue) => string.IsNullOrEmpty(strValue);
 
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> oItems) => oItems == null || !oItems.Any();
+
         /// <summary>
         /// "1,2,3" as the value list of an SQL filter.
         /// </summary>

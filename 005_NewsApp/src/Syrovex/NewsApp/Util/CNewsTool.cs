@@ -30,6 +30,20 @@ namespace Syrovex.NewsApp.Util
             return oService != null;
         }
 
+        public static bool GetService<T1, T2>(out T1 oService1, out T2 oService2) where T1 : class where T2 : class
+        {
+            bool bFound1 = GetService(out oService1);
+            bool bFound2 = GetService(out oService2);
+            return bFound1 && bFound2;
+        }
+
+        public static bool GetService<T1, T2, T3>(out T1 oService1, out T2 oService2, out T3 oService3) where T1 : class where T2 : class where T3 : class
+        {
+            bool bFound12 = GetService(out oService1, out oService2);
+            bool bFound3 = GetService(out oService3);
+            return bFound12 && bFound3;
+        }
+
         public static void SendMessage(INewsAppMessage oMessage)
         {
             if (GetService(out IMessageBus oMessageBus))

@@ -42,5 +42,7 @@ namespace Syrovex.NewsApp.Util
         public const string Newspaper = "\ueb81";
         public const string Bookmark = "\ue866";
         public const string Download = "\uf090";
+        public const string Person = "\ue7fd";
+        public const string Login = "\uea77";
     }
 }

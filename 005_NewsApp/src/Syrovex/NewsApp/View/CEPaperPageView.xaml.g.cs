@@ -2,6 +2,7 @@ namespace Syrovex.NewsApp.View {
     using Microsoft.Maui;
     using Microsoft.Maui.Controls;
     using Syrovex.NewsApp.Api;
+    using Syrovex.NewsApp.Model;
     using Syrovex.NewsApp.Controls;
     using Syrovex.NewsApp.ViewModel;
     

@@ -25,7 +25,7 @@ namespace Syrovex.NewsApp.View
                 oNotifier.PropertyChanged += (oSender, oArgs) =>
                 {
                     if (oArgs.PropertyName == nameof(ILiveTileViewModel.Modules))
-                        MainThread.BeginInvokeOnMainThread(CreateLiveTiles);
+                        Dispatcher.Dispatch(CreateLiveTiles);
                 };
             }
         }

@@ -79,6 +79,8 @@ public partial class CRootPage : CBasePage<CRootViewModel>
 			{
 				if (oArgs.PropertyName == nameof(CRootViewModel.ShowLaunchScreen) && !ViewModel.ShowLaunchScreen)
 					HideLaunchScreen();
+				else if (oArgs.PropertyName == nameof(CRootViewModel.MessageTitle))
+					m_ctrlMessageBar.IsVisible = !string.IsNullOrEmpty(ViewModel.MessageTitle);
 			};
 		}
 
@@ -150,12 +152,34 @@ public partial class CRootPage : CBasePage<CRootViewModel>
 		(oStack.Top as INewsAppContentView)?.OnFlipToBack();
 		oStack.Push(oView);
 		(oView as INewsAppContentView)?.OnAppearing();
-		if (eAnimation == Util.PageAnimation.FadeIn || eAnimation == Util.PageAnimation.SlideIn)
-		{
-			oView.Opacity = 0;
-			oView.FadeTo(1, 250);
-		}
+		Animate(oView, eAnimation);
 		UpdateToolbar();
+	}
+
+	/// <summary>
+	/// Brings a pushed view in: fading, sliding from the right, or rising from the bottom. Only a
+	/// view that is on screen (has its platform handler) can be animated.
+	/// </summary>
+	private void Animate(Microsoft.Maui.Controls.View oView, Util.PageAnimation eAnimation)
+	{
+		if (oView.Handler == null || eAnimation == Util.PageAnimation.None)
+			return;
+		uint nDuration = 250;
+		switch (eAnimation)
+		{
+			case Util.PageAnimation.SlideIn:
+				oView.TranslationX = Width;
+				oView.TranslateTo(0, 0, nDuration, Easing.CubicOut);
+				break;
+			case Util.PageAnimation.BottomIn:
+				oView.TranslationY = Height;
+				oView.TranslateTo(0, 0, nDuration, Easing.CubicOut);
+				break;
+			default:
+				oView.Opacity = 0;
+				oView.FadeTo(1, nDuration);
+				break;
+		}
 	}
 
 	/// <summary>
@@ -201,7 +225,7 @@ public partial class CRootPage : CBasePage<CRootViewModel>
 	/// </summary>
 	private void OnBackPressed(CBackPressedMessage oMsg)
 	{
-		MainThread.BeginInvokeOnMainThread(() =>
+		Dispatcher.Dispatch(() =>
 		{
 			if (ViewModel.ShowDisplayAlert)
 				ViewModel.DisplayAlertCommandCommand.Execute(null);
@@ -214,7 +238,7 @@ public partial class CRootPage : CBasePage<CRootViewModel>
 
 	private void OnViewSpecificButtonChanged(CViewSpecificButtonChangedMessage oMsg)
 	{
-		MainThread.BeginInvokeOnMainThread(() =>
+		Dispatcher.Dispatch(() =>
 		{
 			m_btnViewSpecific.IsVisible = oMsg.Visible;
 			if (!string.IsNullOrEmpty(oMsg.Icon))

@@ -1,4 +1,5 @@
 using Syrovex.NewsApp.Controls;
+using Syrovex.NewsApp.Messages;
 using Syrovex.NewsApp.Resources;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.ViewModel;
@@ -29,6 +30,12 @@ public class CWebLiveNewsView : CBaseView<CWebLiveNewsViewModel>
         m_ctrlWebView.PerformanceTimingEvaluated += (oSender, oTiming) => ViewModel.WebViewTimeMeasurement?.MeasureJSPerformanceTiming(oTiming.Url, oTiming.Json);
         ViewModel.Reset = m_ctrlWebView.Reset;
         ViewModel.Refresh = m_ctrlWebView.Refresh;
+        // A page with text to read shows the read-aloud button.
+        ViewModel.PropertyChanged += (oSender, oArgs) =>
+        {
+            if (oArgs.PropertyName == nameof(CWebLiveNewsViewModel.StoryText))
+                CNewsTool.SendMessage(new CViewSpecificButtonChangedMessage(ViewModel.HasTextToRead, null, MaterialSymbols.PlayCircle));
+        };
 
         var oNoContent = new CNoContentControl
         {
@@ -48,6 +55,15 @@ public class CWebLiveNewsView : CBaseView<CWebLiveNewsViewModel>
     }
 
     public PortalWebView WebView => m_ctrlWebView;
+
+    /// <summary>
+    /// The renderer asks for the start address again when it shows a blank page.
+    /// </summary>
+    public override void SubscribeToMessages()
+    {
+        base.SubscribeToMessages();
+        SubscribeToMessage<CResetWebViewUrlMessage>(oMsg => ViewModel.ResetToStandardUrl());
+    }
 
     public override NewsAppViewMode? ViewMode => ViewModel.ViewModelData?.WebView switch
     {

@@ -1,7 +1,5 @@
 using Syrovex.NewsApp.ViewModel;
 using Syrovex.NewsApp.Util;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 
 namespace Syrovex.NewsApp.View

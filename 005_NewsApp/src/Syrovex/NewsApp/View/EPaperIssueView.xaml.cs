@@ -43,6 +43,9 @@ public partial class CEPaperIssueView : CBaseView<CEPaperIssueViewModel>
 
     private void InitializeControls()
     {
+        // The issue cards of the .3 part: thumbnail, marks and the taps that open an issue.
+        m_ctrlIssueCarousel.ItemTemplate = CreateIssueTemplate();
+
         //event handler for the edition name and the menu icon
         var tapItem = new TapGestureRecognizer
         {

@@ -386,7 +386,7 @@ public partial class CRootPage : CBasePage<CRootViewModel>
 
 		m_ctrlTutorial.Add(welcomeTextContainer);
 
-		m_ctrlTutorialCarousel = new CarouselView();
+		m_ctrlTutorialCarousel = new Microsoft.Maui.Controls.CarouselView();
 		Grid.SetRow(m_ctrlTutorialCarousel, 2);
 		Grid.SetColumn(m_ctrlTutorialCarousel, 0);
 		m_ctrlTutorialCarousel.HorizontalOptions = LayoutOptions.Fill;
@@ -395,7 +395,7 @@ public partial class CRootPage : CBasePage<CRootViewModel>
 		m_ctrlTutorialCarousel.Loop = false;
 		m_ctrlTutorialCarousel.SetBinding(ItemsView.ItemsSourceProperty,
 			new Binding("TutorialPages"));
-		m_ctrlTutorialCarousel.SetBinding(CarouselView.PositionProperty,
+		m_ctrlTutorialCarousel.SetBinding(Microsoft.Maui.Controls.CarouselView.PositionProperty,
 			new Binding("TutorialPagePosition"));
 		m_ctrlTutorialCarousel.SetValue(AutomationProperties.NameProperty, Translate("PageCarouselAccessibilityLabel"));
 		m_ctrlTutorialCarousel.ItemTemplate = new DataTemplate(CreateTutorialPageTemplate);

@@ -152,6 +152,7 @@ public class CEPaperIssueViewModel : CMvvmBaseViewModel<IViewModelBaseData>
         base.Initialize(oViewModelData);
         m_oEPaperDownloader.RegisterEditionsUpdatedCallback(SubscriberId, OnEditionsUpdated);
         m_oEPaperDownloader.RegisterIssueUpdateFinishedCallback(SubscriberId, OnIssueUpdateFinished);
+        m_oEPaperDownloader.RegisterIssueUpdatedCallback(SubscriberId, OnIssueUpdated);
 
         LoadEditions();
         if (m_oCurrentEdition == null || IsOutdated(m_oDataService.LoadFirst<CSystem>()?.EPaperEditionLastUpdate, AppConstants.EPaperEditionsPeriodOfValidity))
@@ -171,6 +172,7 @@ public class CEPaperIssueViewModel : CMvvmBaseViewModel<IViewModelBaseData>
     {
         m_oEPaperDownloader.UnregisterEditionsUpdatedCallback(SubscriberId);
         m_oEPaperDownloader.UnregisterIssueUpdateFinishedCallback(SubscriberId);
+        m_oEPaperDownloader.UnregisterIssueUpdatedCallback(SubscriberId);
         base.Dispose();
     }
 
@@ -257,6 +259,15 @@ public class CEPaperIssueViewModel : CMvvmBaseViewModel<IViewModelBaseData>
             return;
         LoadIssues();
         Wait = false;
+    }
+
+    /// <summary>
+    /// An issue of the shown edition changed (e.g. its cover thumbnail arrived).
+    /// </summary>
+    private void OnIssueUpdated(CIssue oIssue)
+    {
+        if (oIssue != null && oIssue.EditionId == m_oCurrentEdition?.Id)
+            LoadIssues();
     }
 
     protected override bool IsModified() => false;

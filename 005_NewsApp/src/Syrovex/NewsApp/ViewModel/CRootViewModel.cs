@@ -24,6 +24,7 @@ public class CRootViewModel : CMvvmBaseViewModel<IViewModelBaseData>
     private readonly ILoginService m_oLoginService;
 
     private bool m_bShowLaunchScreen = true;
+    private bool m_bAppStarted;
     private bool m_bShowLaunchScreenButtons;
     private bool m_bShowContent;
     private bool m_bButtonsEnabled;
@@ -68,7 +69,7 @@ public class CRootViewModel : CMvvmBaseViewModel<IViewModelBaseData>
     }
 
     /// <summary>
-    /// Hides the launch screen and starts the web login; the app starts once the login is done.
+    /// Starts the app and opens the web login over its first screen.
     /// </summary>
     public ICommand LoginCommand => new Command(() =>
     {
@@ -77,7 +78,7 @@ public class CRootViewModel : CMvvmBaseViewModel<IViewModelBaseData>
             ShowAlert(Strings.Login, Strings.LoginNoInternet, Strings.OK);
             return;
         }
-        HideLaunchScreen();
+        StartApp();
         m_oLoginService.Login();
     });
 
@@ -310,17 +311,26 @@ public class CRootViewModel : CMvvmBaseViewModel<IViewModelBaseData>
     {
         base.SubscribeToMessages();
         SubscribeToMessage<CDisplayAlertMessage>(oMsg => ShowAlert(oMsg.Title, oMsg.Message, oMsg.Buttons));
-        SubscribeToMessage<CLoginSucceededMessage>(oMsg => StartApp());
-        SubscribeToMessage<CLoginFailedMessage>(oMsg => StartApp());
+        // The message bar tells while the device is offline.
+        SubscribeToMessage<CNetworkConnectivityChangedMessage>(oMsg =>
+        {
+            MessageTitle = oMsg.IsOnline ? string.Empty : Strings.CaptionNoInternetConnection;
+            MessageDescription = oMsg.IsOnline ? string.Empty : Strings.DeviceHasNoInternetConnection;
+        });
+        // A login begun elsewhere (e.g. the settings) also leaves the launch screen.
+        SubscribeToMessage<CLoginSucceededMessage>(oMsg => { if (!m_bAppStarted) StartApp(); });
+        SubscribeToMessage<CLoginFailedMessage>(oMsg => { if (!m_bAppStarted) StartApp(); });
     }
 
     /// <summary>
     /// Leaves the launch screen for the start mode: live news when the app has only live news or
-    /// is set to start with it, else the e-paper. The tutorial follows on the first start.
+    /// is set to start with it, else the e-paper. The tutorial follows the first start, unless it
+    /// was shown before.
     /// </summary>
     public void StartApp()
     {
-        bool bFirstStart = ShowLaunchScreen;
+        bool bFirstStart = !m_bAppStarted;
+        m_bAppStarted = true;
         HideLaunchScreen();
         ButtonsEnabled = true;
 

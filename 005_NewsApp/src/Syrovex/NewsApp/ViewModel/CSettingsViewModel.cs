@@ -50,7 +50,10 @@ public class CSettingsViewModel : CMvvmBaseViewModel<IViewModelBaseData>
         }
     }
 
-    public string LoginIcon => LoggedIn ? MaterialSymbols.Settings : MaterialSymbols.ArrowBack;
+    /// <summary>
+    /// The user symbol when logged in, the login symbol otherwise.
+    /// </summary>
+    public ImageSource LoginIcon => new FontImageSource { FontFamily = "MaterialSymbols", Glyph = LoggedIn ? MaterialSymbols.Person : MaterialSymbols.Login, Color = Util.Colors.BaseColor };
 
     public string LoginAction => LoggedIn ? Strings.Logout : Strings.Login;
 

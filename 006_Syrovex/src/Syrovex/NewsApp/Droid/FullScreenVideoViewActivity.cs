@@ -56,7 +56,7 @@ namespace Syrovex.NewsApp.Droid
             m_oPlayerView = FindViewById<PlayerView>( Resource.Id.ePlayerView );
             m_oPlayerView.SetShowBuffering( true );
 
-            View oPlayerFullScreenButton = m_oPlayerView.FindViewById<ImageButton>( Resource.Id.exo_fullscreen_icon );
+            Android.Views.View oPlayerFullScreenButton = m_oPlayerView.FindViewById<ImageButton>( Resource.Id.exo_fullscreen_icon );
             ( ( ImageView )oPlayerFullScreenButton ).SetImageResource( Resource.Drawable.ic_fullscreen_exit_white_24dp );
             oPlayerFullScreenButton.Click += OnExoPlayerFullScreenButtonClicked;
         }

@@ -11,7 +11,7 @@ namespace Syrovex.NewsApp.Droid.Util
     /// </summary>
     public interface IVideoPlayer
     {
-        View View
+        Android.Views.View View
         {
             get;
         }

@@ -3,10 +3,10 @@ using Android.Content;
 
 using Syrovex.NewsApp.Droid.Controls;
 
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 
-using Device = Xamarin.Forms.Device;
+using Device = Microsoft.Maui.Controls.Device;
 
 namespace Syrovex.NewsApp.Droid.Controls
 {

@@ -5,11 +5,10 @@ using Android.Webkit;
 using Syrovex.NewsApp.Controls;
 using Syrovex.NewsApp.Droid.Controls;
 using Syrovex.NewsApp.Util;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using WebView = Android.Webkit.WebView;
 
-[assembly: ExportRenderer(typeof(ExtendedWebView), typeof(ExtendedWebViewRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
 	/// <summary>

@@ -9,11 +9,10 @@ using Android.Views;
 using Android.Widget;
 using Syrovex.NewsApp.Controls;
 using Syrovex.NewsApp.Droid.Controls;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
-using Color = Xamarin.Forms.Color;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
+using Color = Microsoft.Maui.Graphics.Color;
 
-[assembly: ExportRenderer(typeof(GradientView), typeof(GradientViewRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
 	/// <summary>

@@ -4,7 +4,7 @@ using Android.Webkit;
 using Syrovex.NewsApp.Controls;
 using Syrovex.NewsApp.Droid.Controls;
 using Syrovex.NewsApp.Util;
-using Xamarin.Essentials;
+using Microsoft.Maui.ApplicationModel;
 
 namespace Syrovex.NewsApp.Droid.Controls
 {

@@ -10,7 +10,7 @@ using Syrovex.NewsApp.Messages;
 using Syrovex.NewsApp.Resx;
 using Syrovex.NewsApp.Services;
 using Syrovex.NewsApp.Util;
-using Xamarin.Essentials;
+using Microsoft.Maui.ApplicationModel;
 
 namespace Syrovex.NewsApp.Droid.Controls
 {

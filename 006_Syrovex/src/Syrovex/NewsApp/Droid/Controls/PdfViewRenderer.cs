@@ -10,11 +10,11 @@ using Android.Util;
 using Android.Views;
 using Android.Runtime;
 using Java.IO;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using View = Android.Views.View;
 using Color = Android.Graphics.Color;
-using Point = Xamarin.Forms.Point;
+using Point = Microsoft.Maui.Graphics.Point;
 using Rect = Android.Graphics.Rect;
 using AndroidX.Core.View;
 using Com.Github.Evdalix.Pdfviewer;
@@ -26,7 +26,6 @@ using Android.Views.Accessibility;
 using Syrovex.NewsApp.Droid.Controls;
 using Java.Lang;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(PdfView), typeof(PdfViewRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
     /// <summary>
@@ -277,11 +276,11 @@ namespace Syrovex.NewsApp.Droid.Controls
                 var oControl = Control;
                 if (oControl != null)
                 {
-                    if (Element.PdfScaleBehaviour == EPaperScaleBehaviour.Width)
+                    if (Element.PdfScaleBehaviour == EPaperScaleBehaviour.FitToWidth)
                     {
                         m_oPdfiumViewer.FitToWidth(m_oPdfiumViewer.CurrentPage);
                     }
-                    else if (Element.PdfScaleBehaviour == EPaperScaleBehaviour.Default)
+                    else if (Element.PdfScaleBehaviour == EPaperScaleBehaviour.FitToScreen)
                     {
                         // ResetZoomWithAnimation can throw a Java NullPointerException; it is
                         // swallowed so a scale change never crashes the renderer.
@@ -433,10 +432,10 @@ namespace Syrovex.NewsApp.Droid.Controls
 
             switch (eScaleBehaviour)
             {
-                case EPaperScaleBehaviour.Default:
+                case EPaperScaleBehaviour.FitToScreen:
                     eFitPolicy = FitPolicy.Both;
                     break;
-                case EPaperScaleBehaviour.Width:
+                case EPaperScaleBehaviour.FitToWidth:
                     eFitPolicy = FitPolicy.Width;
                     break;
                 default:

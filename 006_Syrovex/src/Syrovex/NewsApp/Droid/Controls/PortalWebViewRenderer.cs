@@ -13,14 +13,11 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Webkit;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using WebView = Android.Webkit.WebView;
 using HttpCookie = Java.Net.HttpCookie;
 
-[assembly: Xamarin.Forms.ExportRenderer(
-    typeof(PortalWebView),
-    typeof(Syrovex.NewsApp.Droid.Controls.PortalWebViewRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
     /// <summary>

@@ -14,7 +14,7 @@ namespace Syrovex.NewsApp.Droid.Interop
     /// Reads version data from the installed package through the package manager, so values always
     /// match the running APK.
     /// </summary>
-    public class CAppVersionTool : IAppVersionTool
+    public class CAppVersionTool : IAppVersion
     {
         /// <summary>
         /// GetAppVersion

@@ -1,6 +1,7 @@
 using Android.Graphics;
 using System;
 using System.IO;
+using Path = System.IO.Path;
 using Syrovex.NewsApp.Interop;
 using Syrovex.NewsApp.Util;
 

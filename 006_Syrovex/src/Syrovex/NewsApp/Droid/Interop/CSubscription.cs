@@ -55,7 +55,7 @@ namespace Syrovex.NewsApp.Droid.Interop
 
             // Purchases are looked up on the server by the first Google account name on the
             // device.
-            oRestService.Request(oLoginService, CNewsApp.GetControllerUrl(), true, RequestAction.GetPurchases, (strPurchases) =>
+            oRestService.Request<string>(oLoginService, CNewsApp.GetControllerUrl(), true, RequestAction.RestorePurchasedIssues, (strPurchases) =>
             {
                 OnRestoreSucceeded(strPurchases, fnOnRestore);
             }, eAction =>
@@ -122,7 +122,7 @@ namespace Syrovex.NewsApp.Droid.Interop
             // The purchase list is encrypted before it leaves the device.
             string strPurchases = CSubscriptionTool.Encrypt(oPurchaseList);
 
-            oRestService.Request(oLoginService, CNewsApp.GetControllerUrl(), true, RequestAction.BackupPurchases, (strResult) =>
+            oRestService.Request<string>(oLoginService, CNewsApp.GetControllerUrl(), true, RequestAction.BackupPurchasedIssues, (strResult) =>
             {
                 // Purchases are marked backed up only after the server confirms; a failed or
                 // discarded request leaves them as they were.

@@ -112,19 +112,19 @@ namespace Syrovex.NewsApp.Droid.Interop
             float nRate = 1;
             switch (eSpeechRate)
             {
-                case SpeechRate.Forth:
+                case SpeechRate.VeryFast:
                     nRate = 2;
                     break;
-                case SpeechRate.Third:
+                case SpeechRate.Fast:
                     nRate = 1.5f;
                     break;
-                case SpeechRate.Second:
+                case SpeechRate.Medium:
                     nRate = 1;
                     break;
-                case SpeechRate.First:
+                case SpeechRate.Slow:
                     nRate = 0.75f;
                     break;
-                case SpeechRate.Slowest:
+                case SpeechRate.VerySlow:
                     nRate = 0.5f;
                     break;
             }
@@ -160,6 +160,25 @@ namespace Syrovex.NewsApp.Droid.Interop
         public bool IsSpeechPlayerVoiceSupported()
         {
             return false;
+        }
+
+        /// <summary>
+        /// Logs the languages the speech engine offers; before the first Speak there is no engine and nothing is logged.
+        /// </summary>
+        public void TraceSpeechPlayerVoices()
+        {
+            if (m_oTextToSpeech == null)
+            {
+                return;
+            }
+
+            foreach (Java.Util.Locale oLocale in Java.Util.Locale.GetAvailableLocales())
+            {
+                if (m_oTextToSpeech.IsLanguageAvailable(oLocale) >= LanguageAvailableResult.Available)
+                {
+                    CNewsTool.WriteLine(oLocale.ToString(), methodName: nameof(TraceSpeechPlayerVoices));
+                }
+            }
         }
 
         /// <summary>

@@ -6,9 +6,9 @@ namespace Syrovex.NewsApp.Droid.Interop
     public class CTrackingPermission : ITrackingPermission
     {
         /// <summary>
-        /// Android has no tracking authorization prompt, so the status is always authorized.
+        /// Android has no tracking authorization prompt, so the status is always granted.
         /// </summary>
-        public TrackingPermissionStatus TrackingPermissionStatus => TrackingPermissionStatus.Authorized;
+        public TrackingPermissionStatus TrackingPermissionStatus => TrackingPermissionStatus.Granted;
 
         public void RequestTrackingPermission(Action<TrackingPermissionStatus> OnCompletion)
         {

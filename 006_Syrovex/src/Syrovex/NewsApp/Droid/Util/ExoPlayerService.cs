@@ -12,9 +12,8 @@ using Com.Google.Android.Exoplayer2.Util;
 using Syrovex.NewsApp.Api;
 using Syrovex.NewsApp.Controls;
 using System;
-using Xamarin.Forms;
 
-using static Syrovex.NewsApp.Util.Lib.PageLib;
+
 
 
 namespace Syrovex.NewsApp.Droid.Util
@@ -95,7 +94,7 @@ namespace Syrovex.NewsApp.Droid.Util
         /// </summary>
         private void OnPlayerStateChanged(bool playWhenReady, int state)
         {
-            PlaybackState eState = PlaybackState.None;
+            PlaybackState eState = PlaybackState.NotReady;
 
             switch (state)
             {
@@ -114,11 +113,11 @@ namespace Syrovex.NewsApp.Droid.Util
                     eState = playWhenReady ? PlaybackState.Playing : PlaybackState.Paused;
                     break;
                 case Com.Google.Android.Exoplayer2.Player.StateEnded:
-                    eState = PlaybackState.Ended;
+                    eState = PlaybackState.Stopped;
                     break;
             }
 
-            if (eState != PlaybackState.None)
+            if (eState != PlaybackState.NotReady)
             {
                 this.OnPlaybackStateChanged(eState);
             }
