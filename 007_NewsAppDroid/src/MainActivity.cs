@@ -98,7 +98,7 @@ namespace NewsApp.Droid
             NewsApp.Resources.PlatformSpecific.Init(size.Width, (size.Height - (double)statusBarHeight / Resources.DisplayMetrics.Density), 1);
 
             App app = new App(_newUri);
-            this._branchIsActive = app.branchIsActive;
+            this._branchIsActive = app.branchIsActiveForAppDelegate;
             if(_branchIsActive == true){
                 Log.Info("MainActivity", "_branchIsActive");
                 this.initBranch(app);
@@ -213,7 +213,7 @@ namespace NewsApp.Droid
         
         
         private void initBranch(App app){
-            string branchAppKey = app.branchKey;
+            string branchAppKey = app.branchKeyForAppDelegate;
             
             Branch.Debug = false;
             BranchAndroid.Init(this, branchAppKey, this);

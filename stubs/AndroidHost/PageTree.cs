@@ -23,6 +23,18 @@ namespace AndroidHost
             else PrintPage(w, app.MainPage, 0);
         }
 
+        /// <summary>Native views the activity added over the page (AddContentView), with their texts.</summary>
+        public static void PrintOverlays(TextWriter w, AViewGroup decor)
+        {
+            for (int i = 0; i < decor.ChildCount; i++)
+            {
+                var v = decor.GetChildAt(i);
+                if (v.Visibility != Android.Views.ViewStates.Visible) continue;
+                Line(w, 0, "over the page: " + v.GetType().Name);
+                PrintNative(w, v, 1);
+            }
+        }
+
         static string Q(string s) => s == null ? "" : " \"" + s.Replace("\n", "\\n") + "\"";
         static void Line(TextWriter w, int depth, string text) => w.WriteLine(new string(' ', depth * 2) + text);
 

@@ -54,6 +54,7 @@ namespace AndroidHost
 
                 Console.WriteLine();
                 PageTree.Print(Console.Out);
+                if (activity != null) PageTree.PrintOverlays(Console.Out, activity.Window.DecorView);
                 foreach (var d in Dialog.Showing.OfType<AlertDialog>()) Console.WriteLine($"dialog \"{d.Title}\": {d.Message}");
                 Console.WriteLine();
 

@@ -9,7 +9,7 @@ namespace DraraviaBackend
     {
         public static int Main(string[] args)
         {
-            int port = 5080;
+            int port = 5070;
             string data = Path.Combine(AppContext.BaseDirectory, "data", "blog.json");
             for (int i = 0; i + 1 < args.Length; i += 2)
             {

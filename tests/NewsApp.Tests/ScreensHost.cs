@@ -39,7 +39,10 @@ namespace NewsApp.Tests
             DependencyService.RegisterSingleton<ICookiesService>(new Cookies());
             MessagingCenter.Subscribe<Xamarin.Forms.Page, Xamarin.Forms.Internals.AlertArguments>(this, Xamarin.Forms.Page.AlertSignalName, (page, alert) => alert.SetResult(true));
 
-            // Without a stored blog address (and none in the config) the app asks for one.
+            // A fresh install: first start, no push subscriptions; without a stored blog address (and
+            // none in the config) the app asks for one.
+            new AppSettings().IsFirstStart = true;
+            new PushSettingsStorage().SubscribedCategories = new System.Collections.Generic.List<int>();
             new AppSettings().BackendUrl = withBlogAddress ? Backend.BaseUrl : string.Empty;
             App.Config.Url = withBlogAddress ? Backend.BaseUrl : null;
             App.Config.AppBackendUrl = Backend.BaseUrl;
@@ -55,11 +58,11 @@ namespace NewsApp.Tests
         }
 
         /// <summary>
-        /// Attaches the page to the platform as Android does when it shows it; only then do its alerts go out.
+        /// Marks the page as shown by the platform, as Android does; only then do its alerts go out.
         /// </summary>
         public static void Attach(Xamarin.Forms.Page page)
         {
-            typeof(VisualElement).GetProperty("IsPlatformEnabled", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(page, true);
+            page.IsPlatformEnabled = true;
         }
 
         /// <summary>Shows the top page as the platform does after a push, so the next push is taken.</summary>

@@ -214,12 +214,41 @@ namespace NewsApp.Tests
                 Assert.Equal(51.5136, jazz.Location.Latitude);
                 Assert.True(jazz.IsShowContent);
 
+                // The calendar switch adds the event to the device calendar and remembers its entry.
+                var calendar = new Calendar();
+                DependencyService.RegisterSingleton<ICalendarService>(calendar);
+                jazz.AddToCalendarCommand.Execute(null);
+                Assert.True(jazz.IsInCalendar);
+                Assert.Equal("Jazz night", calendar.Added.Title);
+                Assert.Equal(1796086400, DateUtils.ToUnixTimestamp(calendar.Added.StartTime));
+                jazz.RemovFromCalendarCommand.Execute(null);
+                Assert.False(jazz.IsInCalendar);
+                Assert.Equal("7", calendar.Removed);
+
                 // The menu's event is fetched by id through the EventService that App registers.
                 Open(jazz, "Jazz night");
                 ScreensHost.Until(() => host.Page.ViewModel != jazz && host.Page.ViewModel is EventInformationViewModel);
                 var fromMenu = host.Shown<EventInformationViewModel>();
                 Assert.Equal("Jazz night", fromMenu.Title);
                 Assert.Equal(jazz.Time, fromMenu.Time);
+            }
+        }
+
+        sealed class Calendar : ICalendarService
+        {
+            public CalendarEventInfo Added;
+            public string Removed;
+
+            public void AddToCalendar(CalendarEventInfo info, System.Action<string, string> callback)
+            {
+                Added = info;
+                callback("7", null);
+            }
+
+            public void RemoveFromCalendar(string id, System.Action<string> callback)
+            {
+                Removed = id;
+                callback(null);
             }
         }
 

@@ -8,6 +8,7 @@ using Microsoft.Maui.ApplicationModel;
 using Syrovex.NewsApp.Messages;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.Interop;
+using Syrovex.NewsApp.Droid.Interop;
 using System.Net.Security;
 using System.Net;
 using System.Threading.Tasks;
@@ -70,7 +71,7 @@ namespace Syrovex.NewsApp
 
         private async Task UpdatePushInitializedAsync()
         {
-            CNewsApp.SetPushInitialized(await new CSystemInteropTool().IsPushApproved());
+            CNewsApp.SetPushInitialized(await new System_Android().IsPushApproved());
         }
     }
 }

@@ -6,7 +6,7 @@ using Android.Runtime;
 using Syrovex.NewsApp.Controls;
 using Syrovex.NewsApp.Droid.Controls;
 using Syrovex.NewsApp.Platforms.Android.Controls;
-using CarouselView.Abstractions;
+using CarouselView.Maui;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Hosting;

@@ -1,5 +1,6 @@
 using CarouselView;
 using FFImageLoading.Maui;
+using Syrovex.NewsApp.Droid.Interop;
 using Syrovex.NewsApp.Interop;
 using Syrovex.NewsApp.MVVM;
 using Syrovex.NewsApp.Services;
@@ -158,18 +159,19 @@ public static class MauiProgram
     public static MauiAppBuilder RegisterPlatformSpecifics(this MauiAppBuilder oMauiAppBuilder)
     {
         // Register all platform-specific implementations
-        Microsoft.Maui.Controls.DependencyService.Register<IAppRating, CAppRating>();
-        Microsoft.Maui.Controls.DependencyService.Register<IAppVersion, CAppVersion>();
+        Microsoft.Maui.Controls.DependencyService.Register<IAppRating, CAppRatingTool>();
+        Microsoft.Maui.Controls.DependencyService.Register<IAppVersion, CAppVersionTool>();
         Microsoft.Maui.Controls.DependencyService.Register<ICookieTool, CCookieTool>();
-        Microsoft.Maui.Controls.DependencyService.Register<IHtmlTool, CHtmlTool>();
-        Microsoft.Maui.Controls.DependencyService.Register<IMailSender, CMailSender>();
+        Microsoft.Maui.Controls.DependencyService.Register<IHtmlTool, CHtmlToolDroid>();
+        Microsoft.Maui.Controls.DependencyService.Register<IMailSender, CMailSenderDroid>();
         Microsoft.Maui.Controls.DependencyService.Register<IMediaTool, CMediaTool>();
         Microsoft.Maui.Controls.DependencyService.Register<INotification, CNotification>();
         Microsoft.Maui.Controls.DependencyService.Register<ISubscription, CSubscription>();
-        Microsoft.Maui.Controls.DependencyService.Register<ISystem, CSystemInteropTool>();
+        Microsoft.Maui.Controls.DependencyService.Register<ISystem, System_Android>();
         Microsoft.Maui.Controls.DependencyService.Register<ITextToSpeech, CTextToSpeech>();
         Microsoft.Maui.Controls.DependencyService.Register<ITrackingPermission, CTrackingPermission>();
         Microsoft.Maui.Controls.DependencyService.Register<IOSSettings, COSSettings>();
+        Microsoft.Maui.Controls.DependencyService.Register<ISQLite, SQLite_Android>();
         
         return oMauiAppBuilder;
     }

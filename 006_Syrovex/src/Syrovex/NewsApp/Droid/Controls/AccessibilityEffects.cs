@@ -10,7 +10,7 @@ namespace Syrovex.NewsApp.Droid.Controls
     {
         protected override void OnAttached()
         {
-            Android.Views.View oView = Control ?? Container;
+            Android.Views.View oView = (Control ?? Container) as Android.Views.View;
             if (oView != null)
             {
                 oView.ImportantForAccessibility = ImportantForAccessibility.NoHideDescendants;
@@ -19,7 +19,7 @@ namespace Syrovex.NewsApp.Droid.Controls
 
         protected override void OnDetached()
         {
-            Android.Views.View oView = Control ?? Container;
+            Android.Views.View oView = (Control ?? Container) as Android.Views.View;
             if (oView != null)
             {
                 oView.ImportantForAccessibility = ImportantForAccessibility.Auto;
@@ -34,7 +34,7 @@ namespace Syrovex.NewsApp.Droid.Controls
     {
         protected override void OnAttached()
         {
-            Android.Views.View oView = Control ?? Container;
+            Android.Views.View oView = (Control ?? Container) as Android.Views.View;
             if (oView != null)
             {
                 oView.Selected = true;
@@ -43,7 +43,7 @@ namespace Syrovex.NewsApp.Droid.Controls
 
         protected override void OnDetached()
         {
-            Android.Views.View oView = Control ?? Container;
+            Android.Views.View oView = (Control ?? Container) as Android.Views.View;
             if (oView != null)
             {
                 oView.Selected = false;

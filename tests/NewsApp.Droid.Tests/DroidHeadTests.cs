@@ -1,0 +1,151 @@
+// Tests of the Android head through the Android stand-in: MainActivity's start, GCM messages and push registration.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using DraraviaBackend;
+using WindowsAzure.Messaging;
+using Xamarin.Forms;
+using Xunit;
+
+
+namespace NewsApp.Droid.Tests
+{
+    public class DroidHeadTests : IDisposable
+    {
+        readonly string _folder = Path.Combine(Path.GetTempPath(), "droid-head-" + Guid.NewGuid().ToString("N"));
+        readonly BlogBackend _backend;
+
+        public DroidHeadTests()
+        {
+            Directory.CreateDirectory(_folder);
+            var data = Path.Combine(_folder, "blog.json");
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "data", "blog.json"), data);
+            _backend = BlogBackend.Start(data);
+            Forms.Init(null, null);
+            App.Config.AppBackendUrl = _backend.BaseUrl;
+            // A blog URL stored by an earlier start, so that the app opens its start screen.
+            new NewsApp.AppSettings().BackendUrl = _backend.BaseUrl;
+        }
+
+        public void Dispose()
+        {
+            _backend.Dispose();
+            try { Directory.Delete(_folder, true); } catch (IOException) { }
+        }
+
+        /// <summary>Starts MainActivity as the launcher does and waits for the start screen.</summary>
+        static App Launch()
+        {
+            new Handler(Looper.MainLooper).Post(() => ActivityHost.Launch(typeof(MainActivity), new Intent(Intent.ActionMain)));
+            Until(() => ((Xamarin.Forms.Application.Current?.MainPage as NavigationPage)?.CurrentPage as InformationPage)?.ViewModel is StartScreenInformationViewModel);
+            return (App)Xamarin.Forms.Application.Current;
+        }
+
+        static void Until(Func<bool> condition)
+        {
+            var end = DateTime.UtcNow.AddSeconds(20);
+            while (!condition())
+            {
+                Assert.True(DateTime.UtcNow < end, "timed out");
+                Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(20), TimeSpan.FromMilliseconds(200));
+            }
+        }
+
+        [Fact]
+        public void MainActivity_loads_the_app_with_every_service_it_and_its_start_screen_ask_for()
+        {
+            var app = Launch();
+
+            Assert.Same(app, Xamarin.Forms.Application.Current);
+            foreach (var service in new[] { typeof(ILoginPresenter), typeof(IReachabilityService), typeof(NewsApp.Services.IAppIndexingService),
+                typeof(IDeviceAppInfoProvider), typeof(IUuidGenerator), typeof(IConfigLoader), typeof(IIOService), typeof(IHttpClient),
+                typeof(ICookiesService), typeof(IGoogleAnalyticsService), typeof(IPlatformSpecificPush), typeof(ILoginStoreService), typeof(IAppSettings) })
+            {
+                var get = typeof(DependencyService).GetMethod(nameof(DependencyService.Get)).MakeGenericMethod(service);
+                Assert.True(get.Invoke(null, new object[] { DependencyFetchTarget.GlobalInstance }) != null, service.Name);
+            }
+        }
+
+        [Theory]
+        [InlineData("[12,345]", 345, 12)]
+        [InlineData("[345]", 345, null)]
+        [InlineData("[news]", null, null)]
+        public void A_GCM_message_posts_a_notification_that_opens_its_article_and_category(string ids, int? articleId, int? categoryId)
+        {
+            var context = Android.App.Application.Context;
+            var notifications = (NotificationManager)context.GetSystemService(Context.NotificationService);
+            notifications.CancelAll();
+            var message = new Intent("com.google.android.c2dm.intent.RECEIVE");
+            message.PutExtra("msg", "Neue Modelle");
+            message.PutExtra("articleHierarchyIDs", ids);
+            message.PutExtra("type", "article");
+
+            new GcmBroadcastReceiver().OnReceive(context, message);
+
+            var open = notifications.GetActiveNotifications().Single().Notification.ContentIntent.Intent;
+            Assert.True(open.GetBooleanExtra("itIsPush", false));
+            Assert.Equal("Neue Modelle", open.GetStringExtra("message"));
+            Assert.Equal(articleId, open.Extras.ContainsKey("articleId") ? open.Extras.GetInt("articleId") : (int?)null);
+            Assert.Equal(categoryId, open.Extras.ContainsKey("categoryId") ? open.Extras.GetInt("categoryId") : (int?)null);
+        }
+
+        [Fact]
+        public void A_GCM_token_registers_the_blog_the_device_and_the_subscribed_categories_at_the_hub()
+        {
+            Launch();
+            var hub = new TestHub();
+            typeof(PlatformSpecificPush).GetField("Hub", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, hub);
+            App.Storage.PushSettings.SubscribedCategories = new List<int> { 3, 7 };
+            PushManager.DeviceToken = "token-1";
+
+            Register(new KeyValuePair<string, string>("registration_id", "token-2"));
+            Until(() => hub.Registered.Count == 1);
+
+            var url = App.Config.Url.Replace('/', '#').TrimEnd('#');
+            var id = string.Concat(MD5.HashData(Encoding.ASCII.GetBytes("token-2")).Select(b => b.ToString()));
+            Assert.Equal("token-2", hub.Registered[0].Token);
+            Assert.Equal(new[] { url, id, "v" + App.DeviceAppInfo.AppVersion, "A", "3", "7" }, hub.Registered[0].Tags);
+            Assert.Equal(new[] { "token-1" }, hub.Unregistered);
+
+            // A failed registration keeps the token and registers nothing.
+            Register(new KeyValuePair<string, string>("error", "SERVICE_NOT_AVAILABLE"));
+            Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(100), TimeSpan.FromSeconds(2));
+            Assert.Equal("token-2", PushManager.DeviceToken);
+            Assert.Single(hub.Registered);
+        }
+
+        static void Register(KeyValuePair<string, string> extra)
+        {
+            var registration = new Intent("com.google.android.c2dm.intent.REGISTRATION");
+            registration.PutExtra(extra.Key, extra.Value);
+            new GcmBroadcastReceiver().OnReceive(Android.App.Application.Context, registration);
+        }
+
+        /// <summary>The notification hub's calls, as PlatformSpecificPush makes them.</summary>
+        sealed class TestHub : NotificationHub
+        {
+            public readonly List<(string Token, string[] Tags)> Registered = new List<(string, string[])>();
+            public readonly List<string> Unregistered = new List<string>();
+
+            public TestHub() : base("newsapp", "Endpoint=sb://127.0.0.1/", Android.App.Application.Context) { }
+
+            public override Registration Register(string p0, params string[] p1)
+            {
+                lock (Registered) Registered.Add((p0, p1));
+                return null;
+            }
+
+            public override void UnregisterAll(string p0)
+            {
+                lock (Unregistered) Unregistered.Add(p0);
+            }
+        }
+    }
+}

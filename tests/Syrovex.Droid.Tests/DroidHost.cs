@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Android.App;
+using Microsoft.Maui;
+
+namespace Syrovex.Droid.Tests
+{
+    /// <summary>
+    /// Starts the Syrovex head once per test run as Android does (the [Application] class of its assembly), with the app's
+    /// package name (from its manifest) and files (HOME = the personal folder) in a fresh temporary folder.
+    /// </summary>
+    public static class DroidHost
+    {
+        private static readonly object s_oLock = new object();
+
+        public static MauiApplication App { get; private set; }
+
+        public static void Start()
+        {
+            lock (s_oLock)
+            {
+                if (App != null)
+                    return;
+                string strRoot = Path.Combine(Path.GetTempPath(), "syrovex-droid-tests-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(strRoot);
+                Environment.SetEnvironmentVariable("HOME", strRoot);
+                Application.DataRoot = Path.Combine(strRoot, "data");
+                // The package name comes from the head's manifest, as the launcher reads it.
+                string strManifest = Path.Combine(AppContext.BaseDirectory, "Resources", "AndroidManifest.xml");
+                Application.PackageNameValue = (string)System.Xml.Linq.XDocument.Load(strManifest).Root.Attribute("package");
+                App = (MauiApplication)ActivityHost.CreateApplication(typeof(Syrovex.NewsApp.MainApplication).Assembly);
+            }
+        }
+    }
+}
