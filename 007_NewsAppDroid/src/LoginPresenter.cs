@@ -2,7 +2,7 @@ using System;
 using NewsApp.Droid;
 using Xamarin.Forms;
 
-
+[assembly: Dependency(typeof(LoginPresenter))]
 namespace NewsApp.Droid
 {
     /// <summary>

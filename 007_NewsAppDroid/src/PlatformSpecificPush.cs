@@ -123,7 +123,7 @@ namespace NewsApp.Droid
             tagsList.Insert(0, url);
             tagsList.Insert(1, id);
             tagsList.Insert(2, "v" + DependencyService.Get<IDeviceAppInfoProvider>().GetInfo().AppVersion);
-            tagsList.Insert(3, "B");
+            tagsList.Insert(3, "A");
 
             ICookiesService _cookiesService = DependencyService.Get<ICookiesService>();
             

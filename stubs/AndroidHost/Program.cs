@@ -82,9 +82,11 @@ namespace AndroidHost
         {
             var resolver = new AssemblyDependencyResolver(headPath);
             var dir = Path.GetDirectoryName(headPath);
+            var packages = PackageAssemblies(Path.ChangeExtension(headPath, ".deps.json"));
             AssemblyLoadContext.Default.Resolving += (ctx, name) =>
             {
                 var path = resolver.ResolveAssemblyToPath(name) ?? Path.Combine(dir, name.Name + ".dll");
+                if (!File.Exists(path) && packages.TryGetValue(name.Name, out var fromPackage)) path = fromPackage;
                 return File.Exists(path) ? ctx.LoadFromAssemblyPath(path) : null;
             };
             AssemblyLoadContext.Default.ResolvingUnmanagedDll += (asm, name) =>
@@ -93,6 +95,27 @@ namespace AndroidHost
                 return path != null ? NativeLibrary.Load(path) : IntPtr.Zero;
             };
             return AssemblyLoadContext.Default.LoadFromAssemblyPath(headPath);
+        }
+
+        /// <summary>
+        /// A library's output holds no package assemblies: its deps.json names them, and they are in the NuGet package folder.
+        /// </summary>
+        static System.Collections.Generic.Dictionary<string, string> PackageAssemblies(string depsJson)
+        {
+            var map = new System.Collections.Generic.Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            if (!File.Exists(depsJson)) return map;
+            var root = System.Environment.GetEnvironmentVariable("NUGET_PACKAGES") ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), ".nuget", "packages");
+            using var doc = System.Text.Json.JsonDocument.Parse(File.ReadAllText(depsJson));
+            var libraries = doc.RootElement.GetProperty("libraries");
+            foreach (var target in doc.RootElement.GetProperty("targets").EnumerateObject())
+                foreach (var lib in target.Value.EnumerateObject())
+                {
+                    if (!libraries.TryGetProperty(lib.Name, out var info) || info.GetProperty("type").GetString() != "package" || !lib.Value.TryGetProperty("runtime", out var runtime)) continue;
+                    var folder = info.TryGetProperty("path", out var p) ? p.GetString() : lib.Name.ToLowerInvariant();
+                    foreach (var asset in runtime.EnumerateObject())
+                        map[Path.GetFileNameWithoutExtension(asset.Name)] = Path.Combine(root, folder, asset.Name);
+                }
+            return map;
         }
 
         /// <summary>Package, label and version from the head's AndroidManifest.xml, if it ships one.</summary>

@@ -290,7 +290,7 @@ namespace Xamarin.Forms.Platform.Android
         public static Color ToColor(this AColor color) => Color.FromRgba(color.R, color.G, color.B, color.A);
     }
 
-    /// <summary>Drawables of the app by file name, from its Resources folder (drawable*, mipmap*).</summary>
+    /// <summary>Drawables of the app by file name, from its Resources folder (drawable*, mipmap*); a name the Resource class lacks gives null.</summary>
     public static class ResourceManager
     {
         public static Type DrawableClass { get; set; }
@@ -298,7 +298,12 @@ namespace Xamarin.Forms.Platform.Android
         public static global::Android.Graphics.Drawables.Drawable GetDrawable(this global::Android.Content.Res.Resources resource, string name)
         {
             var id = GetDrawableByName(name);
-            var file = id != 0 ? global::Android.Content.Res.Resources.ResourceFile(id) : null;
+            if (id == 0)
+            {
+                global::Android.Util.Log.Warn("Xamarin.Forms", $"Could not load image named: {name}");
+                return null;
+            }
+            var file = global::Android.Content.Res.Resources.ResourceFile(id);
             var bitmap = file != null ? global::Android.Graphics.BitmapFactory.DecodeFile(file) : null;
             if (bitmap == null) throw new global::Android.Content.Res.Resources.NotFoundException("Drawable " + name);
             return new global::Android.Graphics.Drawables.BitmapDrawable(resource, bitmap);

@@ -28,7 +28,8 @@ namespace NewsApp.Droid.Tests
             var data = Path.Combine(_folder, "blog.json");
             File.Copy(Path.Combine(AppContext.BaseDirectory, "data", "blog.json"), data);
             _backend = BlogBackend.Start(data);
-            Forms.Init(null, null);
+            // The head's assembly is loaded first, as the launcher does, so DependencyService finds its services.
+            Forms.Init(null, null, typeof(MainActivity).Assembly);
             App.Config.AppBackendUrl = _backend.BaseUrl;
             // A blog URL stored by an earlier start, so that the app opens its start screen.
             new NewsApp.AppSettings().BackendUrl = _backend.BaseUrl;
@@ -36,16 +37,28 @@ namespace NewsApp.Droid.Tests
 
         public void Dispose()
         {
+            foreach (var activity in ActivityHost.Activities)
+            {
+                ActivityHost.Finish(activity);
+            }
+            Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(20), TimeSpan.FromSeconds(2));
+            Xamarin.Forms.Application.Current = null;
             _backend.Dispose();
             try { Directory.Delete(_folder, true); } catch (IOException) { }
         }
 
-        /// <summary>Starts MainActivity as the launcher does and waits for the start screen.</summary>
-        static App Launch()
+        /// <summary>Starts MainActivity as the launcher does and waits for the start screen (or what the test expects).</summary>
+        static App Launch(Intent intent = null, Func<bool> shown = null)
         {
-            new Handler(Looper.MainLooper).Post(() => ActivityHost.Launch(typeof(MainActivity), new Intent(Intent.ActionMain)));
-            Until(() => ((Xamarin.Forms.Application.Current?.MainPage as NavigationPage)?.CurrentPage as InformationPage)?.ViewModel is StartScreenInformationViewModel);
+            new Handler(Looper.MainLooper).Post(() => ActivityHost.Launch(typeof(MainActivity), intent ?? new Intent(Intent.ActionMain)));
+            Until(shown ?? (() => TopViewModel() is StartScreenInformationViewModel));
             return (App)Xamarin.Forms.Application.Current;
+        }
+
+        /// <summary>The view model of the page on top of the app's navigation stack.</summary>
+        static InformationViewModel TopViewModel()
+        {
+            return ((Xamarin.Forms.Application.Current?.MainPage as NavigationPage)?.CurrentPage as InformationPage)?.ViewModel;
         }
 
         static void Until(Func<bool> condition)
@@ -94,6 +107,31 @@ namespace NewsApp.Droid.Tests
             Assert.Equal("Neue Modelle", open.GetStringExtra("message"));
             Assert.Equal(articleId, open.Extras.ContainsKey("articleId") ? open.Extras.GetInt("articleId") : (int?)null);
             Assert.Equal(categoryId, open.Extras.ContainsKey("categoryId") ? open.Extras.GetInt("categoryId") : (int?)null);
+        }
+
+        [Fact]
+        public void Tapping_a_push_notification_opens_its_article_in_the_running_app()
+        {
+            Launch();
+            var context = Android.App.Application.Context;
+            var notifications = (NotificationManager)context.GetSystemService(Context.NotificationService);
+            notifications.CancelAll();
+            var message = new Intent("com.google.android.c2dm.intent.RECEIVE");
+            message.PutExtra("msg", "Tram line approved");
+            message.PutExtra("articleHierarchyIDs", "[1,101]");
+            new GcmBroadcastReceiver().OnReceive(context, message);
+
+            notifications.GetActiveNotifications().Single().Notification.ContentIntent.Send();
+
+            Until(() => TopViewModel() is ArticleInformationAsyncViewModel a && a.Title == "City council approves new tram line");
+            Assert.Equal(1, ((ArticleInformationAsyncViewModel)TopViewModel()).GetCurrentCategoryId());
+        }
+
+        [Fact]
+        public void A_link_to_an_article_opens_it_once_the_app_has_loaded()
+        {
+            Launch(new Intent(Intent.ActionView, Android.Net.Uri.Parse("news://open?article=102&category=1")),
+                () => TopViewModel() is ArticleInformationAsyncViewModel a && a.Title == "Library opens on Sundays");
         }
 
         [Fact]

@@ -267,5 +267,30 @@ namespace NewsApp.Tests
                 Assert.Equal(host.Backend.BaseUrl, App.Storage.AppSettings.BackendUrl);
             }
         }
+        [Fact]
+        public void AfterAnAppUpdateTheCachedAnswersAreDropped()
+        {
+            using (var host = new ScreensHost())
+            {
+                var cache = DependencyService.Get<IIOService>().GetCacheFolder();
+                var version = App.DeviceAppInfo.AppVersion;
+                // The first run only notes the version; the answers cached at the start stay.
+                var first = UpdateManager.RunUpdateIfNeccessary(null);
+                ScreensHost.Until(() => first.IsCompleted);
+                Assert.True(System.IO.Directory.Exists(cache));
+
+                try
+                {
+                    App.DeviceAppInfo.AppVersion = version + ".1";
+                    var update = UpdateManager.RunUpdateIfNeccessary(null);
+                    ScreensHost.Until(() => update.IsCompleted);
+                    Assert.False(System.IO.Directory.Exists(cache));
+                }
+                finally
+                {
+                    App.DeviceAppInfo.AppVersion = version;
+                }
+            }
+        }
     }
 }

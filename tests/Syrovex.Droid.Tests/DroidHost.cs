@@ -15,6 +15,21 @@ namespace Syrovex.Droid.Tests
 
         public static MauiApplication App { get; private set; }
 
+        /// <summary>
+        /// Runs the main queue until the condition holds (the app may keep posting, e.g. running animations).
+        /// </summary>
+        public static bool RunUntil(Func<bool> fnCondition, double dblTimeoutSeconds = 10)
+        {
+            DateTime dtEnd = DateTime.UtcNow.AddSeconds(dblTimeoutSeconds);
+            while (!fnCondition())
+            {
+                if (DateTime.UtcNow > dtEnd)
+                    return false;
+                Android.OS.Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(20), TimeSpan.FromMilliseconds(100));
+            }
+            return true;
+        }
+
         public static void Start()
         {
             lock (s_oLock)

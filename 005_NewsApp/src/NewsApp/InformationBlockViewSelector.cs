@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using Xamarin.Forms;
 
 namespace NewsApp
@@ -26,8 +27,14 @@ namespace NewsApp
         {
             if (viewModel is StartScreenInformationViewModel)
                 return new StartScreenView();
-            if (viewModel is TilesInformationViewModel || viewModel is EventsInformationViewModel || viewModel is BrowseInformationViewModel)
+            if (viewModel is TilesInformationViewModel)
                 return new TilesView();
+            var events = viewModel as EventsInformationViewModel;
+            if (events != null)
+                return CreateTileList(events, () => events.Tiles);
+            var browse = viewModel as BrowseInformationViewModel;
+            if (browse != null)
+                return CreateTileList(browse, () => browse.Tiles);
             if (viewModel is SearchInformationViewModel)
                 return new SearchTilesView();
             if (viewModel is ArticleInformationAsyncViewModel)
@@ -68,6 +75,28 @@ namespace NewsApp
             if (viewModel is InAppWebInformationViewModel)
                 return CreateWebView((InAppWebInformationViewModel)viewModel);
             return null;
+        }
+
+        /// <summary>
+        /// The tiles of a screen whose tiles no platform renderer draws (events, categories to browse),
+        /// as a plain list: a tap runs the tile's SelectCommand.
+        /// </summary>
+        private static View CreateTileList(InformationViewModel viewModel, System.Func<TilesViewModel> tiles)
+        {
+            var list = new ListView { ItemTemplate = new DataTemplate(typeof(TextCell)) };
+            list.ItemTemplate.SetBinding(TextCell.TextProperty, "Title");
+            list.ItemTemplate.SetBinding(TextCell.DetailProperty, "Text");
+            list.ItemTapped += (s, e) => ((TileViewModel)e.Item).SelectCommand?.Execute(null);
+            PropertyChangedEventHandler showTiles = (s, e) =>
+            {
+                if (e == null || e.PropertyName == "Tiles")
+                {
+                    list.ItemsSource = tiles()?.Tiles.SelectMany(g => g).ToList();
+                }
+            };
+            viewModel.PropertyChanged += showTiles;
+            showTiles(viewModel, null);
+            return list;
         }
 
         /// <summary>

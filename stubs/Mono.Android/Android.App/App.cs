@@ -93,7 +93,8 @@ namespace Android.App
         public string Title { get; set; }
         public bool IsFinishing { get; private set; }
         public bool IsDestroyed { get; private set; }
-        public bool HasWindowFocus { get; internal set; }
+        public bool HasWindowFocus => State == ActivityState.Resumed;
+        internal ActivityState State { get; private set; }
         public Result ResultCode { get; private set; }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
@@ -121,22 +122,30 @@ namespace Android.App
         public bool MoveTaskToBack(bool nonRoot) { ActivityHost.MoveToBack(this); return true; }
         public void SetResult(Result resultCode) => ResultCode = resultCode;
         public void SetResult(Result resultCode, Intent data) => ResultCode = resultCode;
-        public virtual void Finish() { if (!IsFinishing) { IsFinishing = true; ActivityHost.Finish(this); } }
+        /// <summary>Ends the activity: its pause, stop and destroy follow on the main queue (at once after OnCreate if called there).</summary>
+        public virtual void Finish()
+        {
+            if (IsFinishing) return;
+            IsFinishing = true;
+            if (State != ActivityState.New) new Handler(Looper.MainLooper).Post(() => ActivityHost.Finish(this));
+        }
         public void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
         public void StartActivityForResult(Type type, int requestCode) => StartActivity(type);
         public void RequestPermissions(string[] permissions, int requestCode) =>
             OnRequestPermissionsResult(requestCode, permissions, permissions.Select(_ => Permission.Granted).ToArray());
 
         // The lifecycle steps as the system drives them (ActivityHost).
-        internal void PerformCreate(Bundle state) { OnCreate(state); Application?.Notify(c => c.OnActivityCreated(this, state)); }
-        internal void PerformStart() { OnStart(); Application?.Notify(c => c.OnActivityStarted(this)); }
+        internal void PerformCreate(Bundle state) { OnCreate(state); State = ActivityState.Created; Application?.Notify(c => c.OnActivityCreated(this, state)); }
+        internal void PerformStart() { OnStart(); State = ActivityState.Started; Application?.Notify(c => c.OnActivityStarted(this)); }
         internal void PerformRestart() => OnRestart();
-        internal void PerformResume() { OnResume(); OnPostResume(); HasWindowFocus = true; Application?.Notify(c => c.OnActivityResumed(this)); }
-        internal void PerformPause() { HasWindowFocus = false; OnPause(); Application?.Notify(c => c.OnActivityPaused(this)); }
-        internal void PerformStop() { OnStop(); Application?.Notify(c => c.OnActivityStopped(this)); }
-        internal void PerformDestroy() { IsDestroyed = true; OnDestroy(); Application?.Notify(c => c.OnActivityDestroyed(this)); }
+        internal void PerformResume() { OnResume(); OnPostResume(); State = ActivityState.Resumed; Application?.Notify(c => c.OnActivityResumed(this)); }
+        internal void PerformPause() { OnPause(); State = ActivityState.Paused; Application?.Notify(c => c.OnActivityPaused(this)); }
+        internal void PerformStop() { OnStop(); State = ActivityState.Stopped; Application?.Notify(c => c.OnActivityStopped(this)); }
+        internal void PerformDestroy() { IsDestroyed = true; OnDestroy(); State = ActivityState.Destroyed; Application?.Notify(c => c.OnActivityDestroyed(this)); }
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
     }
+
+    enum ActivityState { New, Created, Started, Resumed, Paused, Stopped, Destroyed }
 
     /// <summary>
     /// The system's part of running activities (stand-in): creates the [Application] class once, creates activities for
@@ -179,14 +188,19 @@ namespace Android.App
                 top.PerformResume();
                 return top;
             }
-            if (top != null) top.PerformPause();
+            if (top?.State == ActivityState.Resumed) top.PerformPause();
             var activity = (Activity)Activator.CreateInstance(activityType, true);
             activity.Intent = intent ?? new Intent(Intent.ActionMain);
             lock (s_stack) s_stack.Add(activity);
             activity.PerformCreate(savedInstanceState);
+            if (activity.IsFinishing)
+            {
+                Finish(activity);
+                return activity;
+            }
             activity.PerformStart();
             activity.PerformResume();
-            if (top != null && !top.IsFinishing) top.PerformStop();
+            if (top?.State == ActivityState.Paused) top.PerformStop();
             return activity;
         }
 
@@ -200,18 +214,23 @@ namespace Android.App
                 wasTop = s_stack.LastOrDefault() == activity;
                 s_stack.Remove(activity);
             }
-            if (activity.HasWindowFocus) activity.PerformPause();
-            activity.PerformStop();
-            activity.PerformDestroy();
+            Stop(activity);
+            if (activity.State != ActivityState.Destroyed) activity.PerformDestroy();
             Activity below;
             lock (s_stack) below = s_stack.LastOrDefault();
-            if (wasTop && below != null) { below.PerformRestart(); below.PerformStart(); below.PerformResume(); }
+            if (wasTop && below != null)
+            {
+                if (below.State == ActivityState.Stopped) { below.PerformRestart(); below.PerformStart(); }
+                if (below.State != ActivityState.Resumed) below.PerformResume();
+            }
         }
 
-        internal static void MoveToBack(Activity activity)
+        internal static void MoveToBack(Activity activity) => Stop(activity);
+
+        static void Stop(Activity activity)
         {
-            if (activity.HasWindowFocus) activity.PerformPause();
-            activity.PerformStop();
+            if (activity.State == ActivityState.Resumed) activity.PerformPause();
+            if (activity.State == ActivityState.Started || activity.State == ActivityState.Paused) activity.PerformStop();
         }
 
         internal static void Start(Context context, Intent intent)
@@ -284,7 +303,8 @@ namespace Android.App
             if (type == null || !typeof(Service).IsAssignableFrom(type)) return false;
             var service = Running(type);
             lock (s_running) s_bound[conn] = service;
-            conn.OnServiceConnected(intent.Component, service.OnBind(intent));
+            // As on Android, the connection is reported later, on the main thread.
+            new Handler(Looper.MainLooper).Post(() => { lock (s_running) if (!s_bound.ContainsKey(conn)) return; conn.OnServiceConnected(intent.Component, service.OnBind(intent)); });
             return true;
         }
 

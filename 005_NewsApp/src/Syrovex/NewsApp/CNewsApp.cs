@@ -35,6 +35,19 @@ namespace Syrovex.NewsApp
         {
             base.OnStart();
             LoadServerConfiguration();
+            try
+            {
+                Connectivity.Current.ConnectivityChanged += OnConnectivityChanged;
+            }
+            catch (Exception)
+            {
+                // No platform connectivity service (off a device): the network state never changes.
+            }
+        }
+
+        private static void OnConnectivityChanged(object oSender, ConnectivityChangedEventArgs oArgs)
+        {
+            CNewsTool.SendMessage(new Messages.CNetworkConnectivityChangedMessage(oArgs.NetworkAccess == NetworkAccess.Internet));
         }
 
         public static void LoadServerConfiguration()

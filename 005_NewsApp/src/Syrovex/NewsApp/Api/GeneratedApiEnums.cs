@@ -24,8 +24,8 @@ public enum RequestAction
 {
 	/// <summary>
 	/// Each member ends with a comma, and the attributes written above a name belong to that
-	/// member. Keep a new member's attributes directly above its name. Undefined is value 0, so it is what a default or
-	/// unassigned RequestAction holds, and it carries only a priority.
+	/// member. Keep a new member's attributes directly above its name. Undefined is value 0, so it
+	/// is what a default or unassigned RequestAction holds, and it carries only a priority.
 	/// </summary>
 	[Priority(Priority.Undefined)]
 	Undefined                                 = 0,

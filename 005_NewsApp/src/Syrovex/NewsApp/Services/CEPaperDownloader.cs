@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Syrovex.NewsApp.Api;
+using Syrovex.NewsApp.Messages;
 using Syrovex.NewsApp.Model;
 using Syrovex.NewsApp.Util;
 
@@ -324,6 +325,8 @@ namespace Syrovex.NewsApp.Services
             }
             oNotifier.OnPageLoaded(oPage);
             m_oPagePdfLoaded.Invoke(fn => fn(oIssue.Id, oPage));
+            // A viewer showing this page loads its PDF now.
+            CNewsTool.SendMessage(new CEPaperPageUpdateMessage(oPage.PageNo));
         }
 
         public CSupplementDownloadNotifier DownloadSupplement(CIssue oIssue, ISupplement oSupplement)

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using Android.Webkit;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls;
+using Syrovex.NewsApp.Config;
+using Syrovex.NewsApp.Controls;
+using Syrovex.NewsApp.Droid.Controls;
+using Syrovex.NewsApp.Services;
+using Syrovex.NewsApp.Util;
+using Xunit;
+
+namespace Syrovex.Droid.Tests
+{
+    public class PortalLoginTests
+    {
+        /// <summary>
+        /// The portal view opens the SSO login page; when the SSO sends it back to the login's retransfer address, the
+        /// portal's SSO cookies go to the login command, and the portal's logout page runs the logout command.
+        /// </summary>
+        [Fact]
+        public void SsoCookiesReachTheLoginCommandAndTheLogoutPageLogsOut()
+        {
+            DroidHost.Start();
+            CInfrastructure oInfrastructure = (CInfrastructure)DroidHost.App.Services.GetRequiredService<IConfiguration>().Infrastructure;
+            (string strMyTopics, string strSso) = (oInfrastructure.MyTopicsUrl, oInfrastructure.SsoUrl);
+            try
+            {
+                oInfrastructure.MyTopicsUrl = "http://portal.test/mytopics";
+                oInfrastructure.SsoUrl = "http://sso.test";
+                Dictionary<string, string> oLogin = null;
+                bool bLoggedOut = false;
+                PortalWebView oPortal = new PortalWebView
+                {
+                    Uri = "http://sso.test/login".AddRetransferUrl("http://portal.test/sso/back"),
+                    LoginCommand = new Command<Dictionary<string, string>>(o => oLogin = o),
+                    LogoutCommand = new Command(() => bLoggedOut = true)
+                };
+                PortalWebViewRenderer oRenderer = new PortalWebViewRenderer(Android.App.Application.Context);
+
+                oRenderer.SetElement(oPortal);
+                // The login page itself is no authorization response.
+                Assert.False(DroidHost.RunUntil(() => oLogin != null, 0.5));
+
+                CookieManager.Instance.SetCookie("http://portal.test/", AppConstants.WcmsSsoAccessTokenCookieName + "=tok-1");
+                CookieManager.Instance.SetCookie("http://portal.test/", AppConstants.WcmsSsoSessionGuidCookieName + "=guid-1");
+                oRenderer.Control.LoadUrl("http://portal.test/sso/back?state=7");
+                Assert.True(DroidHost.RunUntil(() => oLogin != null));
+
+                Assert.Equal(new Dictionary<string, string> { ["access_token"] = "tok-1", ["expires_in"] = "", ["refresh_token"] = "", ["session_guid"] = "guid-1" }, oLogin);
+                Assert.False(bLoggedOut);
+
+                oRenderer.Control.LoadUrl("http://portal.test/logout");
+                Assert.True(DroidHost.RunUntil(() => bLoggedOut));
+            }
+            finally
+            {
+                (oInfrastructure.MyTopicsUrl, oInfrastructure.SsoUrl) = (strMyTopics, strSso);
+            }
+        }
+    }
+}
