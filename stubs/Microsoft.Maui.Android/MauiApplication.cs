@@ -29,6 +29,7 @@ namespace Microsoft.Maui
         public override void OnCreate()
         {
             AndroidDispatcherProvider.EnsureCurrent();
+            Microsoft.Maui.ApplicationModel.AndroidEssentials.Init();
             MauiApp oApp = CreateMauiApp();
             Services = oApp.Services;
             Application = Services.GetRequiredService<IApplication>();

@@ -182,7 +182,7 @@ namespace Android.App
             var attr = (ActivityAttribute)activityType.GetCustomAttributes(typeof(ActivityAttribute), true).FirstOrDefault();
             if (top != null && top.GetType() == activityType && (attr?.LaunchMode == LaunchMode.SingleTop || attr?.LaunchMode == LaunchMode.SingleTask || attr?.LaunchMode == LaunchMode.SingleInstance))
             {
-                top.PerformPause();
+                if (top.State == ActivityState.Resumed) top.PerformPause();
                 top.Intent = intent;
                 top.PerformNewIntent(intent);
                 top.PerformResume();
