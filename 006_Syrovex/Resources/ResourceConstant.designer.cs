@@ -6,6 +6,7 @@ namespace _Microsoft.Android.Resource.Designer
         public partial class Drawable
         {
             public const int ic_fullscreen_exit_white_24dp = 0x7f020000;
+            public const int icon = 0x7f020001;
         }
         public partial class Id
         {

@@ -13,14 +13,13 @@ namespace NewsApp.Droid
     internal class TileFactory
     {
         readonly Context _context;
-        readonly int _screenWidth, _tileWidth, _tileHeight;
+        readonly int _tileWidth, _tileHeight;
 
         public bool usedForSearch;
 
         public TileFactory(Context context, int screenWidth, int tileWidth, int tileHeight, bool forSearch)
         {
             _context = context;
-            _screenWidth = screenWidth;
             _tileWidth = tileWidth;
             _tileHeight = tileHeight;
             usedForSearch = forSearch;

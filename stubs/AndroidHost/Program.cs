@@ -14,7 +14,7 @@ namespace AndroidHost
 {
     static class Program
     {
-        const string Usage = "usage: AndroidHost <head assembly .dll> [intent data URI] [--settle MS] [--timeout S]";
+        const string Usage = "usage: AndroidHost <head assembly .dll> [intent data URI] [--settle MS] [--timeout S] [--tap TEXT (MAUI heads: tap that button, then print again)]";
 
         static int Main(string[] args)
         {
@@ -52,11 +52,16 @@ namespace AndroidHost
                 });
                 if (!Looper.RunMainUntilIdle(settle, timeout)) Console.WriteLine($"(still busy after {timeout.TotalSeconds:0} s)");
 
-                Console.WriteLine();
-                PageTree.Print(Console.Out);
-                if (activity != null) PageTree.PrintOverlays(Console.Out, activity.Window.DecorView);
-                foreach (var d in Dialog.Showing.OfType<AlertDialog>()) Console.WriteLine($"dialog \"{d.Title}\": {d.Message}");
-                Console.WriteLine();
+                PrintShown(activity);
+                var tap = Array.IndexOf(args, "--tap") is int t && t >= 0 && t + 1 < args.Length ? args[t + 1] : null;
+                if (tap != null)
+                {
+                    bool tapped = false;
+                    handler.Post(() => tapped = MauiPageTree.Tap(activity, tap));
+                    if (!Looper.RunMainUntilIdle(settle, timeout)) Console.WriteLine($"(still busy after {timeout.TotalSeconds:0} s)");
+                    Console.WriteLine(tapped ? $"tapped \"{tap}\"" : $"(no button \"{tap}\" shown)");
+                    PrintShown(activity);
+                }
 
                 if (activity != null && !activity.IsDestroyed) handler.Post(() => ActivityHost.Finish(activity));
                 Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(200), TimeSpan.FromSeconds(10));
@@ -69,6 +74,16 @@ namespace AndroidHost
                 Console.Error.WriteLine(e);
                 return 1;
             }
+        }
+
+        static void PrintShown(Activity activity)
+        {
+            Console.WriteLine();
+            if (!MauiPageTree.Print(Console.Out, activity)) PageTree.Print(Console.Out);
+            if (activity != null) PageTree.PrintOverlays(Console.Out, activity.Window.DecorView);
+            foreach (var d in Dialog.Showing.OfType<AlertDialog>())
+                Console.WriteLine($"dialog \"{d.Title}\": {d.Message}" + (d.Items.Count > 0 ? " items: " + string.Join(" | ", d.Items) : "") + " buttons: " + string.Join(" | ", d.ButtonTexts.OrderByDescending(b => b.Key).Select(b => b.Value)));
+            Console.WriteLine();
         }
 
         static int Option(string[] args, string name, int fallback)

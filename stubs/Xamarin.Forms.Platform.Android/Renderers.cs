@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Forms.Platform.Android's renderer layer: the IVisualElementRenderer contract (in the shape the heads implement), renderer bases, Platform's renderer registry and RendererFactory. Nothing is drawn here.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using Android.Content;
 using Android.Views;
 using AView = Android.Views.View;
@@ -214,13 +215,24 @@ namespace Xamarin.Forms.Platform.Android
 
     /// <summary>
     /// Holds the page the activity shows and each element's renderer. No native tree is built for the page
-    /// (nothing is drawn here); showing a page sends it Appearing, as its renderer would.
+    /// (nothing is drawn here), but what the renderers would do for the app happens: the elements shown are
+    /// platform-enabled, pages get Appearing/Disappearing as they are shown, pushed, popped or presented modally,
+    /// and DisplayAlert/DisplayActionSheet show an Android dialog whose buttons give the answer.
     /// </summary>
     public partial class Platform : IDisposable
     {
-        public static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
+        public static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null,
+            propertyChanged: (bindable, oldValue, newValue) => { if (bindable is VisualElement ve) ve.IsPlatformEnabled = newValue != null; });
 
-        public Platform(Context context) { Context = context; }
+        readonly System.Collections.Generic.HashSet<NavigationPage> _navigationPages = new System.Collections.Generic.HashSet<NavigationPage>();
+        Application _application;
+
+        public Platform(Context context)
+        {
+            Context = context;
+            MessagingCenter.Subscribe<Page, Internals.AlertArguments>(this, Page.AlertSignalName, (page, args) => ShowAlert(args));
+            MessagingCenter.Subscribe<Page, Internals.ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) => ShowActionSheet(args));
+        }
 
         public Context Context { get; }
         public Page Page { get; private set; }
@@ -230,8 +242,72 @@ namespace Xamarin.Forms.Platform.Android
             if (newRoot == Page) return;
             var old = Page;
             Page = newRoot;
+            Track(Application.Current);
+            if (newRoot != null) Enable(newRoot);
             old?.SendDisappearing();
             newRoot?.SendAppearing();
+        }
+
+        void Track(Application application)
+        {
+            if (application == _application) return;
+            if (_application != null)
+            {
+                _application.DescendantAdded -= OnDescendantAdded;
+                _application.ModalPushing -= OnModalPushing;
+                _application.ModalPushed -= OnModalPushed;
+                _application.ModalPopped -= OnModalPopped;
+            }
+            _application = application;
+            if (application == null) return;
+            application.DescendantAdded += OnDescendantAdded;
+            application.ModalPushing += OnModalPushing;
+            application.ModalPushed += OnModalPushed;
+            application.ModalPopped += OnModalPopped;
+        }
+
+        void OnDescendantAdded(object sender, ElementEventArgs e) => Enable(e.Element);
+
+        /// <summary>Marks the element and its descendants as shown by the platform; follows its navigation pages.</summary>
+        void Enable(Element element)
+        {
+            foreach (var e in new[] { element }.Concat(element.Descendants()))
+            {
+                if (e is VisualElement ve) ve.IsPlatformEnabled = true;
+                if (e is NavigationPage nav && _navigationPages.Add(nav))
+                {
+                    nav.Pushed += (s, a) => { var stack = nav.Navigation.NavigationStack; if (stack.Count > 1) stack[stack.Count - 2].SendDisappearing(); Enable(a.Page); a.Page.SendAppearing(); };
+                    nav.Popped += (s, a) => { a.Page.SendDisappearing(); nav.CurrentPage?.SendAppearing(); };
+                    nav.PoppedToRoot += (s, a) => { (a as PoppedToRootEventArgs)?.PoppedPages.LastOrDefault()?.SendDisappearing(); nav.CurrentPage?.SendAppearing(); };
+                }
+            }
+        }
+
+        Page TopPage => Page?.Navigation.ModalStack.LastOrDefault() ?? Page;
+
+        void OnModalPushing(object sender, ModalPushingEventArgs e) => TopPage?.SendDisappearing();
+        void OnModalPushed(object sender, ModalPushedEventArgs e) { Enable(e.Modal); e.Modal.SendAppearing(); }
+        void OnModalPopped(object sender, ModalPoppedEventArgs e) { e.Modal.SendDisappearing(); TopPage?.SendAppearing(); }
+
+        void ShowAlert(Internals.AlertArguments arguments)
+        {
+            var builder = new global::Android.App.AlertDialog.Builder(Context);
+            builder.SetTitle(arguments.Title);
+            builder.SetMessage(arguments.Message);
+            if (arguments.Accept != null) builder.SetPositiveButton(arguments.Accept, (s, e) => arguments.SetResult(true));
+            builder.SetNegativeButton(arguments.Cancel, (s, e) => arguments.SetResult(false));
+            builder.Show();
+        }
+
+        void ShowActionSheet(Internals.ActionSheetArguments arguments)
+        {
+            var buttons = arguments.Buttons?.ToArray() ?? new string[0];
+            var builder = new global::Android.App.AlertDialog.Builder(Context);
+            builder.SetTitle(arguments.Title);
+            builder.SetItems(buttons, (s, e) => arguments.SetResult(buttons[e.Which]));
+            if (arguments.Cancel != null) builder.SetPositiveButton(arguments.Cancel, (s, e) => arguments.SetResult(arguments.Cancel));
+            if (arguments.Destruction != null) builder.SetNegativeButton(arguments.Destruction, (s, e) => arguments.SetResult(arguments.Destruction));
+            builder.Show();
         }
 
         public static IVisualElementRenderer GetRenderer(VisualElement bindable) => (IVisualElementRenderer)bindable?.GetValue(RendererProperty);
@@ -266,7 +342,13 @@ namespace Xamarin.Forms.Platform.Android
             return new SizeRequest(new Size(r.Request.Width / d, r.Request.Height / d), new Size(r.Minimum.Width / d, r.Minimum.Height / d));
         }
 
-        public void Dispose() => Page = null;
+        public void Dispose()
+        {
+            MessagingCenter.Unsubscribe<Page, Internals.AlertArguments>(this, Page.AlertSignalName);
+            MessagingCenter.Unsubscribe<Page, Internals.ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            Track(null);
+            Page = null;
+        }
 
         static class MeasureSpecFactory
         {

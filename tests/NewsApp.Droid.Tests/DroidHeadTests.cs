@@ -41,7 +41,8 @@ namespace NewsApp.Droid.Tests
             {
                 ActivityHost.Finish(activity);
             }
-            Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(20), TimeSpan.FromSeconds(2));
+            // The app's loads still on their way finish before the next test changes Forms.Context.
+            Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
             Xamarin.Forms.Application.Current = null;
             _backend.Dispose();
             try { Directory.Delete(_folder, true); } catch (IOException) { }
@@ -128,6 +129,29 @@ namespace NewsApp.Droid.Tests
         }
 
         [Fact]
+        public void With_no_blog_configured_or_stored_the_app_asks_for_its_address()
+        {
+            var config = App.Config;
+            var assets = Android.App.Application.AssetsRoot;
+            try
+            {
+                Android.App.Application.AssetsRoot = Path.Combine(_folder, "Assets");
+                Directory.CreateDirectory(Android.App.Application.AssetsRoot);
+                File.WriteAllText(Path.Combine(Android.App.Application.AssetsRoot, "config.json"),
+                    File.ReadAllText(Path.Combine(assets, "config.json")).Replace("\"de\": \"http://127.0.0.1:5070/\"", ""));
+                App.Config = Config.Load();
+                new NewsApp.AppSettings().BackendUrl = null;
+
+                Launch(shown: () => Xamarin.Forms.Application.Current?.MainPage is ChangeUrlPage);
+            }
+            finally
+            {
+                Android.App.Application.AssetsRoot = assets;
+                App.Config = config;
+            }
+        }
+
+        [Fact]
         public void A_link_to_an_article_opens_it_once_the_app_has_loaded()
         {
             Launch(new Intent(Intent.ActionView, Android.Net.Uri.Parse("news://open?article=102&category=1")),
@@ -142,6 +166,8 @@ namespace NewsApp.Droid.Tests
             typeof(PlatformSpecificPush).GetField("Hub", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, hub);
             App.Storage.PushSettings.SubscribedCategories = new List<int> { 3, 7 };
             PushManager.DeviceToken = "token-1";
+            var cookies = DependencyService.Get<ICookiesService>();
+            cookies.CookieName = cookies.CookieValues = cookies.Login = cookies.Password = null;
 
             Register(new KeyValuePair<string, string>("registration_id", "token-2"));
             Until(() => hub.Registered.Count == 1);

@@ -38,7 +38,7 @@ namespace Syrovex.Droid.Tests
 
             oFullscreenView.FindViewById(Syrovex.NewsApp.Resource.Id.exo_fullscreen_icon).PerformClick();
 
-            Assert.DoesNotContain(oFullscreen, ActivityHost.Activities);
+            Assert.True(DroidHost.RunUntil(() => !ActivityHost.Activities.Contains(oFullscreen)));
             Assert.NotNull(oPlayerView.Player);
             Assert.Null(oFullscreenView.Player);
             Assert.Equal(PlaybackState.Playing, oVideoView.State);

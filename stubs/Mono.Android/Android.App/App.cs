@@ -227,6 +227,23 @@ namespace Android.App
 
         internal static void MoveToBack(Activity activity) => Stop(activity);
 
+        /// <summary>The app's activity class of that name (managed full name, or the [Activity(Name)] given it).</summary>
+        static Type ActivityType(string className)
+        {
+            if (string.IsNullOrEmpty(className)) return null;
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (asm.IsDynamic) continue;
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var t in types)
+                    if (typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract &&
+                        (t.FullName == className || t.GetCustomAttributes(typeof(ActivityAttribute), false).OfType<ActivityAttribute>().Any(a => a.Name == className)))
+                        return t;
+            }
+            return null;
+        }
+
         static void Stop(Activity activity)
         {
             if (activity.State == ActivityState.Resumed) activity.PerformPause();
@@ -235,7 +252,7 @@ namespace Android.App
 
         internal static void Start(Context context, Intent intent)
         {
-            var type = intent?.Component?.Type;
+            var type = intent?.Component?.Type ?? ActivityType(intent?.Component?.ClassName);
             if (type != null && typeof(Activity).IsAssignableFrom(type) && !type.IsAbstract)
             {
                 new Handler(Looper.MainLooper).Post(() => Launch(type, intent));
@@ -442,7 +459,13 @@ namespace Android.App
         public string Title { get; internal set; }
         public string Message { get; internal set; }
         internal readonly Dictionary<int, EventHandler<DialogClickEventArgs>> Buttons = new Dictionary<int, EventHandler<DialogClickEventArgs>>();
-        internal readonly Dictionary<int, string> ButtonTexts = new Dictionary<int, string>();
+        readonly Dictionary<int, string> _buttonTexts = new Dictionary<int, string>();
+
+        /// <summary>The button labels by which (-1 positive, -2 negative, -3 neutral).</summary>
+        public IReadOnlyDictionary<int, string> ButtonTexts => _buttonTexts;
+
+        /// <summary>The list items (SetItems), clicked by their index.</summary>
+        public IList<string> Items { get; } = new List<string>();
 
         /// <summary>Presses a button as the user would: Positive -1, Negative -2, Neutral -3 (DialogButtonType), or an item index.</summary>
         public void Click(int which)
@@ -464,12 +487,12 @@ namespace Android.App
             public Builder SetCancelable(bool cancelable) => this;
             public Builder SetIcon(int iconId) => this;
             public Builder SetView(View view) => this;
-            Builder Button(int which, string text, EventHandler<DialogClickEventArgs> handler) { _dialog.ButtonTexts[which] = text; _dialog.Buttons[which] = handler; return this; }
+            Builder Button(int which, string text, EventHandler<DialogClickEventArgs> handler) { if (text != null) _dialog._buttonTexts[which] = text; _dialog.Buttons[which] = handler; return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(-1, text, handler);
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(-2, text, handler);
             public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(-3, text, handler);
             public Builder SetAdapter(Android.Widget.IListAdapter adapter, EventHandler<DialogClickEventArgs> handler) => Button(0, null, handler);
-            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) => Button(0, null, handler);
+            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { foreach (var i in items) _dialog.Items.Add(i); return Button(0, null, handler); }
             public AlertDialog Create() => _dialog;
             public AlertDialog Show() { _dialog.Show(); return _dialog; }
         }

@@ -52,7 +52,7 @@ namespace Android.OS
         public void PutBundle(string key, Bundle value) => _values[key] = value;
         public void PutParcelable(string key, IParcelable value) => _values[key] = value;
 
-        public string GetString(string key) => Get(key)?.ToString();
+        public string GetString(string key) => Get(key) as string;
         public string GetString(string key, string defaultValue) => ContainsKey(key) ? GetString(key) : defaultValue;
         public int GetInt(string key) => GetInt(key, 0);
         public int GetInt(string key, int defaultValue) => Get(key) is int i ? i : defaultValue;

@@ -3,7 +3,7 @@ using Android.Gms.Ads;
 using NewsApp.Droid;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(AdmobBannerView), typeof(AdmobBanner))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.AdmobBannerView), typeof(AdmobBanner))]
 namespace NewsApp.Droid
 {
 	/// <summary>

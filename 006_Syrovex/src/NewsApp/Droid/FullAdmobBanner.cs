@@ -3,7 +3,7 @@ using Android.Gms.Ads;
 using NewsApp.Droid;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(FullAdBanner), typeof(FullAdmobBanner))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewsApp.FullAdBanner), typeof(FullAdmobBanner))]
 namespace NewsApp.Droid
 {
     /// <summary>
