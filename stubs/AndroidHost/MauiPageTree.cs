@@ -31,7 +31,7 @@ namespace AndroidHost
             return true;
         }
 
-        /// <summary>Taps the first visible button (or element with a Command) whose text is the given one; false when there is none.</summary>
+        /// <summary>Taps the first visible button whose text is the given one, as a user does; false when there is none.</summary>
         public static bool Tap(object activity, string text)
         {
             var target = Visible(ShownPage(activity)).FirstOrDefault(e => Is(e, "Button") && (string)Get(e, "Text") == text);

@@ -18,7 +18,7 @@ namespace Microsoft.Maui.Controls.Compatibility.Platform.Android
     }
 
     /// <summary>A renderer is an Android view group that follows its element's property changes.</summary>
-    public abstract class VisualElementRenderer<TElement> : ViewGroup where TElement : VisualElement
+    public abstract partial class VisualElementRenderer<TElement> : ViewGroup where TElement : VisualElement
     {
         protected VisualElementRenderer(Context context) : base(context ?? global::Android.App.Application.Context) { }
 

@@ -39,6 +39,7 @@ namespace SyrovexServer
         readonly Dictionary<string, List<JObject>> _watchLists = new Dictionary<string, List<JObject>>();
         readonly Dictionary<string, JObject> _personalization = new Dictionary<string, JObject>();
         readonly Dictionary<string, string> _purchases = new Dictionary<string, string>();
+        readonly List<JObject> _storyViews = new List<JObject>();  // PrintStoryView log: user, log type, story, issue
 
         public string BaseUrl { get; }
         public string ControllerUrl => BaseUrl + "controller";
@@ -114,6 +115,7 @@ namespace SyrovexServer
                         case "controller": answer = Controller(path.Length > 1 ? path[1] : string.Empty, query, request); break;
                         case "sso": answer = Sso(path.Length > 1 ? path[1] : string.Empty, query, request); break;
                         case "portal": answer = Portal(path.Skip(1).ToArray(), request); break;
+                        case "logout": answer = Portal(path, request); break; // the app's logout URL is the portal origin's /logout
                         default: answer = new Answer { Status = 404 }; break;
                     }
                 }
@@ -229,6 +231,9 @@ namespace SyrovexServer
                     return Envelope(action, true);
                 case "RemoveFromWatchList":
                     return Envelope(action, WatchList(q["strUserGuid"]).RemoveAll(e => SameEntry(e, q)));
+                case "PrintStoryView":
+                    _storyViews.Add(new JObject { ["UserGuid"] = q["strUserGuid"], ["LogType"] = q["eStoryLogType"], ["StoryId"] = Int(q, "kStoryId"), ["IssueId"] = Int(q, "kIssueId") });
+                    return Envelope(action, _storyViews.Count.ToString());
 
                 case "EPaperEditions": return Envelope(action, List("editions"));
                 case "EPaperIssues":

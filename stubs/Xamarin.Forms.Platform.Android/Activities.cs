@@ -48,6 +48,13 @@ namespace Xamarin.Forms.Platform.Android
             _previous = _current;
             _current = state;
             if (Application == null) return;
+            if (state == LifecycleState.Destroyed)
+            {
+                Application.PropertyChanged -= OnAppPropertyChanged;
+                Platform?.Dispose();
+                Platform = null;
+                return;
+            }
             if (_previous == LifecycleState.Created && _current == LifecycleState.Started) Application.SendStart();
             else if (_previous == LifecycleState.Restarted && _current == LifecycleState.Started) Application.SendResume();
             else if (_previous == LifecycleState.Paused && _current == LifecycleState.Stopped) Application.SendSleep();

@@ -27,11 +27,11 @@ namespace Xamarin.Forms
         /// <summary>
         /// Sets up Xamarin.Forms for this process: Device.PlatformServices (main queue of Android.OS.Looper, timers, sizes, hashes),
         /// Device.Info, the idiom, the system resources provider, and the [ExportRenderer]/[Dependency]/effect registrations of the loaded assemblies.
-        /// A null context means the application context.
+        /// A null context keeps the context given before (an activity's), else means the application context.
         /// </summary>
         public static void Init(Context activity, Bundle bundle, Assembly resourceAssembly)
         {
-            Context = activity ?? Android.App.Application.Context;
+            Context = activity ?? Context ?? Android.App.Application.Context;
             if (!IsInitialized)
             {
                 Device.PlatformServices = new AndroidPlatformServices();
@@ -63,7 +63,11 @@ namespace Xamarin.Forms
         sealed class AndroidDeviceInfo : DeviceInfo
         {
             readonly Android.Util.DisplayMetrics _m;
-            public AndroidDeviceInfo(Context context) { _m = (context?.Resources ?? Android.Content.Res.Resources.System).DisplayMetrics; }
+            public AndroidDeviceInfo(Context context)
+            {
+                _m = (context?.Resources ?? Android.Content.Res.Resources.System).DisplayMetrics;
+                CurrentOrientation = _m.HeightPixels >= _m.WidthPixels ? DeviceOrientation.Portrait : DeviceOrientation.Landscape;
+            }
             public override Size PixelScreenSize => new Size(_m.WidthPixels, _m.HeightPixels);
             public override Size ScaledScreenSize => new Size(_m.WidthPixels / _m.Density, _m.HeightPixels / _m.Density);
             public override double ScalingFactor => _m.Density;

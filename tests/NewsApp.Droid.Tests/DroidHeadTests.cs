@@ -12,6 +12,7 @@ using Android.OS;
 using DraraviaBackend;
 using WindowsAzure.Messaging;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 
@@ -126,6 +127,51 @@ namespace NewsApp.Droid.Tests
 
             Until(() => TopViewModel() is ArticleInformationAsyncViewModel a && a.Title == "City council approves new tram line");
             Assert.Equal(1, ((ArticleInformationAsyncViewModel)TopViewModel()).GetCurrentCategoryId());
+        }
+
+        [Fact]
+        public void The_start_screen_renders_the_teaser_and_the_home_tiles_natively()
+        {
+            Launch();
+            var startScreen = Descendants(((NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage).OfType<StartScreenView>().Single();
+
+            var renderer = Platform.CreateRenderer(startScreen);
+            Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+
+            var texts = NativeTexts(renderer.ViewGroup).ToList();
+            Assert.Equal("Open-air cinema returns", texts.First());
+            Assert.Contains("News", texts);
+            Assert.Contains("Sport", texts);
+        }
+
+        static IEnumerable<Element> Descendants(Element element)
+        {
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                yield return child;
+                foreach (var d in Descendants(child))
+                {
+                    yield return d;
+                }
+            }
+        }
+
+        static IEnumerable<string> NativeTexts(Android.Views.View view)
+        {
+            if (view is Android.Widget.TextView text)
+            {
+                yield return text.Text;
+            }
+            else if (view is Android.Views.ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    foreach (var t in NativeTexts(group.GetChildAt(i)))
+                    {
+                        yield return t;
+                    }
+                }
+            }
         }
 
         [Fact]

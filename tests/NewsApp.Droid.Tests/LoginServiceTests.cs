@@ -14,6 +14,7 @@ namespace NewsApp.Droid.Tests
     {
         readonly HttpListener _blog = new HttpListener();
         readonly string _url;
+        readonly ILoginPresenter _presenter;
 
         /// <summary>A blog that answers its login page unless the request carries anna's credentials.</summary>
         public LoginServiceTests()
@@ -41,6 +42,9 @@ namespace NewsApp.Droid.Tests
             });
             Forms.Init(null, null, typeof(MainActivity).Assembly);
             App.userLogin = null;
+            // A presenter of its own, so that the apps of earlier tests do not answer its requests.
+            _presenter = DependencyService.Get<ILoginPresenter>();
+            DependencyService.RegisterSingleton<ILoginPresenter>(new LoginPresenter());
         }
 
         public void Dispose()
@@ -49,6 +53,7 @@ namespace NewsApp.Droid.Tests
             var cookies = DependencyService.Get<ICookiesService>();
             cookies.CookieName = cookies.CookieValues = null;
             App.userLogin = App.userPassword = null;
+            DependencyService.RegisterSingleton(_presenter);
         }
 
         [Fact]

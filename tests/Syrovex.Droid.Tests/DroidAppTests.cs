@@ -37,6 +37,8 @@ namespace Syrovex.Droid.Tests
             Assert.IsType<CAnalyticsService>(oApp.Services.GetRequiredService<IAnalyticsService>());
             Assert.IsType<CEPaperDownloader>(oApp.Services.GetRequiredService<IEPaperDownloader>());
             Assert.NotNull(oApp.Services.GetRequiredService<Syrovex.NewsApp.ViewModel.CSettingsViewModel>());
+            // The views MainApplication maps to the head's handlers and renderers resolve through MAUI's handler factory.
+            Assert.Equal(typeof(Syrovex.NewsApp.Droid.Controls.ColoredSwitchRenderer), oApp.Services.GetRequiredService<IMauiHandlersFactory>().GetHandlerType(typeof(Switch)));
 
             Assert.IsType<CAppRatingTool>(DependencyService.Get<IAppRating>());
             Assert.IsType<CAppVersionTool>(DependencyService.Get<IAppVersion>());

@@ -41,7 +41,14 @@ namespace Syrovex.NewsApp
                         (typeof (PdfView), typeof (PdfViewHandler)),
                         (typeof (PortalWebView), typeof (PortalWebViewRenderer)),
                         (typeof (CVideoView), typeof (CVideoViewRenderer)),
-                        (typeof (Microsoft.Maui.Controls.CarouselView), typeof(ZoomableCarouselViewHandler))
+                        (typeof (Microsoft.Maui.Controls.CarouselView), typeof(ZoomableCarouselViewHandler)),
+                        (typeof (Slider), typeof (ColoredSliderRenderer)),
+                        (typeof (Switch), typeof (ColoredSwitchRenderer)),
+                        (typeof (WebView), typeof (CommonWebViewRenderer)),
+                        (typeof (Picker), typeof (CustomPickerRenderer)),
+                        (typeof (LongLabel), typeof (LongLabelRenderer)),
+                        (typeof (ProgressBar), typeof (NewsAppProgressBarRenderer)),
+                        (typeof (TapBoxView), typeof (TapBoxViewRenderer))
             };
 
             List<(Type View, Type Renderer)> oEffectRenderer = new List<(Type View, Type Renderer)> ()

@@ -1,10 +1,9 @@
 using Android.Content;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.Droid.Controls;
 
-[assembly: ExportRenderer (typeof(Slider), typeof (ColoredSliderRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
 	/// <summary>

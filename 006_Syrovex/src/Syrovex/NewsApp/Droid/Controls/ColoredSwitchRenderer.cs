@@ -1,11 +1,11 @@
 using Android.Content;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.Droid.Controls;
 using System.Diagnostics;
+using Switch = Microsoft.Maui.Controls.Switch;
 
-[assembly: ExportRenderer(typeof(Switch), typeof(ColoredSwitchRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
     /// <summary>

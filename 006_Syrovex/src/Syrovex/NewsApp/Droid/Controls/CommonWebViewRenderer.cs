@@ -1,12 +1,11 @@
 using Android.Content;
 using Android.Graphics;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Syrovex.NewsApp.Droid.Util;
 using Syrovex.NewsApp.Util;
 using Syrovex.NewsApp.Droid.Controls;
 
-[assembly: ExportRenderer(typeof(WebView), typeof(CommonWebViewRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
 	/// <summary>

@@ -1,11 +1,10 @@
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Android.Content;
 using Android.Widget;
 using Android.Graphics;
 using Syrovex.NewsApp.Droid.Controls;
 
-[assembly: ExportRenderer(typeof(Picker), typeof(CustomPickerRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
 	// http://developer.xamarin.com/recipes/android/controls/picker/change_the_textsize_of_a_picker/

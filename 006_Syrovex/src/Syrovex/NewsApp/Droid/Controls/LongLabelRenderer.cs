@@ -1,10 +1,9 @@
 using Android.Content;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Syrovex.NewsApp.Droid.Controls;
 using Syrovex.NewsApp.Controls;
 
-[assembly: ExportRenderer(typeof(LongLabel), typeof(LongLabelRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
 	public class LongLabelRenderer : LabelRenderer

@@ -1,11 +1,10 @@
 using Android.Content;
 using Android.Content.Res;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Syrovex.NewsApp.Droid.Controls;
 using Syrovex.NewsApp.Util;
 
-[assembly: ExportRenderer(typeof(ProgressBar), typeof(NewsAppProgressBarRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
     class NewsAppProgressBarRenderer : ProgressBarRenderer

@@ -1,11 +1,10 @@
 using Syrovex.NewsApp.Controls;
 using Android.Content;
 using Android.Views;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using Color = Android.Graphics.Color;
 
-[assembly: ExportRenderer(typeof(TapBoxView), typeof(Syrovex.NewsApp.Droid.Controls.TapBoxViewRenderer))]
 namespace Syrovex.NewsApp.Droid.Controls
 {
     public class TapBoxViewRenderer : BoxRenderer
@@ -19,9 +18,9 @@ namespace Syrovex.NewsApp.Droid.Controls
         /// </summary>
         public override bool DispatchTouchEvent(MotionEvent oMotionEvent)
         {
-            // The action name in upper case is parsed into TouchEvent. On failure eTouchEvent
-            // keeps its default value, and OnTouch still receives it.
-            var bResult = System.Enum.TryParse(oMotionEvent.Action.ToString().ToUpper(), out TouchEvent eTouchEvent);
+            // The action name (Down, Up, Move...) is parsed into TouchEvent. For an action TouchEvent
+            // lacks, eTouchEvent keeps its default value (None), and OnTouch still receives it.
+            var bResult = System.Enum.TryParse(oMotionEvent.Action.ToString(), out TouchEvent eTouchEvent);
             (Element as TapBoxView)?.OnTouch(oMotionEvent.GetX(), oMotionEvent.GetY(), eTouchEvent);
             return base.DispatchTouchEvent(oMotionEvent);
         }

@@ -2,8 +2,8 @@ using Android.Content;
 using Android.Graphics;
 using Android.Widget;
 using System;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 
 using Syrovex.NewsApp.Util;
 
