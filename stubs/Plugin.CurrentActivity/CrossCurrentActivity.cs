@@ -1,4 +1,4 @@
-// Stand-in for Plugin.CurrentActivity: CrossCurrentActivity.Current.Activity is the one last set, else the top activity of the Android stand-in.
+// Stand-in for Plugin.CurrentActivity: CrossCurrentActivity.Current.Activity is the top activity of the Android stand-in, else the one last set.
 using System.Linq;
 using Android.App;
 

@@ -244,7 +244,7 @@ namespace SyrovexServer
                     return issue == null ? Envelope(action, null, Failed, "No such issue") : Envelope(action, issue);
                 case "EPaperIssueAccess":
                     var access = Find("issues", Int(q, "kIssueId"));
-                    return Envelope(action, access != null && (bool?)access["HasAccess"] != false);
+                    return Envelope(action, access != null && (bool?)access["HasAccess"] == true);
                 case "EPaperIssueThumb":
                 case "EPaperSupplementThumb":
                 case "SupplementThumb":

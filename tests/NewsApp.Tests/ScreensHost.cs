@@ -1,9 +1,7 @@
-// Test host for the Screens tests: App started against the blog backend stand-in on 127.0.0.1, with the platform
-// services the Android head would give it (besides the Draravia fixture's doubles) and alerts answered.
+// Test host for the Screens tests: App launched through an activity against the blog backend stand-in on 127.0.0.1,
+// with the platform services the Android head would give it (besides the Draravia fixture's doubles).
 using System;
 using System.IO;
-using System.Linq;
-using System.Threading;
 using DraraviaBackend;
 using Xamarin.Forms;
 using Xunit;
@@ -15,7 +13,6 @@ namespace NewsApp.Tests
         readonly string _folder = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
 
         public BlogBackend Backend { get; }
-        public App App { get; private set; }
         public PushCounter Push { get; } = new PushCounter();
 
         public ScreensHost(bool withBlogAddress = true)
@@ -37,7 +34,6 @@ namespace NewsApp.Tests
             DependencyService.RegisterSingleton<IPlatformSpecificPush>(Push);
             DependencyService.RegisterSingleton<ILoginPresenter>(new LoginPresenter());
             DependencyService.RegisterSingleton<ICookiesService>(new Cookies());
-            MessagingCenter.Subscribe<Xamarin.Forms.Page, Xamarin.Forms.Internals.AlertArguments>(this, Xamarin.Forms.Page.AlertSignalName, (page, alert) => alert.SetResult(true));
 
             // A fresh install: first start, no push subscriptions; without a stored blog address (and
             // none in the config) the app asks for one.
@@ -46,9 +42,31 @@ namespace NewsApp.Tests
             new AppSettings().BackendUrl = withBlogAddress ? Backend.BaseUrl : string.Empty;
             App.Config.Url = withBlogAddress ? Backend.BaseUrl : null;
             App.Config.AppBackendUrl = Backend.BaseUrl;
-            // Started from the main queue as MainActivity does, so App's awaits come back to it.
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => App = new App(null));
+            // Launched as the launcher starts an Android app: the activity loads App and the platform
+            // stand-in shows its pages.
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => _activity = (HostActivity)Android.App.ActivityHost.Launch(typeof(HostActivity), new Android.Content.Intent()));
             Until(() => withBlogAddress ? Page?.ViewModel is StartScreenInformationViewModel : App?.MainPage is ChangeUrlPage);
+        }
+
+        HostActivity _activity;
+
+        public App App
+        {
+            get { return _activity?.App; }
+        }
+
+        /// <summary>The activity as the app's Android head has it: Forms.Init, then LoadApplication(new App(…)).</summary>
+        sealed class HostActivity : Xamarin.Forms.Platform.Android.FormsApplicationActivity
+        {
+            public App App;
+
+            protected override void OnCreate(Android.OS.Bundle savedInstanceState)
+            {
+                base.OnCreate(savedInstanceState);
+                Xamarin.Forms.Forms.Init(this, savedInstanceState);
+                App = new App(null);
+                LoadApplication(App);
+            }
         }
 
         /// <summary>The page on top of the navigation stack.</summary>
@@ -57,19 +75,10 @@ namespace NewsApp.Tests
             get { return (App?.MainPage as NavigationPage)?.CurrentPage as InformationPage; }
         }
 
-        /// <summary>
-        /// Marks the page as shown by the platform, as Android does; only then do its alerts go out.
-        /// </summary>
-        public static void Attach(Xamarin.Forms.Page page)
-        {
-            page.IsPlatformEnabled = true;
-        }
-
-        /// <summary>Shows the top page as the platform does after a push, so the next push is taken.</summary>
+        /// <summary>Waits until the screen of that view model is on top.</summary>
         public T Shown<T>() where T : InformationViewModel
         {
             Until(() => Page?.ViewModel is T);
-            ((IPageController)Page).SendAppearing();
             return (T)Page.ViewModel;
         }
 
@@ -80,12 +89,15 @@ namespace NewsApp.Tests
             {
                 Assert.True(DateTime.UtcNow < end, "timed out");
                 Android.OS.Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(20), TimeSpan.FromMilliseconds(200));
+                // An alert is acknowledged as a user would: its accept button, else its only one.
+                foreach (Android.App.AlertDialog dialog in Android.App.Dialog.Showing)
+                    dialog.Click(dialog.ButtonTexts.ContainsKey(-1) ? -1 : -2);
             }
         }
 
         public void Dispose()
         {
-            MessagingCenter.Unsubscribe<Xamarin.Forms.Page, Xamarin.Forms.Internals.AlertArguments>(this, Xamarin.Forms.Page.AlertSignalName);
+            Android.App.ActivityHost.Finish(_activity);
             Backend.Dispose();
             try { Directory.Delete(_folder, true); } catch (IOException) { }
         }

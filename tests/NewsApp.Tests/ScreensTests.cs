@@ -123,9 +123,7 @@ namespace NewsApp.Tests
                 // Reply to Anna through the form the comments open.
                 anna.AddCommentCommand.Execute(null);
                 ScreensHost.Until(() => host.App.MainPage.Navigation.ModalStack.Count == 1);
-                var formPage = host.App.MainPage.Navigation.ModalStack[0];
-                ScreensHost.Attach(formPage);
-                var form = (AddCommentViewModel)formPage.BindingContext;
+                var form = (AddCommentViewModel)host.App.MainPage.Navigation.ModalStack[0].BindingContext;
                 form.Email = "carl@example.org";
                 form.Name = "Carl";
                 form.Text = "See you at the opening.";

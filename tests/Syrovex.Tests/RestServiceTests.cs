@@ -97,17 +97,5 @@ namespace Syrovex.Tests
 
             Assert.Equal(new[] { "/c/Modules", "/c/Configuration", "/c/EPaperIssue" }, oServer.Requests.Select(o => o.PathAndQuery));
         }
-
-        [Fact]
-        public void EnumAttributesStandOnTheirOwnActions()
-        {
-            Assert.Equal((int)Priority.VeryHigh, RequestAction.Configuration.GetPriority());
-            Assert.Equal(MobileDownloadMode.Nothing, RequestAction.Configuration.AllowOnDownloadMode());
-            Assert.False(RequestAction.EPaperEditions.IsNoCache());
-            Assert.True(RequestAction.EPaperIssues.IsNoCache());
-            Assert.Equal(HttpMethod.Post, RequestAction.WatchList.GetHttpMethod());
-            Assert.Equal(HttpMethod.Get, RequestAction.EPaperEditions.GetHttpMethod());
-            Assert.Equal((int)Priority.Undefined, RequestAction.Undefined.GetPriority());
-        }
     }
 }

@@ -148,7 +148,7 @@ namespace Syrovex.NewsApp.Model
         public string PageIdVersionList { get; set; } = string.Empty;
         public int NbSupplements { get; set; }
         public bool NotPermitted { get; set; }
-        public bool HasAccess { get; set; } = true;
+        public bool HasAccess { get; set; }
 
         [JsonIgnore]
         public string CoverThumbPath { get; set; } = string.Empty;
@@ -211,7 +211,7 @@ namespace Syrovex.NewsApp.Model
         public string Name { get; set; } = string.Empty;
         public DateTime Date { get; set; }
         public long Size { get; set; }
-        public bool HasAccess { get; set; } = true;
+        public bool HasAccess { get; set; }
         public string NoAccessMessage { get; set; } = string.Empty;
 
         [JsonIgnore]

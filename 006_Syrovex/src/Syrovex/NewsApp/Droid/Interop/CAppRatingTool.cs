@@ -16,7 +16,7 @@ namespace Syrovex.NewsApp.Droid.Interop
     /// <summary>
     /// Android side of the app-rating prompt: a two-button dialog where only "rate" does anything.
     /// </summary>
-    public class CAppRatingTool : IAppRating
+    public class CAppRatingTool : IAppRatingTool, IAppRating
     {
         /// <summary>
         /// RequestAppRating

@@ -14,7 +14,7 @@ namespace Syrovex.NewsApp.Droid.Interop
     /// Reads version data from the installed package through the package manager, so values always
     /// match the running APK.
     /// </summary>
-    public class CAppVersionTool : IAppVersion
+    public class CAppVersionTool : IAppVersionTool, IAppVersion
     {
         /// <summary>
         /// GetAppVersion
