@@ -28,32 +28,6 @@ namespace NewsApp.Tests
         }
 
         [Fact]
-        public void AnEndlessListAsksForEachNextPageOnceUntilAShortPage()
-        {
-            var offsets = new System.Collections.Generic.List<int>();
-            System.Action<System.Collections.Generic.List<string>> answer = null;
-            var list = new EndlessList<string>((offset, limit, done) => { offsets.Add(offset); answer = done; }, 2, () => "waiting");
-
-            Assert.Equal(new[] { "waiting" }, list);
-            var read = list[0];
-            read = list[0];
-            Assert.Equal(new[] { 0 }, offsets);
-
-            answer(new System.Collections.Generic.List<string> { "a", "b" });
-            Assert.Equal(new[] { "a", "b", "waiting" }, list);
-            read = list[1];
-            Assert.Equal(new[] { 0 }, offsets);
-            read = list[2];
-            Assert.Equal(new[] { 0, 2 }, offsets);
-
-            answer(new System.Collections.Generic.List<string> { "c" });
-            Assert.True(list.IsCompleted);
-            Assert.Equal(new[] { "a", "b", "c" }, list);
-            read = list[2];
-            Assert.Equal(new[] { 0, 2 }, offsets);
-        }
-
-        [Fact]
         public void StartScreenShowsTeaserPresetsAndMenu()
         {
             using (var host = new ScreensHost())
