@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Threading.Tasks;
 using DraraviaBackend;
 using Xamarin.Forms;
@@ -19,8 +18,8 @@ namespace NewsApp.Tests
     }
 
     /// <summary>
-    /// Runs Xamarin.Forms, starts the blog backend stand-in on 127.0.0.1 and registers the platform
-    /// services the shared code asks DependencyService for (the Android head's are not in this build).
+    /// Starts the blog backend stand-in on 127.0.0.1 and runs Xamarin.Forms with the Android head's
+    /// platform services, as the head's Forms.Init finds them.
     /// </summary>
     public sealed class DraraviaFixture : IDisposable
     {
@@ -52,18 +51,14 @@ namespace NewsApp.Tests
             File.WriteAllText(dataFile, Data);
             Backend = BlogBackend.Start(dataFile);
 
-            XamarinForms.Start();
-            var config = "{\"LocalUrls\":{\"de\":\"" + Backend.BaseUrl + "\"},\"AppId\":1,\"AppBackendUrl\":\"" + Backend.BaseUrl + "\"}";
-            DependencyService.RegisterSingleton<IConfigLoader>(new TestConfigLoader(config));
-            DependencyService.RegisterSingleton<IDeviceAppInfoProvider>(new TestDeviceAppInfoProvider());
-            DependencyService.RegisterSingleton<IHttpClient>(new TestHttpClient());
-            DependencyService.RegisterSingleton<IIOService>(new TestIOService(Path.Combine(Folder, "cache")));
+            Head.Start();
             if (Application.Current == null)
             {
                 Application.Current = new Application();
             }
             App.DeviceAppInfo = DependencyService.Get<IDeviceAppInfoProvider>().GetInfo();
-            // App.Config is loaded once per process; another test class may have loaded it first.
+            // App.Config is loaded once per process from the head's Assets/config.json; the blog is this backend.
+            App.Config.Url = Backend.BaseUrl;
             App.Config.AppBackendUrl = Backend.BaseUrl;
         }
 
@@ -182,15 +177,23 @@ namespace NewsApp.Tests
             var presenter = new RecordingLoginPresenter();
             DependencyService.RegisterSingleton<ILoginPresenter>(presenter);
 
-            Assert.Null(Api.FilterResponse("{\"error\":{\"error_code\":130,\"error_message\":\"login\"}}"));
-            Assert.Null(Api.FilterResponse("<!DOCTYPE html><form name=credentials>"));
-            Assert.Null(Api.FilterResponse("<!DOCTYPE html><a href=\"?password-protected=login\">"));
-            Assert.Null(Api.FilterResponse("<!DOCTYPE html>[!!!NH-Category-Login!!!]", 101));
-            // Without an article id the category marker is an ordinary page; other error codes pass on.
-            Assert.Equal("<!DOCTYPE html>[!!!NH-Category-Login!!!]", Api.FilterResponse("<!DOCTYPE html>[!!!NH-Category-Login!!!]"));
-            Assert.Equal("{\"error\":{\"error_code\":36}}", Api.FilterResponse("{\"error\":{\"error_code\":36}}"));
+            try
+            {
+                Assert.Null(Api.FilterResponse("{\"error\":{\"error_code\":130,\"error_message\":\"login\"}}"));
+                Assert.Null(Api.FilterResponse("<!DOCTYPE html><form name=credentials>"));
+                Assert.Null(Api.FilterResponse("<!DOCTYPE html><a href=\"?password-protected=login\">"));
+                Assert.Null(Api.FilterResponse("<!DOCTYPE html>[!!!NH-Category-Login!!!]", 101));
+                // Without an article id the category marker is an ordinary page; other error codes pass on.
+                Assert.Equal("<!DOCTYPE html>[!!!NH-Category-Login!!!]", Api.FilterResponse("<!DOCTYPE html>[!!!NH-Category-Login!!!]"));
+                Assert.Equal("{\"error\":{\"error_code\":36}}", Api.FilterResponse("{\"error\":{\"error_code\":36}}"));
 
-            Assert.Equal(new[] { "login", "login", "password", "category 101" }, presenter.Shown);
+                Assert.Equal(new[] { "login", "login", "password", "category 101" }, presenter.Shown);
+            }
+            finally
+            {
+                // The screens get the head's presenter again.
+                DependencyService.Register<ILoginPresenter, NewsApp.Droid.LoginPresenter>();
+            }
         }
     }
 
@@ -208,79 +211,18 @@ namespace NewsApp.Tests
         public void ShowCategoryLoginPasswordAuthentificationPage(int articleID) => Shown.Add("category " + articleID);
     }
 
-    internal sealed class TestConfigLoader : IConfigLoader
-    {
-        private readonly string _json;
-
-        public TestConfigLoader(string json)
-        {
-            _json = json;
-        }
-
-        public string GetConfigJson()
-        {
-            return _json;
-        }
-    }
-
-    internal sealed class TestDeviceAppInfoProvider : IDeviceAppInfoProvider
-    {
-        public DeviceAppInfo GetInfo()
-        {
-            return new DeviceAppInfo { DeviceName = "test", OsName = "Android", OsVersion = "14", ScreenWidth = 1080, ScreenHeight = 1920, AppVersion = "3.0", Locale = "de" };
-        }
-    }
-
-    internal sealed class TestHttpClient : IHttpClient
-    {
-        private static readonly HttpClient Http = new HttpClient();
-
-        public Task<string> Get(string url)
-        {
-            return Http.GetStringAsync(url);
-        }
-
-        public async Task<string> Post(string url, Dictionary<string, string> dataDictionary)
-        {
-            var response = await Http.PostAsync(url, new FormUrlEncodedContent(dataDictionary));
-            return await response.Content.ReadAsStringAsync();
-        }
-    }
-
-    internal sealed class TestIOService : IIOService
-    {
-        private readonly string _cache;
-
-        public TestIOService(string cache)
-        {
-            _cache = cache;
-        }
-
-        public void CreateDirectoryIfNotExists(string apiDir) => Directory.CreateDirectory(apiDir);
-        public bool FileExists(string cachePath) => File.Exists(cachePath);
-        public DateTime GetLastFileWriteTimeUt(string cachePath) => File.GetLastWriteTimeUtc(cachePath);
-        public string ReadAllTextFromFile(string path) => File.ReadAllText(path);
-        public void WriteAllTextToFile(string path, string text) => File.WriteAllText(path, text);
-        public string GetCacheFolder() => _cache;
-        public void DownloadFile(string url, string path) => throw new NotSupportedException();
-        public void DeleteFolder(string directory) { if (Directory.Exists(directory)) Directory.Delete(directory, true); }
-        public long GetFolderSize(string path) => Directory.Exists(path) ? new DirectoryInfo(path).EnumerateFiles("*", SearchOption.AllDirectories).Sum(f => f.Length) : 0;
-    }
-
     /// <summary>
-    /// Makes Xamarin.Forms run in the test process, as the Android stand-in's Forms.Init does.
+    /// Loads the Android head, as its launcher does, so that Forms.Init finds its [Dependency] services;
+    /// the stand-in's app data (settings, cache) is kept in a folder of this test run.
     /// </summary>
-    internal static class XamarinForms
+    internal static class Head
     {
-        private static bool _started;
+        private static readonly string DataRoot = Path.Combine(Path.GetTempPath(), "newsapp-tests-" + Guid.NewGuid().ToString("N"));
 
         public static void Start()
         {
-            if (!_started)
-            {
-                Forms.Init(null, null);
-                _started = true;
-            }
+            Android.App.Application.DataRoot = DataRoot;
+            Forms.Init(null, null, typeof(NewsApp.Droid.MainActivity).Assembly);
         }
     }
 }

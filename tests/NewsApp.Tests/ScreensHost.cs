@@ -1,5 +1,5 @@
 // Test host for the Screens tests: App launched through an activity against the blog backend stand-in on 127.0.0.1,
-// with the platform services the Android head would give it (besides the Draravia fixture's doubles).
+// with the Android head's own platform services (only pushes are counted instead of registered at the hub).
 using System;
 using System.IO;
 using DraraviaBackend;
@@ -22,18 +22,14 @@ namespace NewsApp.Tests
             File.Copy(Path.Combine(AppContext.BaseDirectory, "data", "blog.json"), data);
             Backend = BlogBackend.Start(data);
 
-            XamarinForms.Start();
-            DependencyService.RegisterSingleton<IConfigLoader>(new TestConfigLoader("{\"AppId\":1,\"LocalUrls\":{\"de\":\"" + Backend.BaseUrl + "\"}}"));
-            DependencyService.RegisterSingleton<IDeviceAppInfoProvider>(new TestDeviceAppInfoProvider());
-            DependencyService.RegisterSingleton<IHttpClient>(new TestHttpClient());
-            DependencyService.RegisterSingleton<IIOService>(new TestIOService(Path.Combine(_folder, "cache")));
-            DependencyService.RegisterSingleton<IUuidGenerator>(new Uuid());
-            DependencyService.RegisterSingleton<IReachabilityService>(new Reachability());
-            DependencyService.RegisterSingleton<NewsApp.Services.IAppIndexingService>(new AppIndexing());
-            DependencyService.RegisterSingleton<IGoogleAnalyticsService>(new Analytics());
+            Head.Start();
             DependencyService.RegisterSingleton<IPlatformSpecificPush>(Push);
-            DependencyService.RegisterSingleton<ILoginPresenter>(new LoginPresenter());
-            DependencyService.RegisterSingleton<ICookiesService>(new Cookies());
+            // The answers an earlier host cached are not this backend's.
+            var cache = Path.Combine(Android.App.Application.Context.CacheDir.AbsolutePath, "draravia");
+            if (Directory.Exists(cache))
+            {
+                Directory.Delete(cache, true);
+            }
 
             // A fresh install: first start, no push subscriptions; without a stored blog address (and
             // none in the config) the app asks for one.
@@ -98,6 +94,9 @@ namespace NewsApp.Tests
         public void Dispose()
         {
             Android.App.ActivityHost.Finish(_activity);
+            // The app's loads still on their way finish before the next host starts.
+            Android.OS.Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+            Application.Current = null;
             Backend.Dispose();
             try { Directory.Delete(_folder, true); } catch (IOException) { }
         }
@@ -106,53 +105,6 @@ namespace NewsApp.Tests
         {
             public int Resubscribed;
             public void ResubscribeToNotificationHub() { Resubscribed++; }
-        }
-
-        sealed class Uuid : IUuidGenerator
-        {
-            public string New() { return Guid.NewGuid().ToString(); }
-        }
-
-        sealed class Reachability : IReachabilityService
-        {
-            public bool IsInternetConnectionAvailable { get { return true; } }
-        }
-
-        sealed class AppIndexing : NewsApp.Services.IAppIndexingService
-        {
-            public void Create() { }
-            public void OnPageAppear(string title, string appUriFragment, string webUri) { }
-            public void OnPageDisappear(string appUriFragment) { }
-        }
-
-        sealed class Analytics : IGoogleAnalyticsService
-        {
-            public void Setup(string gaTrackId) { }
-            public void TrackScreen(string screenName) { }
-            public void TrackEvent(string category, string action, string label) { }
-        }
-
-        sealed class LoginPresenter : ILoginPresenter
-        {
-            public event EventHandler<Page> OnShowLoginPageRequested;
-            public event EventHandler<Page> OnShowCategoryLoginPageRequested;
-            public event EventHandler OnShowMainPageRequested;
-            public event EventHandler<bool> OnShowPageRequested;
-            public string BaseUrl { set { } }
-            public void ShowOnePasswordAuthentificationPage() { }
-            public void ShowLoginPasswordAuthentificationPage() { }
-            public void ShowCategoryLoginPasswordAuthentificationPage(int articleID) { }
-        }
-
-        sealed class Cookies : ICookiesService
-        {
-            public string Password { get; set; }
-            public string Login { get; set; }
-            public string CookieName { get; set; }
-            public string CookieValues { get; set; }
-            public bool HasPermissionToStoreLoginData { get; set; }
-            public bool HasCookieInfo() { return false; }
-            public bool HasLoginInfo() { return false; }
         }
     }
 }

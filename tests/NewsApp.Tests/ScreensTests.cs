@@ -249,14 +249,15 @@ namespace NewsApp.Tests
                 // The first run only notes the version; the answers cached at the start stay.
                 var first = UpdateManager.RunUpdateIfNeccessary(null);
                 ScreensHost.Until(() => first.IsCompleted);
-                Assert.True(System.IO.Directory.Exists(cache));
+                Assert.NotEmpty(System.IO.Directory.EnumerateFileSystemEntries(cache));
 
                 try
                 {
                     App.DeviceAppInfo.AppVersion = version + ".1";
                     var update = UpdateManager.RunUpdateIfNeccessary(null);
                     ScreensHost.Until(() => update.IsCompleted);
-                    Assert.False(System.IO.Directory.Exists(cache));
+                    // The head's IO service empties the cache folder and keeps the folder.
+                    Assert.Empty(System.IO.Directory.EnumerateFileSystemEntries(cache));
                 }
                 finally
                 {

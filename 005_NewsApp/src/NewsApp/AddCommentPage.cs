@@ -1,3 +1,4 @@
+using NewsApp.Navigation;
 using Xamarin.Forms;
 
 namespace NewsApp
@@ -5,8 +6,10 @@ namespace NewsApp
     /// <summary>
     /// The form bound to AddCommentViewModel: e-mail, name and text, with done and cancel.
     /// </summary>
-    public class AddCommentPage : ContentPage
+    public class AddCommentPage : ContentPage, ISupportedOrientation
     {
+        public bool IsSupportLandscape => false;
+
         public AddCommentPage()
         {
             var email = new Entry { Placeholder = "E-Mail", Keyboard = Keyboard.Email };
