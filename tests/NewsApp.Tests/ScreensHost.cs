@@ -38,31 +38,17 @@ namespace NewsApp.Tests
             new AppSettings().BackendUrl = withBlogAddress ? Backend.BaseUrl : string.Empty;
             App.Config.Url = withBlogAddress ? Backend.BaseUrl : null;
             App.Config.AppBackendUrl = Backend.BaseUrl;
-            // Launched as the launcher starts an Android app: the activity loads App and the platform
+            // Launched as the launcher starts the Android head: MainActivity loads App and the platform
             // stand-in shows its pages.
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => _activity = (HostActivity)Android.App.ActivityHost.Launch(typeof(HostActivity), new Android.Content.Intent()));
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => _activity = Android.App.ActivityHost.Launch(typeof(NewsApp.Droid.MainActivity), new Android.Content.Intent()));
             Until(() => withBlogAddress ? Page?.ViewModel is StartScreenInformationViewModel : App?.MainPage is ChangeUrlPage);
         }
 
-        HostActivity _activity;
+        Android.App.Activity _activity;
 
         public App App
         {
-            get { return _activity?.App; }
-        }
-
-        /// <summary>The activity as the app's Android head has it: Forms.Init, then LoadApplication(new App(…)).</summary>
-        sealed class HostActivity : Xamarin.Forms.Platform.Android.FormsApplicationActivity
-        {
-            public App App;
-
-            protected override void OnCreate(Android.OS.Bundle savedInstanceState)
-            {
-                base.OnCreate(savedInstanceState);
-                Xamarin.Forms.Forms.Init(this, savedInstanceState);
-                App = new App(null);
-                LoadApplication(App);
-            }
+            get { return _activity != null ? Application.Current as App : null; }
         }
 
         /// <summary>The page on top of the navigation stack.</summary>
