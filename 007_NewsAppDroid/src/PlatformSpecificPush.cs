@@ -141,7 +141,7 @@ namespace NewsApp.Droid
             }
             catch (Exception) { }
 
-            var webserviceLink = string.Format("https://www.pushregistry.example/?bas=register_device");
+            var webserviceLink = App.Config.PushRegistryUrl;
             var webserviceUri = new Uri(webserviceLink);
 
             // This drops the URL, the id and the version. "A", and "log" when present, stay in

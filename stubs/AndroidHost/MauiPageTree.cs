@@ -31,15 +31,44 @@ namespace AndroidHost
             return true;
         }
 
-        /// <summary>Taps the first visible button whose text is the given one, as a user does; false when there is none.</summary>
+        /// <summary>
+        /// Taps the first visible button whose text is the given one, else the view that takes the taps (a tap gesture) of
+        /// the first visible, enabled label of that text (a list's items through its item template), as a user does; false
+        /// when there is none.
+        /// </summary>
         public static bool Tap(object activity, string text)
         {
-            var target = Visible(ShownPage(activity)).FirstOrDefault(e => Is(e, "Button") && (string)Get(e, "Text") == text);
-            if (target == null) return false;
-            var clicked = target.GetType().GetMethod("SendClicked", Type.EmptyTypes);
-            if (clicked != null) clicked.Invoke(target, null);
-            else (Get(target, "Command") as System.Windows.Input.ICommand)?.Execute(Get(target, "CommandParameter"));
+            var shown = Visible(ShownPage(activity)).ToList();
+            var target = shown.FirstOrDefault(e => Is(e, "Button") && (string)Get(e, "Text") == text);
+            if (target != null)
+            {
+                var clicked = target.GetType().GetMethod("SendClicked", Type.EmptyTypes);
+                if (clicked != null) clicked.Invoke(target, null);
+                else (Get(target, "Command") as System.Windows.Input.ICommand)?.Execute(Get(target, "CommandParameter"));
+                return true;
+            }
+            var taps = shown.Where(e => Is(e, "Label") && (string)Get(e, "Text") == text).Select(TapTarget).FirstOrDefault(t => t != null);
+            if (taps == null) return false;
+            foreach (var tap in ((IEnumerable)Get(taps, "GestureRecognizers")).Cast<object>().Where(g => Is(g, "TapGestureRecognizer")).ToList())
+                tap.GetType().GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tap, new[] { taps, null });
             return true;
+        }
+
+        /// <summary>The view that gets a tap on the element: itself or the nearest parent with a tap gesture; null when none or disabled.</summary>
+        static object TapTarget(object element)
+        {
+            for (var e = element; e != null; e = Get(e, "Parent"))
+            {
+                if (Get(e, "IsEnabled") is false) return null;
+                if ((Get(e, "GestureRecognizers") as IEnumerable)?.Cast<object>().Any(g => Is(g, "TapGestureRecognizer")) == true)
+                    return Ancestors(e).All(a => !(Get(a, "IsEnabled") is false)) ? e : null;
+            }
+            return null;
+        }
+
+        static IEnumerable<object> Ancestors(object element)
+        {
+            for (var e = Get(element, "Parent"); e != null; e = Get(e, "Parent")) yield return e;
         }
 
         static bool Done(TextWriter w, string text) { w.WriteLine(text); return true; }
@@ -104,9 +133,11 @@ namespace AndroidHost
             var name = element.GetType().Name;
             if (Is(element, "Label")) { Line(w, depth, name + Q(Get(element, "Text") ?? Get(element, "FormattedText"))); return; }
             if (Is(element, "Button")) { Line(w, depth, name + Q(Get(element, "Text"))); return; }
+            if (Is(element, "Switch")) { Line(w, depth, name + (Get(element, "IsToggled") is true ? " on" : " off")); return; }
             if (Is(element, "InputView")) { var ph = Get(element, "Placeholder") as string; Line(w, depth, name + Q(Get(element, "Text")) + (string.IsNullOrEmpty(ph) ? "" : " placeholder" + Q(ph))); return; }
             if (Is(element, "Image")) { Line(w, depth, name + Q(Source(Get(element, "Source")))); return; }
             if (Is(element, "WebView")) { var s = Get(element, "Source"); Line(w, depth, name + Q(Get(s, "Url") ?? (s != null ? "(html)" : null))); return; }
+            if (WebPage(element) is object web) { Line(w, depth, name + Q(Get(web, "Url"))); Line(w, depth + 1, "page" + Q(PageText(Get(web, "LoadedData") as string))); return; }
             if (Get(element, "ItemsSource") is IEnumerable || Is(element, "ItemsView") || Is(element, "ListView"))
             {
                 Line(w, depth, name);
@@ -125,14 +156,43 @@ namespace AndroidHost
             return content != null && !(content is string) ? new[] { content } : Array.Empty<object>();
         }
 
-        /// <summary>The element and the visible elements below it, as printed.</summary>
+        /// <summary>The element and the visible elements below it, as printed (a list's items made through its item template).</summary>
         static IEnumerable<object> Visible(object element)
         {
             if (element == null || !IsVisible(element)) yield break;
             yield return element;
-            foreach (var child in Children(element))
+            var children = Children(element).ToList();
+            if (children.Count == 0 && Get(element, "ItemsSource") is IEnumerable items && Get(element, "ItemTemplate") is object template)
+                children = items.Cast<object>().Take(MaxItems).Select(item => ItemView(template, item, element)).Where(v => v != null).ToList();
+            foreach (var child in children)
                 foreach (var e in Visible(child)) yield return e;
         }
+
+        /// <summary>The view the item template makes for the item (the view of a view cell), bound to the item.</summary>
+        static object ItemView(object template, object item, object owner)
+        {
+            var chosen = Is(template, "DataTemplateSelector")
+                ? template.GetType().GetMethod("SelectTemplate", new[] { typeof(object), Type.GetType(Controls + "BindableObject, Microsoft.Maui.Controls") }).Invoke(template, new[] { item, owner })
+                : template;
+            var content = chosen;
+            while (Is(content, "DataTemplate")) content = content.GetType().GetMethod("CreateContent", Type.EmptyTypes).Invoke(content, null);
+            if (content != null) Property(content, "BindingContext").SetValue(content, item);
+            return Is(content, "ViewCell") ? Get(content, "View") : content;
+        }
+
+        /// <summary>The Android web view an element's renderer shows (its handler's control), or null.</summary>
+        static object WebPage(object element)
+        {
+            var handler = Get(element, "Handler");
+            var view = Get(handler, "Control") ?? Get(handler, "PlatformView");
+            for (var t = view?.GetType(); t != null; t = t.BaseType)
+                if (t.FullName == "Android.Webkit.WebView") return view;
+            return null;
+        }
+
+        /// <summary>The text of a page's HTML, its tags left out.</summary>
+        static string PageText(string html) =>
+            html == null ? null : System.Net.WebUtility.HtmlDecode(string.Join(" ", System.Text.RegularExpressions.Regex.Replace(html, "<[^>]*>", " ").Split((char[])null, StringSplitOptions.RemoveEmptyEntries)));
 
         static string Source(object source)
         {
@@ -148,14 +208,8 @@ namespace AndroidHost
             {
                 if (n++ == MaxItems) { Line(w, depth, "..."); break; }
                 if (template == null) { Line(w, depth, "- " + Printable(item?.ToString() ?? "")); continue; }
-                var chosen = Is(template, "DataTemplateSelector")
-                    ? template.GetType().GetMethod("SelectTemplate", new[] { typeof(object), Type.GetType(Controls + "BindableObject, Microsoft.Maui.Controls") }).Invoke(template, new[] { item, owner })
-                    : template;
-                var content = chosen;
-                while (Is(content, "DataTemplate")) content = content.GetType().GetMethod("CreateContent", Type.EmptyTypes).Invoke(content, null);
-                if (content != null) Property(content, "BindingContext").SetValue(content, item);
-                if (Is(content, "ViewCell")) content = Get(content, "View");
-                else if (Is(content, "TextCell")) { Line(w, depth, "- " + content.GetType().Name + Q(Get(content, "Text"))); continue; }
+                var content = ItemView(template, item, owner);
+                if (Is(content, "TextCell")) { Line(w, depth, "- " + content.GetType().Name + Q(Get(content, "Text"))); continue; }
                 Line(w, depth, "-");
                 if (content != null) PrintView(w, content, depth + 1);
             }

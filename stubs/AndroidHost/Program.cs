@@ -14,7 +14,7 @@ namespace AndroidHost
 {
     static class Program
     {
-        const string Usage = "usage: AndroidHost <head assembly .dll> [intent data URI] [--settle MS] [--timeout S] [--tap TEXT (MAUI heads: tap that button, then print again)]";
+        const string Usage = "usage: AndroidHost <head assembly .dll> [intent data URI] [--settle MS] [--timeout S] [--tap TEXT]... (MAUI heads: tap that button or tappable text, then print again; in order)";
 
         static int Main(string[] args)
         {
@@ -53,8 +53,7 @@ namespace AndroidHost
                 if (!Looper.RunMainUntilIdle(settle, timeout)) Console.WriteLine($"(still busy after {timeout.TotalSeconds:0} s)");
 
                 PrintShown(activity);
-                var tap = Array.IndexOf(args, "--tap") is int t && t >= 0 && t + 1 < args.Length ? args[t + 1] : null;
-                if (tap != null)
+                foreach (var tap in args.Where((a, i) => i > 0 && args[i - 1] == "--tap"))
                 {
                     bool tapped = false;
                     handler.Post(() => tapped = MauiPageTree.Tap(activity, tap));

@@ -1,5 +1,5 @@
 #!/bin/bash
-# Starts the Draravia app against its backend's stand-in: builds, runs stubs/DraraviaBackend on 127.0.0.1:5070 (the port of Assets/config.json) in the background, starts the Draravia head with the launcher stand-in, then stops the backend. Extra arguments go to AndroidHost (e.g. an Intent data URI such as 'news://open?article=101').
+# Starts the Draravia app against its backend's stand-in: builds, runs stubs/DraraviaBackend on 127.0.0.1:5070 (the port of Assets/config.json) in the background, starts the Draravia head with the launcher stand-in, then stops the backend. DRARAVIA_DATA names another data file for the backend (e.g. stubs/DraraviaBackend/data/blog-protected.json). Extra arguments go to AndroidHost (e.g. an Intent data URI such as 'news://open?article=101').
 set -e
 cd "$(dirname "$0")/../.."
 art="${NEWSAPP_ARTIFACTS:-$PWD/artifacts}"
@@ -8,7 +8,7 @@ for project in stubs/DraraviaBackend stubs/AndroidHost 007_NewsAppDroid/NewsApp.
 done
 # The backend writes added comments back to its data file: it works on a copy.
 data=$(mktemp -d)
-cp "$art/bin/DraraviaBackend/debug/data/blog.json" "$data/blog.json"
+cp "${DRARAVIA_DATA:-$art/bin/DraraviaBackend/debug/data/blog.json}" "$data/blog.json"
 dotnet "$art/bin/DraraviaBackend/debug/DraraviaBackend.dll" --port 5070 --data "$data/blog.json" </dev/null &
 server=$!
 trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT

@@ -30,6 +30,7 @@ namespace DraraviaBackend
         readonly string _dataFile;
         readonly object _lock = new object();
         JObject _data;
+        bool _signedIn;
 
         public string BaseUrl { get; }
 
@@ -85,7 +86,7 @@ namespace DraraviaBackend
                 }
                 lock (_lock)
                 {
-                    body = Answer(query, context.Request.HttpMethod, ref type);
+                    body = LoginPage(context, query, ref type) ?? Answer(query, context.Request.HttpMethod, ref type);
                 }
             }
             catch (Exception e)
@@ -104,12 +105,40 @@ namespace DraraviaBackend
             catch (Exception) { } // the client went away, or the listener already answered (411)
         }
 
+        /// <summary>
+        /// A blog with a "login" in its data asks for it on every blog query until the right credentials come, then
+        /// stays open: with a "user", user and password as Basic authentication (the page asks for credentials),
+        /// else the single "password" through the password-protected form. Null when the query may be answered.
+        /// </summary>
+        string LoginPage(HttpListenerContext context, NameValueCollection q, ref string type)
+        {
+            var login = (JObject)_data["login"];
+            if (login == null || _signedIn || q["bas"] != null) return null;
+            type = "text/html; charset=utf-8";
+            if (login["user"] != null)
+            {
+                var auth = context.Request.Headers["Authorization"] ?? "";
+                _signedIn = auth.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase)
+                    && auth.Substring(6).Trim() == Convert.ToBase64String(Encoding.UTF8.GetBytes(login["user"] + ":" + login["password"]));
+                if (_signedIn) return null;
+                context.Response.StatusCode = 401;
+                context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"Draravia\"");
+                return "<!DOCTYPE html><html><body><p>Please enter your credentials.</p></body></html>";
+            }
+            _signedIn = q["password-protected"] == "login" && q["password_protected_pwd"] == (string)login["password"];
+            if (_signedIn) return null;
+            return "<!DOCTYPE html><html><body><form method=\"post\" action=\"" + BaseUrl + "?password-protected=login\">"
+                + "<input type=\"password\" name=\"password_protected_pwd\"><input type=\"hidden\" name=\"password-protected\" value=\"login\">"
+                + "</form></body></html>";
+        }
+
         /// <summary>Computes the answer to one query.</summary>
         string Answer(NameValueCollection q, string method, ref string type)
         {
             var bas = q["bas"];
             if (bas == "nh_settings") return Wrap(new JObject { ["settings"] = BackendSettings(q) });
             if (bas == "nh_push_history") return Wrap(new JObject { ["pushes"] = PushHistory(q) });
+            if (bas == "register_device") return Wrap(RegisterDevice(q));
 
             switch (q["ynaa"])
             {
@@ -197,6 +226,7 @@ namespace DraraviaBackend
             foreach (var c in CategoryList.OrderBy(c => (int)c["pos"]))
             {
                 var cat = (JObject)c.DeepClone();
+                cat.Remove("password");
                 var newest = Posts.Where(p => CategoryTree((int)c["id"]).Contains((int)p["cat_id"]))
                     .OrderByDescending(p => (long)p["timestamp"]).FirstOrDefault();
                 cat["post_id"] = newest != null ? ((int)newest["id"]).ToString() : null;
@@ -252,7 +282,7 @@ namespace DraraviaBackend
             if (q["nh_id"] == null) return new JObject { ["error"] = Error(MissingId, "nh_id missing") };
             int id = Int(q, "nh_id", 0);
             var posts = id == 0 ? Posts : Posts.Where(p => CategoryTree(id).Contains((int)p["cat_id"]));
-            return Articles(posts.ToList(), Int(q, "nh_offset", 0), Int(q, "nh_limit", 20));
+            return Articles(posts.ToList(), Int(q, "nh_offset", 0), Int(q, "nh_limit", int.MaxValue));
         }
 
         JObject Related(NameValueCollection q)
@@ -306,9 +336,17 @@ namespace DraraviaBackend
         {
             var post = FindPost(q);
             if (post == null) return Error(InactiveId, "unknown post").ToString(Formatting.None);
+            var password = CategoryPassword(post);
+            if (password != null && q["acpwd-pass"] != password)
+                return "<!DOCTYPE html><html><body><form method=\"post\">[!!!NH-Category-Login!!!]<input type=\"password\" name=\"acpwd-pass\"></form></body></html>";
             return "<html><head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode((string)post["title"]) + "</title></head><body><h1>"
                 + WebUtility.HtmlEncode((string)post["title"]) + "</h1>" + (string)post["content"] + "</body></html>";
         }
+
+        /// <summary>The password of the protected category (one with a "password") that holds the post, else null.</summary>
+        string CategoryPassword(JObject post) => CategoryList
+            .Where(c => c["password"] != null && CategoryTree((int)c["id"]).Contains((int)post["cat_id"]))
+            .Select(c => (string)c["password"]).FirstOrDefault();
 
         JObject CommentList(NameValueCollection q)
         {
@@ -444,6 +482,19 @@ namespace DraraviaBackend
                 ["items"] = new JArray(page),
                 ["timestamp"] = all.Select(p => (long)p["ts"]).DefaultIfEmpty(0).Max(),
             };
+        }
+
+        /// <summary>Keeps a device's push registration (the form's "data": id, active and deactive categories…), the latest one per id, under "devices" in the data file.</summary>
+        JObject RegisterDevice(NameValueCollection q)
+        {
+            var device = q["data"] != null ? JObject.Parse(q["data"]) : null;
+            if (device?["id"] == null) return new JObject { ["error"] = Error(MissingId, "id missing") };
+            var devices = (JArray)_data["devices"] ?? (JArray)(_data["devices"] = new JArray());
+            foreach (var old in devices.Where(d => (string)d["id"] == (string)device["id"]).ToList()) old.Remove();
+            device["ts"] = Now();
+            devices.Add(device);
+            File.WriteAllText(_dataFile, _data.ToString(Formatting.Indented));
+            return new JObject { ["error"] = NoError() };
         }
 
         public void Dispose()

@@ -57,6 +57,8 @@ namespace Microsoft.Maui
         {
         }
 
+        AndroidWindowServices m_oWindowServices;
+
         /// <summary>
         /// The window the application created for this activity.
         /// </summary>
@@ -68,7 +70,16 @@ namespace Microsoft.Maui
             MauiApplication oApp = MauiApplication.Current;
             if (oApp?.Application != null)
             {
-                MauiWindow = oApp.Application.CreateWindow(new ActivationState(new MauiContext(oApp.Services)));
+                // The window gets a scope of the app's services as its MauiContext, and its handler.
+                m_oWindowServices = new AndroidWindowServices(oApp.Services, this);
+                MauiContext oContext = new MauiContext(m_oWindowServices);
+                MauiWindow = oApp.Application.CreateWindow(new ActivationState(oContext));
+                if (MauiWindow != null)
+                {
+                    AndroidWindowHandler oHandler = new AndroidWindowHandler();
+                    oHandler.SetMauiContext(oContext);
+                    MauiWindow.Handler = oHandler;
+                }
                 // The window's Created starts the application (Application.OnStart).
                 MauiWindow?.Created();
             }
@@ -112,6 +123,7 @@ namespace Microsoft.Maui
         {
             MauiApplication.Current?.InvokeLifecycleEvents<AndroidLifecycle.OnDestroy>(nameof(AndroidLifecycle.OnDestroy), del => del(this));
             MauiWindow?.Destroying();
+            m_oWindowServices?.Dispose();
             base.OnDestroy();
         }
 

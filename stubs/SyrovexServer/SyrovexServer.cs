@@ -130,7 +130,8 @@ namespace SyrovexServer
                 var response = context.Response;
                 response.StatusCode = answer.Status;
                 response.ContentType = answer.Type;
-                foreach (var cookie in answer.Cookies) response.AppendCookie(cookie);
+                // One Set-Cookie header per cookie: AppendCookie folds them into one, of which a client keeps the first only.
+                foreach (var cookie in answer.Cookies) response.Headers.Add("Set-Cookie", cookie.Name + "=" + cookie.Value + "; Path=" + cookie.Path);
                 if (answer.Location != null) response.RedirectLocation = answer.Location;
                 response.ContentLength64 = answer.Body.Length;
                 response.OutputStream.Write(answer.Body, 0, answer.Body.Length);
@@ -238,10 +239,10 @@ namespace SyrovexServer
                 case "EPaperEditions": return Envelope(action, List("editions"));
                 case "EPaperIssues":
                     int edition = Int(q, "kEditionId");
-                    return Envelope(action, new JArray(Items("issues").Where(i => (int)i["EditionId"] == edition).OrderByDescending(i => (DateTime)i["PubDate"])));
+                    return Envelope(action, new JArray(Items("issues").Where(i => (int)i["EditionId"] == edition).OrderByDescending(i => (DateTime)i["PubDate"]).Select(WithSupplements)));
                 case "EPaperIssue":
                     var issue = Find("issues", Int(q, "kIssueId"));
-                    return issue == null ? Envelope(action, null, Failed, "No such issue") : Envelope(action, issue);
+                    return issue == null ? Envelope(action, null, Failed, "No such issue") : Envelope(action, WithSupplements(issue));
                 case "EPaperIssueAccess":
                     var access = Find("issues", Int(q, "kIssueId"));
                     return Envelope(action, access != null && (bool?)access["HasAccess"] == true);
@@ -290,6 +291,15 @@ namespace SyrovexServer
                 ? ((string)choice[choiceKey] ?? string.Empty).Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).ToHashSet()
                 : new HashSet<string>();
             return new JArray(Items(name).Select(i => { var item = (JObject)i.DeepClone(); item["Checked"] = chosen.Contains(((int)i["Id"]).ToString()); return item; }));
+        }
+
+        /// <summary>An issue as the controller sends it: with its supplements (their files stay on the server).</summary>
+        JObject WithSupplements(JObject issue)
+        {
+            var answer = (JObject)issue.DeepClone();
+            answer["Supplements"] = new JArray(Items("supplements").Where(s => (int)s["IssueId"] == (int)issue["Id"])
+                .Select(s => { var supplement = (JObject)s.DeepClone(); supplement.Remove("File"); return supplement; }));
+            return answer;
         }
 
         /// <summary>The pages of an issue that the app lacks: those whose "id:version" is not in its list.</summary>

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using DraraviaBackend;
+using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xunit;
 
@@ -13,13 +14,22 @@ namespace NewsApp.Tests
         readonly string _folder = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
 
         public BlogBackend Backend { get; }
+        /// <summary>The backend's data file (a copy), where it keeps what the app sends.</summary>
+        public string DataFile => Path.Combine(_folder, "blog.json");
         public PushCounter Push { get; } = new PushCounter();
 
-        public ScreensHost(bool withBlogAddress = true)
+        /// <param name="editData">Changes the copy of the blog's data before the backend starts (e.g. adds a menu item).</param>
+        public ScreensHost(bool withBlogAddress = true, Action<JObject> editData = null)
         {
             Directory.CreateDirectory(_folder);
             var data = Path.Combine(_folder, "blog.json");
             File.Copy(Path.Combine(AppContext.BaseDirectory, "data", "blog.json"), data);
+            if (editData != null)
+            {
+                var json = JObject.Parse(File.ReadAllText(data));
+                editData(json);
+                File.WriteAllText(data, json.ToString());
+            }
             Backend = BlogBackend.Start(data);
 
             Head.Start();
@@ -38,10 +48,11 @@ namespace NewsApp.Tests
             new AppSettings().BackendUrl = withBlogAddress ? Backend.BaseUrl : string.Empty;
             App.Config.Url = withBlogAddress ? Backend.BaseUrl : null;
             App.Config.AppBackendUrl = Backend.BaseUrl;
+            App.Config.PushRegistryUrl = Backend.BaseUrl + "?bas=register_device";
             // Launched as the launcher starts the Android head: MainActivity loads App and the platform
             // stand-in shows its pages.
             new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => _activity = Android.App.ActivityHost.Launch(typeof(NewsApp.Droid.MainActivity), new Android.Content.Intent()));
-            Until(() => withBlogAddress ? Page?.ViewModel is StartScreenInformationViewModel : App?.MainPage is ChangeUrlPage);
+            Until(() => withBlogAddress ? Page?.ViewModel is StartScreenInformationViewModel || App?.MainPage is LoginPage || App?.MainPage is PasswordLoginPage : App?.MainPage is ChangeUrlPage);
         }
 
         Android.App.Activity _activity;

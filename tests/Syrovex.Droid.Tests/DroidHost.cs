@@ -39,6 +39,8 @@ namespace Syrovex.Droid.Tests
                 string strRoot = Path.Combine(Path.GetTempPath(), "syrovex-droid-tests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(strRoot);
                 Environment.SetEnvironmentVariable("HOME", strRoot);
+                // Off a device the personal folder (the database's) is the working folder, as start-syrovex.sh makes it.
+                Directory.SetCurrentDirectory(strRoot);
                 Application.DataRoot = Path.Combine(strRoot, "data");
                 // The package name comes from the head's manifest, as the launcher reads it.
                 string strManifest = Path.Combine(AppContext.BaseDirectory, "Resources", "AndroidManifest.xml");

@@ -46,6 +46,11 @@ namespace NewsApp
         /// </summary>
         public string AppBackendUrl { get; set; } = "https://draravia.com/";
 
+        /// <summary>
+        /// Where the device and its push categories are registered; config.json may name another.
+        /// </summary>
+        public string PushRegistryUrl { get; set; } = "https://www.pushregistry.example/?bas=register_device";
+
         public bool IsMobilApp { get; set; }
 
         public string PlayStoreLink { get; set; }

@@ -51,7 +51,15 @@ namespace NewsApp
                 cookiesService.Login = _user.Text;
                 cookiesService.Password = _password.Text;
             }
-            await DependencyService.Get<ILoginService>().Login(_user.Text, _password.Text, _baseUrl);
+            // A refused login is told to the user, who may try again.
+            try
+            {
+                await DependencyService.Get<ILoginService>().Login(_user.Text, _password.Text, _baseUrl);
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert(string.Empty, ex.Message, "Ok");
+            }
         }
     }
 }

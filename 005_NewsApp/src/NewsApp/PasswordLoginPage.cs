@@ -45,7 +45,15 @@ namespace NewsApp
             {
                 cookiesService.Password = _password.Text;
             }
-            await DependencyService.Get<ILoginService>().Login(_password.Text, _baseUrl);
+            // A refused login is told to the user, who may try again.
+            try
+            {
+                await DependencyService.Get<ILoginService>().Login(_password.Text, _baseUrl);
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert(string.Empty, ex.Message, "Ok");
+            }
         }
     }
 }

@@ -6,7 +6,8 @@ namespace NewsApp
     /// <summary>
     /// Loads what the app needs before it shows a screen: the blog's settings, the app backend's
     /// settings and the categories. When all three have answered, ready gets them (null for a part
-    /// that failed); without the blog's settings, fail gets a message instead.
+    /// that failed); when the blog's settings failed, fail gets a message instead. A login page is
+    /// neither (Api hands it to the login presenter), so neither is called then.
     /// </summary>
     internal class ReadyToStartAccumulator
     {
@@ -26,8 +27,9 @@ namespace NewsApp
             Settings settings = null;
             BackendSettings backendSettings = null;
             Categories categories = null;
+            var failed = false;
 
-            var settingsRequest = new SettingsRequest(s => settings = s, e => { });
+            var settingsRequest = new SettingsRequest(s => settings = s, e => failed = true);
             var backendRequest = new BackendSettingsRequest(appId, b => backendSettings = b, e => { });
             var categoriesRequest = new CategoriesRequest(c => categories = c, e => { });
 
@@ -37,7 +39,10 @@ namespace NewsApp
 
             if (settings == null)
             {
-                _fail(ConnectionFailed);
+                if (failed)
+                {
+                    _fail(ConnectionFailed);
+                }
                 return;
             }
             _ready(settings, backendSettings, categories);
@@ -49,12 +54,16 @@ namespace NewsApp
         public async Task GetSettings(Api api, bool ignoreCache)
         {
             Settings settings = null;
+            var failed = false;
 
-            await Load(api, new SettingsRequest(s => settings = s, e => { }), ignoreCache);
+            await Load(api, new SettingsRequest(s => settings = s, e => failed = true), ignoreCache);
 
             if (settings == null)
             {
-                _fail(ConnectionFailed);
+                if (failed)
+                {
+                    _fail(ConnectionFailed);
+                }
                 return;
             }
             _ready(settings, null, null);

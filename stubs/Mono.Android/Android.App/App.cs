@@ -297,6 +297,7 @@ namespace Android.App
 
         internal static ComponentName Start(Context context, Intent intent)
         {
+            if (intent?.Component == null && intent?.Package == GoogleServicesFramework.PackageName) return GoogleServicesFramework.Start(context, intent);
             var type = intent?.Component?.Type;
             if (type == null || !typeof(Service).IsAssignableFrom(type) || type.IsAbstract) return null;
             var service = Running(type);

@@ -109,7 +109,7 @@ namespace Android.Content
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => Android.App.Service.BindTo(this, service, conn);
         public virtual void UnbindService(IServiceConnection conn) => Android.App.Service.Unbind(conn);
 
-        /// <summary>Delivers the broadcast to the receiver class the intent names, if any.</summary>
+        /// <summary>Delivers the broadcast to the receiver class the intent names, else to the receivers whose filter has its action.</summary>
         public virtual void SendBroadcast(Intent intent) => BroadcastReceiver.Deliver(this, intent);
 
         public virtual Android.Content.PM.Permission CheckSelfPermission(string permission) => Android.Content.PM.Permission.Granted;
@@ -268,7 +268,7 @@ namespace Android.Content
         public ActivityNotFoundException(string message) : base(message) { }
     }
 
-    /// <summary>A receiver: SendBroadcast to its class (or a registered instance) runs OnReceive.</summary>
+    /// <summary>A receiver: SendBroadcast to its class (or a registered instance, or a manifest receiver whose filter has the action) runs OnReceive.</summary>
     public abstract partial class BroadcastReceiver : Java.Lang.Object
     {
         static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> s_registered = new List<(BroadcastReceiver, IntentFilter)>();
@@ -283,6 +283,22 @@ namespace Android.Content
         public void SetResult(Android.App.Result code, string data, Bundle extras) { ResultCode = code; ResultData = data; }
         public void SetResultCode(Android.App.Result code) => ResultCode = code;
 
+        /// <summary>The app's manifest receivers ([BroadcastReceiver] classes) with an [IntentFilter] for that action.</summary>
+        static IEnumerable<Type> ManifestReceivers(string action)
+        {
+            if (action == null) yield break;
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (asm.IsDynamic) continue;
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var t in types)
+                    if (typeof(BroadcastReceiver).IsAssignableFrom(t) && !t.IsAbstract && t.IsDefined(typeof(BroadcastReceiverAttribute), false)
+                        && t.GetCustomAttributes(typeof(Android.App.IntentFilterAttribute), false).OfType<Android.App.IntentFilterAttribute>().Any(f => f.Actions?.Contains(action) == true))
+                        yield return t;
+            }
+        }
+
         internal static void Register(BroadcastReceiver receiver, IntentFilter filter) { lock (s_registered) s_registered.Add((receiver, filter)); }
         internal static void Unregister(BroadcastReceiver receiver) { lock (s_registered) s_registered.RemoveAll(r => r.receiver == receiver); }
 
@@ -291,6 +307,9 @@ namespace Android.Content
             var type = intent.Component?.Type;
             if (type != null && typeof(BroadcastReceiver).IsAssignableFrom(type) && !type.IsAbstract)
                 ((BroadcastReceiver)Activator.CreateInstance(type, true)).OnReceive(context, intent);
+            if (intent.Component == null)
+                foreach (var t in ManifestReceivers(intent.Action))
+                    ((BroadcastReceiver)Activator.CreateInstance(t, true)).OnReceive(context, intent);
             List<BroadcastReceiver> targets;
             lock (s_registered) targets = s_registered.Where(r => r.filter == null || r.filter.HasAction(intent.Action)).Select(r => r.receiver).ToList();
             foreach (var r in targets) r.OnReceive(context, intent);
@@ -621,7 +640,7 @@ namespace Android.Content.PM
         public long LongVersionCode => VersionCode;
     }
 
-    /// <summary>Knows this one app: its package, label and version (Application.VersionName/VersionCode); no other app is installed.</summary>
+    /// <summary>Knows this one app: its package, label and version (Application.VersionName/VersionCode); of other apps it lists only a share target.</summary>
     public partial class PackageManager : Java.Lang.Object
     {
         internal static readonly PackageManager Instance = new PackageManager();
@@ -644,8 +663,18 @@ namespace Android.Content.PM
 
         public Java.Lang.ICharSequence GetApplicationLabel(ApplicationInfo info) => info?.NonLocalizedLabel;
 
-        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo>();
-        public IList<ResolveInfo> QueryIntentActivities(Intent intent, int flags) => new List<ResolveInfo>();
+        // The one other app: it takes a share (ACTION_SEND); an intent started for it is recorded in ActivityHost.ExternalIntents.
+        const string ShareTargetPackage = "com.standin.share";
+
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
+        {
+            var found = new List<ResolveInfo>();
+            if (intent?.Action == Intent.ActionSend)
+                found.Add(new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = ShareTargetPackage, Name = ShareTargetPackage + ".ShareActivity", NonLocalizedLabel = new Java.Lang.String("Share") } });
+            return found;
+        }
+
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, int flags) => QueryIntentActivities(intent, (PackageInfoFlags)flags);
 
         public partial class NameNotFoundException : Android.Util.AndroidException
         {

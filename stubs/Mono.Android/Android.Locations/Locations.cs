@@ -1,6 +1,8 @@
-// Stand-in for Mono.Android's Android.Locations: no location hardware or geocoding service here (no providers, no addresses); Location and Address as plain values.
+// Stand-in for Mono.Android's Android.Locations: the device position is a setting ($ANDROID_LOCATION, "latitude,longitude"), given by the "gps" provider; without it no provider is enabled; no geocoding service here (no addresses); Location and Address as plain values.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
@@ -67,7 +69,11 @@ namespace Android.Locations
         void OnStatusChanged(string provider, Availability status, Bundle extras);
     }
 
-    /// <summary>No location provider is enabled on this machine; listeners are kept until removed.</summary>
+    /// <summary>
+    /// The "gps" provider is enabled while $ANDROID_LOCATION ("latitude,longitude", e.g. "48.137,11.575") is set, and gives that
+    /// position (last known, and to each listener on the main queue once it asks for updates); without it no provider is
+    /// enabled. Listeners are kept until removed.
+    /// </summary>
     public partial class LocationManager : Java.Lang.Object
     {
         public const string GpsProvider = "gps";
@@ -75,12 +81,33 @@ namespace Android.Locations
         public const string PassiveProvider = "passive";
         readonly List<ILocationListener> _listeners = new List<ILocationListener>();
 
-        public IList<string> GetProviders(Criteria criteria, bool enabledOnly) => new List<string>();
-        public IList<string> GetProviders(bool enabledOnly) => new List<string>();
-        public string GetBestProvider(Criteria criteria, bool enabledOnly) => null;
-        public bool IsProviderEnabled(string provider) => false;
-        public Location GetLastKnownLocation(string provider) => null;
-        public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener) => _listeners.Add(listener);
+        /// <summary>The device position of the setting, or null.</summary>
+        static Location Position()
+        {
+            var parts = System.Environment.GetEnvironmentVariable("ANDROID_LOCATION")?.Split(',');
+            double latitude, longitude;
+            if (parts == null || parts.Length != 2
+                || !double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out latitude)
+                || !double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out longitude))
+                return null;
+            return new Location(GpsProvider) { Latitude = latitude, Longitude = longitude, Time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
+        }
+
+        static IList<string> Enabled() => Position() != null ? new List<string> { GpsProvider } : new List<string>();
+
+        public IList<string> GetProviders(Criteria criteria, bool enabledOnly) => Enabled();
+        public IList<string> GetProviders(bool enabledOnly) => Enabled();
+        public string GetBestProvider(Criteria criteria, bool enabledOnly) => Enabled().FirstOrDefault();
+        public bool IsProviderEnabled(string provider) => Enabled().Contains(provider);
+        public Location GetLastKnownLocation(string provider) => IsProviderEnabled(provider) ? Position() : null;
+
+        public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
+        {
+            _listeners.Add(listener);
+            var position = GetLastKnownLocation(provider);
+            if (position != null) new Handler(Looper.MainLooper).Post(() => { if (_listeners.Contains(listener)) listener.OnLocationChanged(position); });
+        }
+
         public void RemoveUpdates(ILocationListener listener) => _listeners.Remove(listener);
     }
 }

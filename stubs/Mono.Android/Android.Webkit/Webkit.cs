@@ -1,7 +1,13 @@
-// Stand-in for Mono.Android's Android.Webkit: a WebView that keeps its URL, history and settings and tells its client of page loads (no page is fetched or drawn); cookies kept per host.
+// Stand-in for Mono.Android's Android.Webkit: a WebView that fetches http pages (with CookieManager's cookies, redirects through its client), keeps its URL, history and settings and tells its client of page loads (no script is run, nothing drawn); cookies kept per host in the app's data folder.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
@@ -79,15 +85,19 @@ namespace Android.Webkit
     }
 
     /// <summary>
-    /// Keeps the URL loaded and the back/forward history; each load asks the client's ShouldOverrideUrlLoading
-    /// (for loads it did not start itself), then reports OnPageStarted and OnPageFinished on the main queue.
+    /// Keeps the URL loaded and the back/forward history. An http(s) load fetches the page with CookieManager's cookies
+    /// and keeps the answer's cookies there; each redirect asks the client's ShouldOverrideUrlLoading (as do links
+    /// followed); OnPageStarted and OnPageFinished come on the main queue (after OnReceivedError when the fetch fails).
+    /// A new load cancels the one in progress. javascript: URLs and EvaluateJavascript run nothing: no script engine.
     /// </summary>
     public partial class WebView : ViewGroup
     {
         readonly List<string> _history = new List<string>();
         readonly Dictionary<string, Java.Lang.Object> _interfaces = new Dictionary<string, Java.Lang.Object>();
         int _index = -1;
+        int _load;  // the number of the latest load; an older one still fetching is dropped
         WebViewClient _client = new WebViewClient();
+        static readonly HttpClient s_http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false });
 
         public WebView(Context context) : base(context) { }
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -99,7 +109,7 @@ namespace Android.Webkit
         public string OriginalUrl => Url;
         public string Title { get; private set; }
         public int Progress { get; private set; }
-        /// <summary>The data of the last LoadData/LoadDataWithBaseURL.</summary>
+        /// <summary>The page shown: the data of the last LoadData/LoadDataWithBaseURL or the HTML fetched.</summary>
         public string LoadedData { get; private set; }
         public bool CanGoBack() => _index > 0;
         public bool CanGoForward() => _index < _history.Count - 1;
@@ -113,20 +123,49 @@ namespace Android.Webkit
         public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) => _interfaces[interfaceName] = obj;
         public void RemoveJavascriptInterface(string name) => _interfaces.Remove(name);
 
-        public void LoadUrl(string url) => Navigate(url, true);
+        public void LoadUrl(string url)
+        {
+            if (url != null && url.StartsWith("javascript:", StringComparison.OrdinalIgnoreCase)) return;  // a script for the page: no navigation
+            Navigate(url, true);
+        }
         public void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders) => LoadUrl(url);
         public void LoadData(string data, string mimeType, string encoding) { LoadedData = data; Navigate("about:blank", true); }
-        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { LoadedData = data; Navigate(baseUrl ?? "about:blank", true); }
-        public void PostUrl(string url, byte[] postData) => LoadUrl(url);
+        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { LoadedData = data; Navigate(baseUrl ?? "about:blank", true, fetch: false); }
+        public void PostUrl(string url, byte[] postData) => Navigate(url, true, postData);
 
-        /// <summary>Follows a link inside the page, as a tap would: the client may take it over.</summary>
+        /// <summary>Follows a link inside the page, as a tap would: the client may take it over (or load it itself).</summary>
         public void FollowLink(string url)
         {
-            if (_client.ShouldOverrideUrlLoading(this, new Request(url))) return;
+            int load = _load;
+            if (_client.ShouldOverrideUrlLoading(this, new Request(url)) || load != _load) return;
             Navigate(url, true);
         }
 
-        void Navigate(string url, bool push)
+        /// <summary>
+        /// Submits the page's first form as a tap on its submit button would, with the values typed into its fields
+        /// (its other fields keep their values): a post form through PostUrl, a get form as a link followed.
+        /// </summary>
+        public void SubmitForm(IDictionary<string, string> values)
+        {
+            var form = Regex.Match(LoadedData ?? "", @"<form\b([^>]*)>(.*?)</form>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            if (!form.Success) return;
+            var fields = new List<KeyValuePair<string, string>>();
+            foreach (Match input in Regex.Matches(form.Groups[2].Value, @"<(?:input|textarea|select)\b[^>]*>", RegexOptions.IgnoreCase))
+                if (Attribute(input.Value, "name") is string name)
+                    fields.Add(new KeyValuePair<string, string>(name, values.TryGetValue(name, out var typed) ? typed : Attribute(input.Value, "value") ?? ""));
+            var action = new System.Uri(new System.Uri(Url), Attribute(form.Groups[1].Value, "action") ?? Url).ToString();
+            var body = new FormUrlEncodedContent(fields).ReadAsStringAsync().Result;
+            if ("post".Equals(Attribute(form.Groups[1].Value, "method"), StringComparison.OrdinalIgnoreCase)) PostUrl(action, System.Text.Encoding.UTF8.GetBytes(body));
+            else FollowLink(action.Split('?')[0] + "?" + body);
+        }
+
+        static string Attribute(string tag, string name)
+        {
+            var m = Regex.Match(tag, @"\s" + name + @"\s*=\s*""([^""]*)""", RegexOptions.IgnoreCase);
+            return m.Success ? System.Net.WebUtility.HtmlDecode(m.Groups[1].Value) : null;
+        }
+
+        void Navigate(string url, bool push, byte[] postData = null, bool fetch = true)
         {
             if (push)
             {
@@ -136,14 +175,64 @@ namespace Android.Webkit
             }
             Title = url;
             Progress = 0;
+            int load = ++_load;
             var client = _client;
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+            Main(() => { if (load == _load) client.OnPageStarted(this, url, null); });
+            if (fetch && url != null && (url.StartsWith("http:", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https:", StringComparison.OrdinalIgnoreCase)))
+                Fetch(load, client, url, postData);
+            else
+                Main(() => Finished(load, client, url));
+        }
+
+        static void Main(Action action) => new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(action);
+
+        /// <summary>Fetches the page off the main thread; the answer is handled on the main queue unless a newer load began.</summary>
+        void Fetch(int load, WebViewClient client, string url, byte[] postData)
+        {
+            var request = new HttpRequestMessage(postData != null ? HttpMethod.Post : HttpMethod.Get, url);
+            if (postData != null) request.Content = new ByteArrayContent(postData) { Headers = { { "Content-Type", "application/x-www-form-urlencoded" } } };
+            if (CookieManager.Instance.GetCookie(url) is string cookies) request.Headers.Add("Cookie", cookies);
+            request.Headers.TryAddWithoutValidation("User-Agent", Settings.UserAgentString);
+            Task.Run(async () =>
             {
-                client.OnPageStarted(this, url, null);
-                Progress = 100;
-                WebChromeClient?.OnProgressChanged(this, 100);
-                client.OnPageFinished(this, url);
+                try
+                {
+                    using var answer = await s_http.SendAsync(request);
+                    if (answer.Headers.TryGetValues("Set-Cookie", out var setCookies))
+                        foreach (var setCookie in setCookies) CookieManager.Instance.SetCookie(url, setCookie);
+                    var html = await answer.Content.ReadAsStringAsync();
+                    var status = (int)answer.StatusCode;
+                    var location = answer.Headers.Location;
+                    Main(() =>
+                    {
+                        if (load != _load) return;
+                        if (status / 100 != 3 || location == null) { LoadedData = html; Finished(load, client, url); return; }
+                        // A redirect: the client may take it over (or load it itself); else the load goes on there.
+                        var next = new System.Uri(new System.Uri(url), location).ToString();
+                        if (client.ShouldOverrideUrlLoading(this, new Request(next)) || load != _load) return;
+                        _history[_index] = next;
+                        Fetch(load, client, next, status == 307 || status == 308 ? postData : null);
+                    });
+                }
+                catch (Exception e)
+                {
+                    var error = e.InnerException is System.Net.Sockets.SocketException { SocketErrorCode: System.Net.Sockets.SocketError.HostNotFound } ? ClientError.HostLookup : ClientError.Connect;
+                    Main(() =>
+                    {
+                        if (load != _load) return;
+                        client.OnReceivedError(this, error, e.Message, url);
+                        Finished(load, client, url);
+                    });
+                }
             });
+        }
+
+        void Finished(int load, WebViewClient client, string url)
+        {
+            if (load != _load) return;
+            Progress = 100;
+            WebChromeClient?.OnProgressChanged(this, 100);
+            client.OnPageFinished(this, url);
         }
 
         public void Reload() { if (Url != null) Navigate(Url, false); }
@@ -173,11 +262,28 @@ namespace Android.Webkit
     [AttributeUsage(AttributeTargets.Method)]
     public sealed partial class JavascriptInterfaceAttribute : Attribute { }
 
-    /// <summary>Cookies kept per URL host, in name=value pairs, as Set-Cookie gives them.</summary>
+    /// <summary>
+    /// Cookies kept per URL host, in name=value pairs, as Set-Cookie gives them; written to the app's data folder
+    /// (app_webview/cookies.json) at each change and read back at the first use in a run, as Android's WebView keeps
+    /// its cookies (session ones too) across starts.
+    /// </summary>
     public partial class CookieManager : Java.Lang.Object
     {
-        readonly Dictionary<string, Dictionary<string, string>> _cookies = new Dictionary<string, Dictionary<string, string>>();
-        public static CookieManager Instance { get; } = new CookieManager();
+        static CookieManager s_instance;
+        readonly string _file = System.IO.Path.Combine(Android.App.Application.DataRoot, "app_webview", "cookies.json");
+        readonly Dictionary<string, Dictionary<string, string>> _cookies;
+        public static CookieManager Instance => LazyInitializer.EnsureInitialized(ref s_instance, () => new CookieManager());
+
+        CookieManager()
+        {
+            _cookies = File.Exists(_file) ? JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(File.ReadAllText(_file)) : new Dictionary<string, Dictionary<string, string>>();
+        }
+
+        void Save()
+        {
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_file));
+            File.WriteAllText(_file, JsonSerializer.Serialize(_cookies));
+        }
 
         static string Host(string url) => Android.Net.Uri.Parse(url).Host ?? url;
 
@@ -189,6 +295,7 @@ namespace Android.Webkit
                 var host = Host(url);
                 if (!_cookies.TryGetValue(host, out var d)) _cookies[host] = d = new Dictionary<string, string>();
                 d[nv[0].Trim()] = nv.Length > 1 ? nv[1].Trim() : "";
+                Save();
             }
         }
 
@@ -199,7 +306,7 @@ namespace Android.Webkit
         }
 
         public bool HasCookies() { lock (_cookies) return _cookies.Values.Any(d => d.Count > 0); }
-        public void RemoveAllCookie() { lock (_cookies) _cookies.Clear(); }
+        public void RemoveAllCookie() { lock (_cookies) { _cookies.Clear(); Save(); } }
         public void RemoveAllCookies(IValueCallback callback) { RemoveAllCookie(); callback?.OnReceiveValue(new Java.Lang.String("true")); }
         public void RemoveSessionCookie() { }
         public void RemoveSessionCookies(IValueCallback callback) => callback?.OnReceiveValue(null);

@@ -1,6 +1,7 @@
 using System.Collections;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
+using Syrovex.NewsApp.Api;
 using Syrovex.NewsApp.Model;
 
 namespace Syrovex.NewsApp.Controls
@@ -20,7 +21,9 @@ namespace Syrovex.NewsApp.Controls
 		{
 			var oPicker = new Picker { ItemDisplayBinding = new Binding("Name"), Margin = new Thickness(10) };
 			oPicker.SetBinding(Picker.ItemsSourceProperty, new Binding(nameof(ModuleInfoList), source: this));
-			oPicker.SetBinding(Picker.SelectedItemProperty, new Binding(nameof(SelectedModuleInfo), BindingMode.TwoWay, source: this));
+			// A pick goes out to SelectedModuleInfo and to this tile's module; picks in other tiles do not come in.
+			oPicker.SetBinding(Picker.SelectedItemProperty, new Binding(nameof(SelectedModuleInfo), BindingMode.OneWayToSource, source: this));
+			oPicker.SelectedIndexChanged += (oSender, oArgs) => Module.Section = oPicker.SelectedItem as CLiveTileSection;
 			Content = oPicker;
 		}
 	}

@@ -125,4 +125,8 @@ namespace Syrovex.NewsApp.Messages
     public class CResetWebViewUrlMessage : CBaseMessage
     {
     }
+
+    public class CLoginViewClosedMessage : CBaseMessage
+    {
+    }
 }

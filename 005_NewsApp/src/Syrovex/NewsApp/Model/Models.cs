@@ -149,6 +149,11 @@ namespace Syrovex.NewsApp.Model
         public int NbSupplements { get; set; }
         public bool NotPermitted { get; set; }
         public bool HasAccess { get; set; }
+        /// <summary>
+        /// The issue's supplements as the server sends them with the issue; kept in the Supplement table.
+        /// </summary>
+        [Ignore]
+        public List<CSupplement> Supplements { get; set; } = new();
 
         [JsonIgnore]
         public string CoverThumbPath { get; set; } = string.Empty;
@@ -268,6 +273,10 @@ namespace Syrovex.NewsApp.Model
         public bool SupplementsInMyIssues { get; set; }
         public bool PushBreakingNews { get; set; }
         public bool PushMyTopics { get; set; }
+        /// <summary>
+        /// The editions whose new issues are pushed, comma-separated ids.
+        /// </summary>
+        public string PushEditionIds { get; set; } = string.Empty;
         public bool TutorialShown { get; set; }
         public bool AccountsPermissionAsked { get; set; }
         public string SystemUser { get; set; } = string.Empty;
@@ -310,5 +319,11 @@ namespace Syrovex.NewsApp.Model
     public partial class CLiveNewsModule : CBaseModel
     {
         public string Name { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The section chosen for this tile while the tiles are edited.
+        /// </summary>
+        [Ignore, JsonIgnore]
+        public CLiveTileSection Section { get; set; }
     }
 }

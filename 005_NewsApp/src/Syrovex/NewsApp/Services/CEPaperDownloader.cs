@@ -176,12 +176,37 @@ namespace Syrovex.NewsApp.Services
                 }
             }
             m_oDataService.InsertOrReplaceAll(oIssues);
+            foreach (CIssue oIssue in oIssues)
+                SaveSupplements(oIssue);
 
             CEdition oEdition = m_oDataService.Load<CEdition>(kEditionId);
             if (oEdition != null)
             {
                 oEdition.LastIssueUpdate = DateTime.Now;
                 m_oDataService.Save(oEdition);
+            }
+        }
+
+        /// <summary>
+        /// The supplements that came with the issue, keeping what the app knows of each (its
+        /// download, thumb and marks).
+        /// </summary>
+        private void SaveSupplements(CIssue oIssue)
+        {
+            Dictionary<int, ISupplement> oStored = m_oDataService.LoadSupplements(oIssue.Id).ToDictionary(oSupplement => oSupplement.Id);
+            foreach (CSupplement oSupplement in oIssue.Supplements ?? new List<CSupplement>())
+            {
+                oSupplement.IssueId = oIssue.Id;
+                if (oStored.TryGetValue(oSupplement.Id, out ISupplement oOld))
+                {
+                    oSupplement.ThumbPath = oOld.ThumbPath;
+                    oSupplement.Path = oOld.Path;
+                    oSupplement.Downloaded = oOld.Downloaded;
+                    oSupplement.Permanent = oOld.Permanent;
+                    oSupplement.Enabled = oOld.Enabled;
+                    oSupplement.Checked = oOld.Checked;
+                }
+                m_oDataService.SaveSupplement(oSupplement);
             }
         }
 

@@ -27,7 +27,7 @@ namespace Syrovex.NewsApp.Services
 
         /// <summary>
         /// Deactivates the session at the controller, signs out of analytics and clears the stored
-        /// login once the controller has answered.
+        /// login once the controller has answered; then tells that the login has ended.
         /// </summary>
         public virtual void Logout(IRestService oRestService, IDataService oDataService)
         {
@@ -39,7 +39,11 @@ namespace Syrovex.NewsApp.Services
             oRestService.Request<string>(this, CNewsApp.GetControllerUrl(), true, RequestAction.Deactivate, null, null,
                     strError => CNewsTool.WriteLine(strError, false, nameof(Logout)),
                     new CRequestParam("strSessionGuid", oLogin.SessionGuid))
-                .ContinueWith(_ => ClearLogin(oDataService));
+                .ContinueWith(_ =>
+                {
+                    ClearLogin(oDataService);
+                    CNewsTool.SendMessage(new CLoginFailedMessage("logged out"));
+                });
         }
 
         /// <summary>

@@ -75,10 +75,10 @@ public class CEditLiveTilesViewModel : CMvvmBaseViewModel<IViewModelBaseData>, I
     protected override void OnModified()
     {
         m_bModified = false;
-        foreach (CLiveNewsModule oModule in Modules)
+        foreach (CLiveNewsModule oModule in Modules.Where(oModule => oModule.Section != null))
         {
             m_oRestService.Request<bool>(m_oLoginService, m_oConfiguration.Infrastructure?.ControllerUrl, true, RequestAction.SetModule, null, null, OnError,
-                new CRequestParam("kModuleId", oModule.Id.ToString()), new CRequestParam("kSectionId", SelectedModuleInfo.Id.ToString()));
+                new CRequestParam("kModuleId", oModule.Id.ToString()), new CRequestParam("kSectionId", oModule.Section.Id.ToString()));
         }
     }
 }

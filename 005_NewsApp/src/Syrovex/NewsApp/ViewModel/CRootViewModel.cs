@@ -69,7 +69,8 @@ public class CRootViewModel : CMvvmBaseViewModel<IViewModelBaseData>
     }
 
     /// <summary>
-    /// Starts the app and opens the web login over its first screen.
+    /// Starts the app and opens the web login over its first screen; the first start's tutorial
+    /// waits until the login view has closed.
     /// </summary>
     public ICommand LoginCommand => new Command(() =>
     {
@@ -79,6 +80,7 @@ public class CRootViewModel : CMvvmBaseViewModel<IViewModelBaseData>
             return;
         }
         StartApp();
+        EnableTutorial = false;
         m_oLoginService.Login();
     });
 
@@ -320,6 +322,8 @@ public class CRootViewModel : CMvvmBaseViewModel<IViewModelBaseData>
         // A login begun elsewhere (e.g. the settings) also leaves the launch screen.
         SubscribeToMessage<CLoginSucceededMessage>(oMsg => { if (!m_bAppStarted) StartApp(); });
         SubscribeToMessage<CLoginFailedMessage>(oMsg => { if (!m_bAppStarted) StartApp(); });
+        // A tutorial held back for the login comes now.
+        SubscribeToMessage<CLoginViewClosedMessage>(oMsg => EnableTutorial = ShowTutorial);
     }
 
     /// <summary>

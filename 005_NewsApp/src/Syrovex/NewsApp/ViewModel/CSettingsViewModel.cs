@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Input;
 using Syrovex.NewsApp.Interop;
+using Syrovex.NewsApp.Messages;
 using Syrovex.NewsApp.Model;
 using Syrovex.NewsApp.MVVM;
 using Syrovex.NewsApp.Resources;
@@ -63,10 +64,24 @@ public class CSettingsViewModel : CMvvmBaseViewModel<IViewModelBaseData>
             m_oLoginService.Logout(m_oRestService, m_oDataService);
         else
             m_oLoginService.Login();
+        NotifyLoginChanged();
+    });
+
+    private void NotifyLoginChanged()
+    {
         NotifyPropertyChanged(nameof(Login));
         NotifyPropertyChanged(nameof(LoginIcon));
         NotifyPropertyChanged(nameof(LoginAction));
-    });
+    }
+
+    /// <summary>
+    /// The logout clears the stored login only once the controller has answered, and says so.
+    /// </summary>
+    public override void SubscribeToMessages()
+    {
+        base.SubscribeToMessages();
+        SubscribeToMessage<CLoginFailedMessage>(oMsg => NotifyLoginChanged());
+    }
     #endregion
 
     #region Mode and edition
@@ -205,6 +220,8 @@ public class CSettingsViewModel : CMvvmBaseViewModel<IViewModelBaseData>
     protected override void OnModified()
     {
         m_bModified = false;
+        // The push editions are chosen on their own screen, which keeps them in the stored settings.
+        m_oSettings.PushEditionIds = m_oDataService.LoadFirst<CSettings>()?.PushEditionIds ?? m_oSettings.PushEditionIds;
         m_oDataService.Save(m_oSettings);
     }
 }

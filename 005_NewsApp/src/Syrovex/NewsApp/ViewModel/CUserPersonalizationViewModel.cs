@@ -86,7 +86,14 @@ public class CUserPersonalizationViewModel : CMvvmBaseViewModel<IViewModelBaseDa
         }
     }
 
-    public ICommand AdditionalInternetTagsCommand => new Command(() => NavigateTo<CAdditionalInternetTagsViewModel, IViewModelBaseData>(null));
+    /// <summary>
+    /// The tags chosen there are sent with this screen's choice, so it counts as changed.
+    /// </summary>
+    public ICommand AdditionalInternetTagsCommand => new Command(() =>
+    {
+        m_bModified = true;
+        NavigateTo<CAdditionalInternetTagsViewModel, IViewModelBaseData>(null);
+    });
 
     public override void Initialize(IViewModelBaseData oViewModelData)
     {
@@ -130,7 +137,7 @@ public class CUserPersonalizationViewModel : CMvvmBaseViewModel<IViewModelBaseDa
         CNewsTool.WriteLine(strError, false);
     }
 
-    private static string Ids(IEnumerable<CPersonalizationItem> oItems) => string.Join(",", oItems.Where(oItem => oItem.Checked).Select(oItem => oItem.Id));
+    private static string Ids(IEnumerable<CPersonalizationItem> oItems, IEnumerable<int> oMoreIds = null) => string.Join(",", oItems.Where(oItem => oItem.Checked).Select(oItem => oItem.Id).Concat(oMoreIds ?? Enumerable.Empty<int>()));
 
     protected override bool IsModified() => m_bModified;
 
@@ -141,6 +148,6 @@ public class CUserPersonalizationViewModel : CMvvmBaseViewModel<IViewModelBaseDa
             new CRequestParam("kMainLocalityId", (MainLocality?.Id ?? Values.InvalidId).ToString()),
             new CRequestParam("strLocalityIds", Ids(Localities)),
             new CRequestParam("strSectionIds", Ids(Sections)),
-            new CRequestParam("strInternetTagIds", Ids(FixedInternetTags)));
+            new CRequestParam("strInternetTagIds", Ids(FixedInternetTags, m_oDataService.LoadAll<CInternetTag>()?.Select(oTag => oTag.Id))));
     }
 }

@@ -65,6 +65,12 @@ public class CWebLiveNewsLoginViewModel : CMvvmBaseViewModel<CWebLiveNewsLoginVi
     {
     }
 
+    public override void OnDisappearing()
+    {
+        base.OnDisappearing();
+        CNewsTool.SendMessage(new CLoginViewClosedMessage());
+    }
+
     public override void SubscribeToMessages()
     {
         base.SubscribeToMessages();
