@@ -32,6 +32,8 @@ namespace NewsApp.Droid.Tests
             // The head's assembly is loaded first, as the launcher does, so DependencyService finds its services.
             Forms.Init(null, null, typeof(MainActivity).Assembly);
             App.Config.AppBackendUrl = _backend.BaseUrl;
+            // The start's push registration goes to this backend, not to the one config.json names.
+            App.Config.PushRegistryUrl = _backend.BaseUrl + "?bas=register_device";
             // A blog URL stored by an earlier start, so that the app opens its start screen.
             new NewsApp.AppSettings().BackendUrl = _backend.BaseUrl;
         }
@@ -187,8 +189,10 @@ namespace NewsApp.Droid.Tests
                     File.ReadAllText(Path.Combine(assets, "config.json")).Replace("\"de\": \"http://127.0.0.1:5070/\"", ""));
                 App.Config = Config.Load();
                 new NewsApp.AppSettings().BackendUrl = null;
+                new PushSettingsStorage().DeviceToken = string.Empty;
 
-                Launch(shown: () => Xamarin.Forms.Application.Current?.MainPage is ChangeUrlPage);
+                // The start's GCM registration is answered on the main queue; it is taken while this config holds.
+                Launch(shown: () => Xamarin.Forms.Application.Current?.MainPage is ChangeUrlPage && !string.IsNullOrEmpty(new PushSettingsStorage().DeviceToken));
             }
             finally
             {

@@ -50,7 +50,7 @@ namespace NewsApp.Tests
             Environment.SetEnvironmentVariable("ANDROID_LOCATION", "48.1374,11.5755");
             try
             {
-                using (var host = new ScreensHost(editData: d => ((JArray)d["settings"]["menu"]).Add(new JObject { ["type"] = "carFinder", ["id"] = -5, ["title"] = "Car finder" })))
+                using (var host = new ScreensHost())
                 {
                     host.Page.ViewModel.Menu.Items.Single(i => i.Title == "Car finder").OpenCommand.Execute(null);
                     var carFinder = host.Shown<CarFinderViewModel>();

@@ -2,6 +2,7 @@
 // with the Android head's own platform services (only pushes are counted instead of registered at the hub).
 using System;
 using System.IO;
+using System.Threading;
 using DraraviaBackend;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
@@ -49,6 +50,13 @@ namespace NewsApp.Tests
             App.Config.Url = withBlogAddress ? Backend.BaseUrl : null;
             App.Config.AppBackendUrl = Backend.BaseUrl;
             App.Config.PushRegistryUrl = Backend.BaseUrl + "?bas=register_device";
+            // The test thread runs the main queue, so it is the app's main thread: what it starts (a user's tap)
+            // continues on the main queue, as on Android, not on xunit's threads beside it.
+            SynchronizationContext main = null;
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => main = SynchronizationContext.Current);
+            Until(() => main != null);
+            _testContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(main);
             // Launched as the launcher starts the Android head: MainActivity loads App and the platform
             // stand-in shows its pages.
             new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => _activity = Android.App.ActivityHost.Launch(typeof(NewsApp.Droid.MainActivity), new Android.Content.Intent()));
@@ -56,6 +64,7 @@ namespace NewsApp.Tests
         }
 
         Android.App.Activity _activity;
+        readonly SynchronizationContext _testContext;
 
         public App App
         {
@@ -94,6 +103,7 @@ namespace NewsApp.Tests
             // The app's loads still on their way finish before the next host starts.
             Android.OS.Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
             Application.Current = null;
+            SynchronizationContext.SetSynchronizationContext(_testContext);
             Backend.Dispose();
             try { Directory.Delete(_folder, true); } catch (IOException) { }
         }

@@ -37,7 +37,7 @@ namespace NewsApp.Tests
 
                 Assert.Equal(new[] { "Open-air cinema returns", "Home team wins the derby" }, start.Teaser.Items.Select(t => t.Title));
                 Assert.Equal(new[] { "News", "Sport" }, start.HomePresets.Tiles.Single().Select(t => t.Title));
-                Assert.Equal(new[] { "News", "Sport", "Culture", "Push notifications", "Events", "Jazz night" }, start.Menu.Items.Select(i => i.Title));
+                Assert.Equal(new[] { "News", "Sport", "Culture", "Push notifications", "Events", "Jazz night", "Car finder" }, start.Menu.Items.Select(i => i.Title));
                 Assert.True(start.NavigationBar.IsLogoVisible);
                 // First start: every category is subscribed to pushes.
                 Assert.Equal(new[] { 1, 2, 3, 4 }, App.Storage.PushSettings.SubscribedCategories.OrderBy(c => c));
