@@ -29,8 +29,9 @@ namespace Microsoft.Maui
         public override void OnCreate()
         {
             AndroidDispatcherProvider.EnsureCurrent();
-            Microsoft.Maui.ApplicationModel.AndroidEssentials.Init();
             MauiApp oApp = CreateMauiApp();
+            // Android's main thread after the build, which installs MAUI's own bridge for builds without a platform over it.
+            Microsoft.Maui.ApplicationModel.AndroidEssentials.Init();
             Services = oApp.Services;
             Application = Services.GetRequiredService<IApplication>();
             base.OnCreate();

@@ -85,9 +85,14 @@ namespace Syrovex.Droid.Tests
             return oWriter.ToString();
         }
 
+        /// <summary>
+        /// A user's tap comes on the main queue (the tapped view's awaits continue there).
+        /// </summary>
         private void Tap(string strText)
         {
-            Assert.True(MauiPageTree.Tap(m_oActivity, strText), $"no \"{strText}\" shown");
+            bool? bTapped = null;
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => bTapped = MauiPageTree.Tap(m_oActivity, strText));
+            Assert.True(DroidHost.RunUntil(() => bTapped != null) && bTapped.Value, $"no \"{strText}\" shown");
             DroidHost.RunUntil(() => false, 0.2);
         }
 

@@ -77,7 +77,8 @@ namespace Syrovex.Droid.Tests
 
             oPage.SubmitForm(new Dictionary<string, string> { ["username"] = "reader", ["password"] = "reader" });
 
-            Assert.True(DroidHost.RunUntil(() => m_oData.LoggedIn()));
+            // Until the login view has closed (its 2 s timer), so it pops no screen of a later test.
+            Assert.True(DroidHost.RunUntil(() => m_oData.LoggedIn() && !(CNewsApp.RootPage.CurrentViewStack.Top is CWebLiveNewsLoginView)));
             Assert.Equal(m_oServer.SsoUrl + "/retransfer", oPage.Url);
             CLogin oLogin = m_oData.LoadFirst<CLogin>();
             Assert.Equal(("reader", "u-1"), (oLogin.UserName, oLogin.UserGuid));

@@ -63,6 +63,8 @@ namespace Syrovex.NewsApp.Services
         private readonly IRestService m_oRestService;
         private readonly IDataService m_oDataService;
         private readonly ILoginService m_oLoginService;
+        // Keeps a refresh of the issues from writing back an issue's older download state.
+        private readonly object m_oIssuesLock = new object();
 
         private readonly CCallbacks<Action<bool>> m_oEditionsUpdated = new();
         private readonly CCallbacks<Action<CIssue>> m_oIssueUpdated = new();
@@ -148,7 +150,8 @@ namespace Syrovex.NewsApp.Services
                 {
                     oMeasure?.Stop($"{RequestAction.EPaperIssues} {kEditionId}");
                     oIssues ??= new List<CIssue>();
-                    SaveIssues(kEditionId, oIssues);
+                    lock (m_oIssuesLock)
+                        SaveIssues(kEditionId, oIssues);
                     if (bCheckExpired)
                         DeleteExpiredIssues();
                     m_oIssueUpdateFinished.Invoke(fn => fn(kEditionId, oIssues.Count));
@@ -325,7 +328,8 @@ namespace Syrovex.NewsApp.Services
 
                 oIssue.Downloaded = oPages.Count > 0 && oPages.All(oPage => oPage.Downloaded);
                 oIssue.LastDownload = DateTime.Now;
-                m_oDataService.Save(oIssue);
+                lock (m_oIssuesLock)
+                    m_oDataService.Save(oIssue);
                 oMeasure?.Stop(nameof(DownloadIssue));
                 m_oIssueDownloadFinished.Invoke(fn => fn(oIssue, oNotifier.LoadedPages));
             }
