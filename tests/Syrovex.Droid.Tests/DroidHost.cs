@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using Android.App;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
+using Syrovex.NewsApp.Config;
+using Syrovex.NewsApp.Services;
+using Xunit;
 
 namespace Syrovex.Droid.Tests
 {
@@ -28,6 +32,42 @@ namespace Syrovex.Droid.Tests
                 Android.OS.Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(20), TimeSpan.FromMilliseconds(100));
             }
             return true;
+        }
+
+        /// <summary>
+        /// Starts the servers' stand-in on a data folder (default: the tests' own) and points the app's controller, SSO
+        /// and portal addresses at it.
+        /// </summary>
+        public static SyrovexServer.Server StartServer(string strDataFolder = null)
+        {
+            SyrovexServer.Server oServer = SyrovexServer.Server.Start(strDataFolder ?? Path.Combine(AppContext.BaseDirectory, "data"));
+            CInfrastructure oInfrastructure = (CInfrastructure)App.Services.GetRequiredService<IConfiguration>().Infrastructure;
+            oInfrastructure.ControllerUrl = oServer.ControllerUrl;
+            oInfrastructure.SsoUrl = oServer.SsoUrl;
+            oInfrastructure.MyTopicsUrl = oServer.PortalUrl + "/mytopics";
+            oInfrastructure.MoreTopicsUrl = oServer.PortalUrl + "/moretopics";
+            oInfrastructure.WatchlistUrl = oServer.PortalUrl + "/watchlist";
+            return oServer;
+        }
+
+        /// <summary>
+        /// Runs the action on the main queue, as the app's own work runs, and waits for it.
+        /// </summary>
+        public static void OnMain(Action fnAction)
+        {
+            bool bDone = false;
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => { fnAction(); bDone = true; });
+            Assert.True(RunUntil(() => bDone));
+        }
+
+        /// <summary>
+        /// A user's tap on a shown text comes on the main queue (the tapped view's awaits continue there).
+        /// </summary>
+        public static void Tap(Activity oActivity, string strText)
+        {
+            bool bTapped = false;
+            OnMain(() => bTapped = AndroidHost.MauiPageTree.Tap(oActivity, strText));
+            Assert.True(bTapped, $"no \"{strText}\" shown");
         }
 
         public static void Start()

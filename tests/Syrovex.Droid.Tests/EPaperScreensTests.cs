@@ -127,13 +127,7 @@ namespace Syrovex.Droid.Tests
             JObject oData = JObject.Parse(File.ReadAllText(Path.Combine(strData, "controller.json")));
             fnChangeData?.Invoke(oData);
             File.WriteAllText(Path.Combine(strData, "controller.json"), oData.ToString());
-            using SyrovexServer.Server oServer = SyrovexServer.Server.Start(strData);
-            CInfrastructure oInfrastructure = (CInfrastructure)DroidHost.App.Services.GetRequiredService<IConfiguration>().Infrastructure;
-            oInfrastructure.ControllerUrl = oServer.ControllerUrl;
-            oInfrastructure.SsoUrl = oServer.SsoUrl;
-            oInfrastructure.MyTopicsUrl = oServer.PortalUrl + "/mytopics";
-            oInfrastructure.MoreTopicsUrl = oServer.PortalUrl + "/moretopics";
-            oInfrastructure.WatchlistUrl = oServer.PortalUrl + "/watchlist";
+            using SyrovexServer.Server oServer = DroidHost.StartServer(strData);
 
             Activity oActivity = ActivityHost.Launch(typeof(MainActivity), new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher));
             try

@@ -36,7 +36,7 @@ namespace Syrovex.Droid.Tests
             WithApp(oActivity =>
             {
                 SkipToIssues(oActivity);
-                Tap(oActivity, MaterialSymbols.Newspaper);
+                DroidHost.Tap(oActivity, MaterialSymbols.Newspaper);
 
                 Assert.True(DroidHost.RunUntil(() => Shown<PortalWebView>(oActivity).Any(o => o.Handler != null)));
                 PortalWebView oPortal = Shown<PortalWebView>(oActivity).Single();
@@ -59,9 +59,9 @@ namespace Syrovex.Droid.Tests
                 ListView oEditions = Below<ListView>(oIssues).Single();
                 VisualElement oContent = (VisualElement)Below<PanCardView.CarouselView>(oIssues).Single().Parent;
 
-                Tap(oActivity, "City edition");
+                DroidHost.Tap(oActivity, "City edition");
                 Assert.True(DroidHost.RunUntil(() => oEditions.IsVisible && !oContent.IsVisible));
-                OnMain(() => oEditions.NotifyRowTapped(1, null));
+                DroidHost.OnMain(() => oEditions.NotifyRowTapped(1, null));
 
                 try
                 {
@@ -73,7 +73,7 @@ namespace Syrovex.Droid.Tests
                 finally
                 {
                     // The first edition is the active one again for the other tests.
-                    OnMain(() => oIssues.ViewModel.EditionSelectedCommand.Execute(1));
+                    DroidHost.OnMain(() => oIssues.ViewModel.EditionSelectedCommand.Execute(1));
                 }
             });
         }
@@ -89,7 +89,7 @@ namespace Syrovex.Droid.Tests
                 CEPaperIssueView oIssues = SkipToIssues(oActivity);
                 Label oRefresh = Below<Label>(oIssues).Single(o => o.Text == MaterialSymbols.Refresh);
 
-                Tap(oActivity, MaterialSymbols.Refresh);
+                DroidHost.Tap(oActivity, MaterialSymbols.Refresh);
 
                 Assert.True(DroidHost.RunUntil(() => oRefresh.Rotation > 0));
                 Assert.True(DroidHost.RunUntil(() => !oIssues.ViewModel.Wait && oRefresh.Rotation == 0));
@@ -106,12 +106,12 @@ namespace Syrovex.Droid.Tests
             WithApp(oActivity =>
             {
                 SkipToIssues(oActivity);
-                Tap(oActivity, "Settings");
+                DroidHost.Tap(oActivity, "Settings");
                 Assert.True(DroidHost.RunUntil(() => Shown<CSettingsView>(oActivity).Any()));
-                OnMain(() => Shown<CSettingsView>(oActivity).Single().ViewModel.MyTopicsCommand.Execute(null));
+                DroidHost.OnMain(() => Shown<CSettingsView>(oActivity).Single().ViewModel.MyTopicsCommand.Execute(null));
                 Assert.True(DroidHost.RunUntil(() => Shown<CIconCell>(oActivity).Any()));
 
-                Tap(oActivity, Syrovex.NewsApp.Resources.Strings.AdditionalInternetTags);
+                DroidHost.Tap(oActivity, Syrovex.NewsApp.Resources.Strings.AdditionalInternetTags);
 
                 Assert.True(DroidHost.RunUntil(() => Shown<CAdditionalInternetTagsView>(oActivity).Any()));
             });
@@ -133,7 +133,7 @@ namespace Syrovex.Droid.Tests
                 oData.Save(oSupplement);
                 try
                 {
-                    OnMain(() => oIssues.ViewModel.SupplementsTapped.Execute(oIssue));
+                    DroidHost.OnMain(() => oIssues.ViewModel.SupplementsTapped.Execute(oIssue));
 
                     Assert.True(DroidHost.RunUntil(() => Shown<CSupplementsView>(oActivity).Any(o => Below<IssuePreviewControl>(o).Any())));
                     PageListCollectionControl oList = Below<PageListCollectionControl>(Shown<CSupplementsView>(oActivity).Single()).Single();
@@ -148,24 +148,9 @@ namespace Syrovex.Droid.Tests
 
         private static CEPaperIssueView SkipToIssues(Activity oActivity)
         {
-            Tap(oActivity, "skip");
+            DroidHost.Tap(oActivity, "skip");
             Assert.True(DroidHost.RunUntil(() => Shown<CEPaperIssueView>(oActivity).Any(o => o.ViewModel.IssueList.Count > 0)));
             return Shown<CEPaperIssueView>(oActivity).Single();
-        }
-
-        /// <summary>A user's tap comes on the main queue.</summary>
-        private static void Tap(Activity oActivity, string strText)
-        {
-            bool bTapped = false;
-            OnMain(() => bTapped = MauiPageTree.Tap(oActivity, strText));
-            Assert.True(bTapped);
-        }
-
-        private static void OnMain(Action fnAction)
-        {
-            bool bDone = false;
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => { fnAction(); bDone = true; });
-            Assert.True(DroidHost.RunUntil(() => bDone));
         }
 
         private static IEnumerable<T> Shown<T>(Activity oActivity) => Below<T>((Element)((MainActivity)oActivity).MauiWindow.Content);
@@ -178,13 +163,7 @@ namespace Syrovex.Droid.Tests
         private static void WithApp(Action<Activity> fnTest)
         {
             DroidHost.Start();
-            using SyrovexServer.Server oServer = SyrovexServer.Server.Start(Path.Combine(AppContext.BaseDirectory, "data"));
-            CInfrastructure oInfrastructure = (CInfrastructure)DroidHost.App.Services.GetRequiredService<IConfiguration>().Infrastructure;
-            oInfrastructure.ControllerUrl = oServer.ControllerUrl;
-            oInfrastructure.SsoUrl = oServer.SsoUrl;
-            oInfrastructure.MyTopicsUrl = oServer.PortalUrl + "/mytopics";
-            oInfrastructure.MoreTopicsUrl = oServer.PortalUrl + "/moretopics";
-            oInfrastructure.WatchlistUrl = oServer.PortalUrl + "/watchlist";
+            using SyrovexServer.Server oServer = DroidHost.StartServer();
             // A user who has not logged in (another test's login may be stored).
             DroidHost.App.Services.GetRequiredService<IDataService>().DeleteAll<CLogin>();
             Activity oActivity = ActivityHost.Launch(typeof(MainActivity), new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher));

@@ -36,13 +36,7 @@ namespace Syrovex.Droid.Tests
         public SettingsAndLoginTests()
         {
             DroidHost.Start();
-            m_oServer = SyrovexServer.Server.Start(Path.Combine(AppContext.BaseDirectory, "data"));
-            CInfrastructure oInfrastructure = (CInfrastructure)DroidHost.App.Services.GetRequiredService<IConfiguration>().Infrastructure;
-            oInfrastructure.ControllerUrl = m_oServer.ControllerUrl;
-            oInfrastructure.SsoUrl = m_oServer.SsoUrl;
-            oInfrastructure.MyTopicsUrl = m_oServer.PortalUrl + "/mytopics";
-            oInfrastructure.MoreTopicsUrl = m_oServer.PortalUrl + "/moretopics";
-            oInfrastructure.WatchlistUrl = m_oServer.PortalUrl + "/watchlist";
+            m_oServer = DroidHost.StartServer();
             // Each test starts as a fresh install: nobody logged in, no settings (the tutorial not yet shown), this
             // server's configuration (the app loads it at its start, which is once per run here).
             m_oData = DroidHost.App.Services.GetRequiredService<IDataService>();
@@ -90,9 +84,7 @@ namespace Syrovex.Droid.Tests
         /// </summary>
         private void Tap(string strText)
         {
-            bool? bTapped = null;
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => bTapped = MauiPageTree.Tap(m_oActivity, strText));
-            Assert.True(DroidHost.RunUntil(() => bTapped != null) && bTapped.Value, $"no \"{strText}\" shown");
+            DroidHost.Tap(m_oActivity, strText);
             DroidHost.RunUntil(() => false, 0.2);
         }
 

@@ -34,13 +34,7 @@ namespace Syrovex.Droid.Tests
         public SsoLoginTests()
         {
             DroidHost.Start();
-            m_oServer = SyrovexServer.Server.Start(Path.Combine(AppContext.BaseDirectory, "data"));
-            CInfrastructure oInfrastructure = (CInfrastructure)DroidHost.App.Services.GetRequiredService<IConfiguration>().Infrastructure;
-            oInfrastructure.ControllerUrl = m_oServer.ControllerUrl;
-            oInfrastructure.SsoUrl = m_oServer.SsoUrl;
-            oInfrastructure.MyTopicsUrl = m_oServer.PortalUrl + "/mytopics";
-            oInfrastructure.MoreTopicsUrl = m_oServer.PortalUrl + "/moretopics";
-            oInfrastructure.WatchlistUrl = m_oServer.PortalUrl + "/watchlist";
+            m_oServer = DroidHost.StartServer();
             // A fresh install: nobody logged in, this server's configuration (the SSO's retransfer address).
             m_oData = DroidHost.App.Services.GetRequiredService<IDataService>();
             m_oData.DeleteAll<CNewsAppConfiguration>();
