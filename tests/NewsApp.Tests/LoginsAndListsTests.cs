@@ -63,10 +63,7 @@ namespace NewsApp.Tests
         {
             using (var host = new ScreensHost(editData: d => d["categories"].Single(c => (int)c["id"] == 3)["password"] = "culture"))
             {
-                var start = (StartScreenInformationViewModel)host.Page.ViewModel;
-                ScreensHost.Until(() => start.Teaser != null);
-                start.Teaser.Items.Single(t => t.Title == "Open-air cinema returns").SelectCommand.Execute(null);
-                var article = host.Shown<ArticleInformationAsyncViewModel>();
+                var article = host.OpenTeaserArticle("Open-air cinema returns");
                 ScreensHost.Until(() => host.App.MainPage.BindingContext is CategoryLoginPageViewModel);
                 var password = host.App.MainPage;
                 Assert.Null(article.Content);

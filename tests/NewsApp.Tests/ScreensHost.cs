@@ -2,6 +2,7 @@
 // with the Android head's own platform services (only pushes are counted instead of registered at the hub).
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using DraraviaBackend;
 using Newtonsoft.Json.Linq;
@@ -82,6 +83,15 @@ namespace NewsApp.Tests
         {
             Until(() => Page?.ViewModel is T);
             return (T)Page.ViewModel;
+        }
+
+        /// <summary>Taps the start screen's teaser post of that title, as a user opens it.</summary>
+        public ArticleInformationAsyncViewModel OpenTeaserArticle(string title)
+        {
+            var start = (StartScreenInformationViewModel)Page.ViewModel;
+            Until(() => start.Teaser != null);
+            start.Teaser.Items.Single(t => t.Title == title).SelectCommand.Execute(null);
+            return Shown<ArticleInformationAsyncViewModel>();
         }
 
         public static void Until(Func<bool> condition)

@@ -115,10 +115,7 @@ namespace NewsApp.Tests
         {
             using (var host = new ScreensHost())
             {
-                var start = (StartScreenInformationViewModel)host.Page.ViewModel;
-                ScreensHost.Until(() => start.Teaser != null);
-                start.Teaser.Items.Single(t => t.Title == "Home team wins the derby").SelectCommand.Execute(null);
-                var article = host.Shown<ArticleInformationAsyncViewModel>();
+                var article = host.OpenTeaserArticle("Home team wins the derby");
                 ScreensHost.Until(() => article.Content != null);
 
                 article.NavigationBar.RightButton.Command.Execute(null);
