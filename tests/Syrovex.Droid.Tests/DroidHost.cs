@@ -3,7 +3,9 @@ using System.IO;
 using Android.App;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
+using Syrovex.NewsApp;
 using Syrovex.NewsApp.Config;
+using Syrovex.NewsApp.Model;
 using Syrovex.NewsApp.Services;
 using Xunit;
 
@@ -48,6 +50,20 @@ namespace Syrovex.Droid.Tests
             oInfrastructure.MoreTopicsUrl = oServer.PortalUrl + "/moretopics";
             oInfrastructure.WatchlistUrl = oServer.PortalUrl + "/watchlist";
             return oServer;
+        }
+
+        /// <summary>
+        /// The app's data as on a fresh install: nobody logged in, no settings (the tutorial not yet shown), the running
+        /// server's configuration (the app loads it at its start, which is once per run here).
+        /// </summary>
+        public static IDataService FreshInstall()
+        {
+            IDataService oData = App.Services.GetRequiredService<IDataService>();
+            oData.DeleteAll<CNewsAppConfiguration>();
+            CNewsApp.LoadServerConfiguration();
+            oData.DeleteAll<CLogin>();
+            oData.DeleteAll<CSettings>();
+            return oData;
         }
 
         /// <summary>

@@ -37,13 +37,8 @@ namespace Syrovex.Droid.Tests
         {
             DroidHost.Start();
             m_oServer = DroidHost.StartServer();
-            // Each test starts as a fresh install: nobody logged in, no settings (the tutorial not yet shown), this
-            // server's configuration (the app loads it at its start, which is once per run here).
-            m_oData = DroidHost.App.Services.GetRequiredService<IDataService>();
-            m_oData.DeleteAll<CNewsAppConfiguration>();
-            CNewsApp.LoadServerConfiguration();
-            m_oData.DeleteAll<CLogin>();
-            m_oData.DeleteAll<CSettings>();
+            // Each test starts as a fresh install.
+            m_oData = DroidHost.FreshInstall();
             m_oData.DeleteAll<CInternetTag>();
         }
 

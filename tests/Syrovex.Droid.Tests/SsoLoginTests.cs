@@ -35,12 +35,8 @@ namespace Syrovex.Droid.Tests
         {
             DroidHost.Start();
             m_oServer = DroidHost.StartServer();
-            // A fresh install: nobody logged in, this server's configuration (the SSO's retransfer address).
-            m_oData = DroidHost.App.Services.GetRequiredService<IDataService>();
-            m_oData.DeleteAll<CNewsAppConfiguration>();
-            CNewsApp.LoadServerConfiguration();
-            m_oData.DeleteAll<CLogin>();
-            m_oData.DeleteAll<CSettings>();
+            // A fresh install with this server's configuration (the SSO's retransfer address).
+            m_oData = DroidHost.FreshInstall();
         }
 
         public void Dispose()
