@@ -8,10 +8,12 @@ for project in stubs/DraraviaBackend stubs/AndroidHost 007_NewsAppDroid/NewsApp.
 done
 # The backend writes added comments back to its data file: it works on a copy.
 data=$(mktemp -d)
+log="$data/backend.log"
 cp "${DRARAVIA_DATA:-$art/bin/DraraviaBackend/debug/data/blog.json}" "$data/blog.json"
-dotnet "$art/bin/DraraviaBackend/debug/DraraviaBackend.dll" --port 5070 --data "$data/blog.json" </dev/null &
+dotnet "$art/bin/DraraviaBackend/debug/DraraviaBackend.dll" --port 5070 --data "$data/blog.json" </dev/null > >(tee "$log") &
 server=$!
 trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
 trap 'exit 130' INT TERM
-for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/5070) 2>/dev/null && break; sleep 0.1; done
+# The app starts once the server says it listens (a connection while it still binds can kill it).
+for i in $(seq 100); do grep -q "Draravia backend on" "$log" && break; sleep 0.1; done
 dotnet "$art/bin/AndroidHost/debug/AndroidHost.dll" "$art/bin/NewsApp.Droid/debug/NewsApp.Droid.dll" "$@"

@@ -6,11 +6,13 @@ art="${NEWSAPP_ARTIFACTS:-$PWD/artifacts}"
 for project in stubs/SyrovexServer stubs/AndroidHost 006_Syrovex/Syrovex.NewsApp.Droid.csproj; do
   out=$(dotnet build "$project" -nologo -v q 2>&1) || { echo "$out"; exit 1; }
 done
-dotnet "$art/bin/SyrovexServer/debug/SyrovexServer.dll" --port 5080 </dev/null &
+log=$(mktemp)
+dotnet "$art/bin/SyrovexServer/debug/SyrovexServer.dll" --port 5080 </dev/null > >(tee "$log") &
 server=$!
-trap 'kill $server 2>/dev/null' EXIT
+trap 'kill $server 2>/dev/null; rm -f "$log"' EXIT
 trap 'exit 130' INT TERM
-for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/5080) 2>/dev/null && break; sleep 0.1; done
+# The app starts once the server says it listens (a connection while it still binds can kill it).
+for i in $(seq 100); do grep -q "Syrovex controller on" "$log" && break; sleep 0.1; done
 # The app runs in its data folder: off a device its personal folder (the database's) is the working folder.
 app="${ANDROID_DATA_DIR:-/tmp/android-standin/com.syrovex.newsapp}"
 mkdir -p "$app"

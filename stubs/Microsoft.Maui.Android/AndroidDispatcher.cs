@@ -1,6 +1,6 @@
-// Stand-in for MAUI's Android dispatcher: off a device there is no UI thread, so work runs where it is dispatched.
+// Stand-in for MAUI's Android dispatcher: as on a device, dispatched work and timer ticks run on the main looper.
 using System;
-using System.Threading;
+using Android.OS;
 using Microsoft.Maui.Dispatching;
 
 namespace Microsoft.Maui
@@ -28,48 +28,49 @@ namespace Microsoft.Maui
 
     public class AndroidDispatcher : IDispatcher
     {
-        public bool IsDispatchRequired => false;
+        static Handler Main => new Handler(Looper.MainLooper);
 
-        public bool Dispatch(Action action)
-        {
-            action();
-            return true;
-        }
+        public bool IsDispatchRequired => !Looper.MainLooper.IsCurrentThread;
 
-        public bool DispatchDelayed(TimeSpan delay, Action action)
-        {
-            new Timer(_ => action(), null, delay, Timeout.InfiniteTimeSpan);
-            return true;
-        }
+        public bool Dispatch(Action action) => Main.Post(action);
+
+        public bool DispatchDelayed(TimeSpan delay, Action action) => Main.PostDelayed(action, (long)delay.TotalMilliseconds);
 
         public IDispatcherTimer CreateTimer() => new AndroidDispatcherTimer();
     }
 
     public class AndroidDispatcherTimer : IDispatcherTimer
     {
-        Timer _timer;
+        readonly Handler _handler = new Handler(Looper.MainLooper);
+        Action _tick;
 
         public TimeSpan Interval { get; set; }
         public bool IsRepeating { get; set; } = true;
-        public bool IsRunning => _timer != null;
+        public bool IsRunning => _tick != null;
 
         public event EventHandler Tick;
 
         public void Start()
         {
             Stop();
-            _timer = new Timer(_ =>
+            Action tick = null;
+            tick = () =>
             {
-                if (!IsRepeating)
-                    Stop();
+                if (IsRepeating)
+                    _handler.PostDelayed(tick, (long)Interval.TotalMilliseconds);
+                else
+                    _tick = null;
                 Tick?.Invoke(this, EventArgs.Empty);
-            }, null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
+            };
+            _tick = tick;
+            _handler.PostDelayed(tick, (long)Interval.TotalMilliseconds);
         }
 
         public void Stop()
         {
-            _timer?.Dispose();
-            _timer = null;
+            if (_tick != null)
+                _handler.RemoveCallbacks(_tick);
+            _tick = null;
         }
     }
 }

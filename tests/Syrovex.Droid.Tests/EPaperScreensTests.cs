@@ -92,18 +92,55 @@ namespace Syrovex.Droid.Tests
 
         /// <summary>
         /// An issue's supplements come with the server's issues: the supplements button of issue 101 lists its
-        /// supplement, which the server does not permit.
+        /// supplement, which the server does not permit: it shows the server's message, and a tap neither ticks nor opens it.
         /// </summary>
         [Fact]
         public void SupplementsOfAnIssueAreListedWithTheirAccess()
         {
             Run(null, oActivity =>
             {
-                Assert.True(DroidHost.RunUntil(() => MauiPageTree.Tap(oActivity, "1")));
-                Assert.True(DroidHost.RunUntil(() => Shown(oActivity).Contains("Label \"Weekend magazine\"")));
-                CSupplementsView oView = Assert.IsType<CSupplementsView>(CNewsApp.RootPage.EPaperViewStack.Top);
+                CSupplementsView oView = OpenSupplements(oActivity, false);
                 Assert.False(Assert.Single(oView.ViewModel.Supplements.Cast<Syrovex.NewsApp.Api.ISupplement>()).HasAccess);
+
+                DroidHost.Tap(oActivity, "Weekend magazine");
+                DroidHost.RunUntil(() => false, 0.5);
+                string strShown = Shown(oActivity);
+                Assert.Contains("Label \"Supplements are for subscribers\"", strShown);
+                Assert.DoesNotContain("CheckBox", strShown);
+                Assert.Same(oView, CNewsApp.RootPage.EPaperViewStack.Top);
             });
+        }
+
+        /// <summary>
+        /// A supplement the server permits opens on its tap: it is downloaded, and its PDF shown.
+        /// </summary>
+        [Fact]
+        public void APermittedSupplementOpensItsPdfOnItsTap()
+        {
+            Run(oData => oData["supplements"][0]["HasAccess"] = true, oActivity =>
+            {
+                OpenSupplements(oActivity, true);
+                DroidHost.Tap(oActivity, "Weekend magazine");
+
+                Assert.True(DroidHost.RunUntil(() => CNewsApp.RootPage.EPaperViewStack.Top is CWebBrowserView));
+                string strPdf = ((CWebBrowserView)CNewsApp.RootPage.EPaperViewStack.Top).ViewModel.ViewModelData.Url;
+                Assert.Equal(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "data", "pages", "s101.pdf")), File.ReadAllBytes(strPdf));
+            });
+        }
+
+        /// <summary>
+        /// The issues fetched again from this test's server (refresh), until issue 101's supplement has the access
+        /// expected; then the supplements button of issue 101, until its supplement is listed.
+        /// </summary>
+        private static CSupplementsView OpenSupplements(Activity oActivity, bool bHasAccess)
+        {
+            Assert.True(MauiPageTree.Tap(oActivity, Syrovex.NewsApp.Util.MaterialSymbols.Refresh));
+            IDataService oDataService = DroidHost.App.Services.GetRequiredService<IDataService>();
+            Assert.True(DroidHost.RunUntil(() => oDataService.LoadSupplements(101).SingleOrDefault()?.HasAccess == bHasAccess
+                && CNewsApp.RootPage.EPaperViewStack.Top is CEPaperIssueView oIssues && !oIssues.ViewModel.Wait));
+            Assert.True(DroidHost.RunUntil(() => MauiPageTree.Tap(oActivity, "1")));
+            Assert.True(DroidHost.RunUntil(() => Shown(oActivity).Contains("Label \"Weekend magazine\"")));
+            return Assert.IsType<CSupplementsView>(CNewsApp.RootPage.EPaperViewStack.Top);
         }
 
         /// <summary>

@@ -24,8 +24,8 @@ using Xunit;
 namespace Syrovex.Droid.Tests
 {
     /// <summary>
-    /// Screens reached from MainActivity's start by taps, against the servers' stand-in: the live tiles, the logout in
-    /// the settings, the additional internet tags, the tutorial after the first start's login.
+    /// Screens reached from MainActivity's start by taps, against the servers' stand-in: the live tiles, the edition named
+    /// on return, the logout in the settings, the additional internet tags, the tutorial after the first start's login.
     /// </summary>
     public class SettingsAndLoginTests : IDisposable
     {
@@ -125,22 +125,29 @@ namespace Syrovex.Droid.Tests
         }
 
         /// <summary>
-        /// Each live tile keeps the section chosen in it, and each module's own section goes to the server.
+        /// Skipped the login (the tutorial closed), the settings' edit button of the "more topics" tiles.
         /// </summary>
-        [Fact]
-        public void EachLiveTileKeepsItsOwnSectionAndSendsIt()
+        private CEditLiveTilesView OpenEditLiveTiles()
         {
             Launch();
             Tap("skip");
             Tap(MaterialSymbols.Close);
             Tap("Settings");
-            // The edit button of the "more topics" tiles has no caption to tap by; its command is the one it runs.
+            // The edit button has no caption to tap by; its command is the one it runs.
             Top<CSettingsView>().ViewModel.EditMoreTopicsTilesCommand.Execute(null);
-            CEditLiveTilesView oView = Top<CEditLiveTilesView>();
-            // The tiles of the server's two modules, each offering the three sections. (The dispatcher stand-in runs the
-            // tiles' rebuild on the thread that loaded the modules, so a tile may come twice; each copy is its module's.)
+            return Top<CEditLiveTilesView>();
+        }
+
+        /// <summary>
+        /// Each live tile keeps the section chosen in it, and each module's own section goes to the server.
+        /// </summary>
+        [Fact]
+        public void EachLiveTileKeepsItsOwnSectionAndSendsIt()
+        {
+            CEditLiveTilesView oView = OpenEditLiveTiles();
+            // The tiles of the server's two modules, each offering the three sections.
             Func<Dictionary<int, Picker>> fnTiles = () => oView.GetVisualTreeDescendants().OfType<CEditLiveTileControl>()
-                .GroupBy(o => o.Module.Id).ToDictionary(o => o.Key, o => (Picker)o.First().Content);
+                .ToDictionary(o => o.Module.Id, o => o.GetVisualTreeDescendants().OfType<Picker>().Single());
             Assert.True(DroidHost.RunUntil(() => fnTiles().Count == 2 && fnTiles().Values.All(o => o.Items.Count == 3)));
             Dictionary<int, Picker> oTiles = fnTiles();
 
@@ -151,6 +158,69 @@ namespace Syrovex.Droid.Tests
             Tap(MaterialSymbols.ArrowBack);
             Assert.True(DroidHost.RunUntil(() => Controller("Modules").All(o => o["SectionId"] != null)));
             Assert.Equal(new Dictionary<int, int> { [41] = 1, [42] = 3 }, Controller("Modules").ToDictionary(o => (int)o["Id"], o => (int)o["SectionId"]));
+        }
+
+        /// <summary>
+        /// The edit-tiles screen shows one tile per module, named, one below the other.
+        /// </summary>
+        [Fact]
+        public void EditLiveTilesShowsEachModulesNamedTileAtItsOwnPlace()
+        {
+            CEditLiveTilesView oView = OpenEditLiveTiles();
+            Func<List<CEditLiveTileControl>> fnTiles = () => oView.GetVisualTreeDescendants().OfType<CEditLiveTileControl>().ToList();
+            Assert.True(DroidHost.RunUntil(() => fnTiles().Count == 2));
+
+            Assert.Equal(new[] { 41, 42 }, fnTiles().Select(o => o.Module.Id).Order());
+            Assert.Equal(2, fnTiles().Select(o => AbsoluteLayout.GetLayoutBounds(o).Y).Distinct().Count());
+            string strShown = Shown();
+            Assert.Contains("Label \"Start tile 1\"", strShown);
+            Assert.Contains("Label \"Start tile 2\"", strShown);
+        }
+
+        /// <summary>
+        /// Modules answered off the main queue have their tiles built on the main queue, as a device's dispatcher does.
+        /// </summary>
+        [Fact]
+        public void LiveTilesOfAnAnswerOffTheMainQueueAreBuiltOnIt()
+        {
+            CEditLiveTilesView oView = OpenEditLiveTiles();
+            List<bool> oAddedOnMain = new List<bool>();
+            oView.DescendantAdded += (oSender, oArgs) => oAddedOnMain.Add(Android.OS.Looper.MainLooper.IsCurrentThread);
+
+            System.Threading.Tasks.Task.Run(() => oView.ViewModel.Initialize(null));
+
+            Assert.True(DroidHost.RunUntil(() => oAddedOnMain.Count > 0 && oView.GetVisualTreeDescendants().OfType<CEditLiveTileControl>().Count() == 2));
+            Assert.All(oAddedOnMain, Assert.True);
+        }
+
+        /// <summary>
+        /// Back from choosing another edition, the settings name the newly chosen one.
+        /// </summary>
+        [Fact]
+        public void BackFromTheEditionsTheSettingsNameTheChosenEdition()
+        {
+            Launch();
+            Tap("skip");
+            Tap(MaterialSymbols.Close);
+            Tap("Settings");
+            Top<CSettingsView>().ViewModel.EPaperEditionCommand.Execute(null);
+            CEditEPaperEditionView oEditions = Top<CEditEPaperEditionView>();
+            oEditions.ViewModel.SelectedEdition = oEditions.ViewModel.EPaperEditions.Single(o => o.Id == 2);
+            try
+            {
+                Tap(MaterialSymbols.ArrowBack);
+                Top<CSettingsView>();
+                Assert.Contains("Region edition\"", Shown());
+            }
+            finally
+            {
+                // The other tests start with the first edition active.
+                foreach (CEdition oEdition in m_oData.LoadAll<CEdition>())
+                {
+                    oEdition.IsActive = oEdition.Id == 1;
+                    m_oData.Save(oEdition);
+                }
+            }
         }
 
         /// <summary>
@@ -186,6 +256,8 @@ namespace Syrovex.Droid.Tests
 
             Tap(MaterialSymbols.ArrowBack);
             Top<CUserPersonalizationView>();
+            // Back at my topics, the chosen tag is counted.
+            Assert.Contains("Label \"1 ", Shown());
             Tap(MaterialSymbols.ArrowBack);
 
             string strToken = m_oData.LoadFirst<CLogin>().AccessToken;

@@ -67,7 +67,7 @@ namespace Syrovex.Tests
             while (!fnCondition())
             {
                 Assert.True(DateTime.Now < dtmEnd, "timed out");
-                Thread.Sleep(20);
+                Android.OS.Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(20), TimeSpan.FromMilliseconds(100));
             }
         }
 

@@ -7,7 +7,7 @@ using Syrovex.NewsApp.Model;
 namespace Syrovex.NewsApp.Controls
 {
 	/// <summary>
-	/// A live tile in edit mode: picks what the tile of its module shows from ModuleInfoList.
+	/// A live tile in edit mode: the module's name above a picker of what its tile shows, from ModuleInfoList.
 	/// </summary>
 	public class CEditLiveTileControl : CLiveTileBaseControl
 	{
@@ -24,7 +24,8 @@ namespace Syrovex.NewsApp.Controls
 			// A pick goes out to SelectedModuleInfo and to this tile's module; picks in other tiles do not come in.
 			oPicker.SetBinding(Picker.SelectedItemProperty, new Binding(nameof(SelectedModuleInfo), BindingMode.OneWayToSource, source: this));
 			oPicker.SelectedIndexChanged += (oSender, oArgs) => Module.Section = oPicker.SelectedItem as CLiveTileSection;
-			Content = oPicker;
+			var oName = new Label { Text = oModule.Name, Margin = new Thickness(10, 10, 10, 0) };
+			Content = new VerticalStackLayout { Children = { oName, oPicker } };
 		}
 	}
 }

@@ -227,8 +227,11 @@ namespace Syrovex.NewsApp.Model
         public bool Downloaded { get; set; }
         [JsonIgnore]
         public bool Permanent { get; set; }
+        /// <summary>
+        /// Selection is off unless a screen turns it on, so a tap opens the supplement.
+        /// </summary>
         [JsonIgnore]
-        public bool Enabled { get; set; } = true;
+        public bool Enabled { get; set; }
         [JsonIgnore]
         public bool Checked { get; set; }
     }

@@ -224,8 +224,12 @@ namespace Syrovex.NewsApp.View
         {
         }
 
+        /// <summary>
+        /// Back at the front, the view model appears again as when the view first appeared.
+        /// </summary>
         public virtual void OnFlipToFront()
         {
+            (ViewModel as ViewModel.IBaseViewModel)?.OnAppearing();
         }
 
         public virtual bool AllowMultipleStacking() => false;

@@ -42,11 +42,22 @@ namespace Syrovex.NewsApp.View
             CreateLiveTiles();
         }
 
+        /// <summary>
+        /// Height of a tile in the layout, which stacks the tiles one below the other at full width.
+        /// </summary>
+        protected const double c_dblTileHeight = 120;
+
         protected void CreateLiveTiles()
         {
             ClearLayout();
+            int nIndex = 0;
             foreach (CLiveNewsModule oModule in (BindingContext as ILiveTileViewModel)?.Modules ?? new List<CLiveNewsModule>())
-                AddToLayout(GetLiveTileControl(oModule));
+            {
+                CLiveTileBaseControl oControl = GetLiveTileControl(oModule);
+                AbsoluteLayout.SetLayoutFlags(oControl, Microsoft.Maui.Layouts.AbsoluteLayoutFlags.WidthProportional);
+                AbsoluteLayout.SetLayoutBounds(oControl, new Rect(0, nIndex++ * c_dblTileHeight, 1, c_dblTileHeight));
+                AddToLayout(oControl);
+            }
         }
     }
 }

@@ -115,6 +115,15 @@ public class CSettingsViewModel : CMvvmBaseViewModel<IViewModelBaseData>
         }
     }
 
+    /// <summary>
+    /// The edition may have been changed on the screen the user comes back from.
+    /// </summary>
+    public override void OnAppearing()
+    {
+        base.OnAppearing();
+        NotifyPropertyChanged(nameof(EPaperEditionInfo));
+    }
+
     public ICommand EPaperEditionCommand => new Command(() => NavigateTo<CEditEPaperEditionViewModel, IViewModelBaseData>(null));
     #endregion
 
