@@ -33,8 +33,8 @@ namespace AndroidHost
 
         /// <summary>
         /// Taps the first visible button whose text is the given one, else the view that takes the taps (a tap gesture) of
-        /// the first visible, enabled label of that text (a list's items through its item template), as a user does; false
-        /// when there is none.
+        /// the first visible, enabled label of that text (a list's items through its item template), else selects the item of
+        /// a selecting list (CollectionView) whose view shows that label, as a user does; false when there is none.
         /// </summary>
         public static bool Tap(object activity, string text)
         {
@@ -47,8 +47,16 @@ namespace AndroidHost
                 else (Get(target, "Command") as System.Windows.Input.ICommand)?.Execute(Get(target, "CommandParameter"));
                 return true;
             }
-            var taps = shown.Where(e => Is(e, "Label") && (string)Get(e, "Text") == text).Select(TapTarget).FirstOrDefault(t => t != null);
-            if (taps == null) return false;
+            var labels = shown.Where(e => Is(e, "Label") && (string)Get(e, "Text") == text).ToList();
+            var taps = labels.Select(TapTarget).FirstOrDefault(t => t != null);
+            if (taps == null)
+            {
+                // An item of a list that selects (a CollectionView) is chosen by its tap.
+                var row = labels.Select(SelectableItem).FirstOrDefault(r => r != null);
+                if (row == null) return false;
+                Property(row.Item1, "SelectedItem").SetValue(row.Item1, row.Item2);
+                return true;
+            }
             foreach (var tap in ((IEnumerable)Get(taps, "GestureRecognizers")).Cast<object>().Where(g => Is(g, "TapGestureRecognizer")).ToList())
                 tap.GetType().GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tap, new[] { taps, null });
             return true;
@@ -65,6 +73,18 @@ namespace AndroidHost
             }
             return null;
         }
+
+        /// <summary>The selecting list and the item whose view holds the element, or null.</summary>
+        static Tuple<object, object> SelectableItem(object element)
+        {
+            for (var e = element; e != null; e = Get(e, "Parent"))
+                if (s_items.TryGetValue(e, out var row))
+                    return Is(row.Item1, "SelectableItemsView") && Get(row.Item1, "SelectionMode")?.ToString() != "None" ? row : null;
+            return null;
+        }
+
+        /// <summary>Each item view made for the tree: its list and its item.</summary>
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, Tuple<object, object>> s_items = new System.Runtime.CompilerServices.ConditionalWeakTable<object, Tuple<object, object>>();
 
         static IEnumerable<object> Ancestors(object element)
         {
@@ -163,7 +183,12 @@ namespace AndroidHost
             yield return element;
             var children = Children(element).ToList();
             if (children.Count == 0 && Get(element, "ItemsSource") is IEnumerable items && Get(element, "ItemTemplate") is object template)
-                children = items.Cast<object>().Take(MaxItems).Select(item => ItemView(template, item, element)).Where(v => v != null).ToList();
+                children = items.Cast<object>().Take(MaxItems).Select(item =>
+                {
+                    var view = ItemView(template, item, element);
+                    if (view != null) s_items.AddOrUpdate(view, Tuple.Create(element, item));
+                    return view;
+                }).Where(v => v != null).ToList();
             foreach (var child in children)
                 foreach (var e in Visible(child)) yield return e;
         }

@@ -203,11 +203,11 @@ namespace Syrovex.Droid.Tests
             Tap("skip");
             Tap(MaterialSymbols.Close);
             Tap("Settings");
-            Top<CSettingsView>().ViewModel.EPaperEditionCommand.Execute(null);
-            CEditEPaperEditionView oEditions = Top<CEditEPaperEditionView>();
-            oEditions.ViewModel.SelectedEdition = oEditions.ViewModel.EPaperEditions.Single(o => o.Id == 2);
+            Tap("my ePaper editions: City edition");
+            Top<CEditEPaperEditionView>();
             try
             {
+                Tap("region");
                 Tap(MaterialSymbols.ArrowBack);
                 Top<CSettingsView>();
                 Assert.Contains("Region edition\"", Shown());
