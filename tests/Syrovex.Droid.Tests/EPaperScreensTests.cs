@@ -39,9 +39,7 @@ namespace Syrovex.Droid.Tests
                 // Back to the issues, fetched again from this test's server (refresh), and open issue 101.
                 Assert.True(MauiPageTree.Tap(oActivity, "Issues"));
                 Assert.True(DroidHost.RunUntil(() => Shown(oActivity).Contains("CEPaperIssueView")));
-                Assert.True(MauiPageTree.Tap(oActivity, Syrovex.NewsApp.Util.MaterialSymbols.Refresh));
-                Assert.True(DroidHost.RunUntil(() => CNewsApp.RootPage.EPaperViewStack.Top is CEPaperIssueView oIssues
-                    && !oIssues.ViewModel.Wait && oIssues.ViewModel.IssueList.FirstOrDefault()?.NotPermitted == false));
+                RefreshIssuesUntil(oActivity, oIssues => oIssues.IssueList.FirstOrDefault()?.NotPermitted == false);
                 Assert.True(MauiPageTree.Tap(oActivity, new DateTime(2026, 12, 12, 5, 0, 0).ToShortDateString()));
                 IDataService oDataService = DroidHost.App.Services.GetRequiredService<IDataService>();
                 Assert.True(DroidHost.RunUntil(() => oDataService.GetDownloadedIssues(DateTime.MinValue).Any(o => o.Id == 101)));
@@ -129,15 +127,24 @@ namespace Syrovex.Droid.Tests
         }
 
         /// <summary>
-        /// The issues fetched again from this test's server (refresh), until issue 101's supplement has the access
-        /// expected; then the supplements button of issue 101, until its supplement is listed.
+        /// The refresh button fetches the issues again from this test's server; waits until the issues screen is done and
+        /// shows what the server answered.
+        /// </summary>
+        private static void RefreshIssuesUntil(Activity oActivity, Func<Syrovex.NewsApp.ViewModel.CEPaperIssueViewModel, bool> fnFetched)
+        {
+            Assert.True(MauiPageTree.Tap(oActivity, Syrovex.NewsApp.Util.MaterialSymbols.Refresh));
+            Assert.True(DroidHost.RunUntil(() => CNewsApp.RootPage.EPaperViewStack.Top is CEPaperIssueView oIssues
+                && !oIssues.ViewModel.Wait && fnFetched(oIssues.ViewModel)));
+        }
+
+        /// <summary>
+        /// The issues fetched again (refresh), until issue 101's supplement has the access expected; then the supplements
+        /// button of issue 101, until its supplement is listed.
         /// </summary>
         private static CSupplementsView OpenSupplements(Activity oActivity, bool bHasAccess)
         {
-            Assert.True(MauiPageTree.Tap(oActivity, Syrovex.NewsApp.Util.MaterialSymbols.Refresh));
             IDataService oDataService = DroidHost.App.Services.GetRequiredService<IDataService>();
-            Assert.True(DroidHost.RunUntil(() => oDataService.LoadSupplements(101).SingleOrDefault()?.HasAccess == bHasAccess
-                && CNewsApp.RootPage.EPaperViewStack.Top is CEPaperIssueView oIssues && !oIssues.ViewModel.Wait));
+            RefreshIssuesUntil(oActivity, oIssues => oDataService.LoadSupplements(101).SingleOrDefault()?.HasAccess == bHasAccess);
             Assert.True(DroidHost.RunUntil(() => MauiPageTree.Tap(oActivity, "1")));
             Assert.True(DroidHost.RunUntil(() => Shown(oActivity).Contains("Label \"Weekend magazine\"")));
             return Assert.IsType<CSupplementsView>(CNewsApp.RootPage.EPaperViewStack.Top);

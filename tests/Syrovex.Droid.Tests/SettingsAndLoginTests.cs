@@ -125,14 +125,22 @@ namespace Syrovex.Droid.Tests
         }
 
         /// <summary>
-        /// Skipped the login (the tutorial closed), the settings' edit button of the "more topics" tiles.
+        /// The login skipped (the tutorial closed), the settings open from the bottom bar.
         /// </summary>
-        private CEditLiveTilesView OpenEditLiveTiles()
+        private void OpenSettingsSkipped()
         {
             Launch();
             Tap("skip");
             Tap(MaterialSymbols.Close);
             Tap("Settings");
+        }
+
+        /// <summary>
+        /// The settings' edit button of the "more topics" tiles, the login skipped.
+        /// </summary>
+        private CEditLiveTilesView OpenEditLiveTiles()
+        {
+            OpenSettingsSkipped();
             // The edit button has no caption to tap by; its command is the one it runs.
             Top<CSettingsView>().ViewModel.EditMoreTopicsTilesCommand.Execute(null);
             return Top<CEditLiveTilesView>();
@@ -199,10 +207,7 @@ namespace Syrovex.Droid.Tests
         [Fact]
         public void BackFromTheEditionsTheSettingsNameTheChosenEdition()
         {
-            Launch();
-            Tap("skip");
-            Tap(MaterialSymbols.Close);
-            Tap("Settings");
+            OpenSettingsSkipped();
             Tap("my ePaper editions: City edition");
             Top<CEditEPaperEditionView>();
             try
