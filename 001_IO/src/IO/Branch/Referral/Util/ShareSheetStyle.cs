@@ -61,15 +61,22 @@ namespace IO.Branch.Referral.Util
 			IntPtr native_p2 = JNIEnv.NewString (p2);
 			try {
 
-				// The lookup sits inside try, so the two string references are still freed if it
-				// throws.
-				if (id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
-					id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
-				// TransferLocalRef hands the local reference from NewObject to this peer, which
-				// takes it over. It must not be deleted again in this method.
-				SetHandle (
-						JNIEnv.NewObject (class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2)),
-						JniHandleOwnership.TransferLocalRef);
+				if (GetType () != typeof (ShareSheetStyle)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", new JValue (p0), new JValue (native_p1), new JValue (native_p2)),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", new JValue (p0), new JValue (native_p1), new JValue (native_p2));
+				} else {
+					// The lookup sits inside try, so the two string references are still freed if it
+					// throws.
+					if (id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+						id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
+					// TransferLocalRef hands the local reference from NewObject to this peer, which
+					// takes it over. It must not be deleted again in this method.
+					SetHandle (
+							JNIEnv.NewObject (class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2)),
+							JniHandleOwnership.TransferLocalRef);
+				}
 				// Registers this instance as the peer of the new Java object, so later GetObject
 				// calls on the same handle return this instance instead of a fresh wrapper. It
 				// must come after SetHandle, since Handle is what gets registered.
@@ -483,11 +490,11 @@ namespace IO.Branch.Referral.Util
 
 		static IntPtr id_addPreferredSharingOption_Lio_branch_referral_SharingHelper_SHARE_WITH_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.branch.referral.util']/class[@name='ShareSheetStyle']/method[@name='addPreferredSharingOption' and count(parameter)=1 and parameter[1][@type='io.branch.referral.SharingHelper.SHARE_WITH']]"
-		[Register ("addPreferredSharingOption", "(Lio/branch/referral/SharingHelper/SHARE_WITH;)Lio/branch/referral/util/ShareSheetStyle;", "GetAddPreferredSharingOption_Lio_branch_referral_SharingHelper_SHARE_WITH_Handler")]
+		[Register ("addPreferredSharingOption", "(Lio/branch/referral/SharingHelper$SHARE_WITH;)Lio/branch/referral/util/ShareSheetStyle;", "GetAddPreferredSharingOption_Lio_branch_referral_SharingHelper_SHARE_WITH_Handler")]
 		public virtual unsafe global::IO.Branch.Referral.Util.ShareSheetStyle AddPreferredSharingOption (global::IO.Branch.Referral.SharingHelper.SHARE_WITH p0)
 		{
 			if (id_addPreferredSharingOption_Lio_branch_referral_SharingHelper_SHARE_WITH_ == IntPtr.Zero)
-				id_addPreferredSharingOption_Lio_branch_referral_SharingHelper_SHARE_WITH_ = JNIEnv.GetMethodID (class_ref, "addPreferredSharingOption", "(Lio/branch/referral/SharingHelper/SHARE_WITH;)Lio/branch/referral/util/ShareSheetStyle;");
+				id_addPreferredSharingOption_Lio_branch_referral_SharingHelper_SHARE_WITH_ = JNIEnv.GetMethodID (class_ref, "addPreferredSharingOption", "(Lio/branch/referral/SharingHelper$SHARE_WITH;)Lio/branch/referral/util/ShareSheetStyle;");
 			try {
 				// Each setter below returns the ShareSheetStyle produced by its Java call, which
 				// lets calls be chained. GetObject reuses the registered peer when the Java method
@@ -495,7 +502,7 @@ namespace IO.Branch.Referral.Util
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::IO.Branch.Referral.Util.ShareSheetStyle> (JNIEnv.CallObjectMethod (Handle, id_addPreferredSharingOption_Lio_branch_referral_SharingHelper_SHARE_WITH_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::IO.Branch.Referral.Util.ShareSheetStyle> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addPreferredSharingOption", "(Lio/branch/referral/SharingHelper/SHARE_WITH;)Lio/branch/referral/util/ShareSheetStyle;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::IO.Branch.Referral.Util.ShareSheetStyle> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addPreferredSharingOption", "(Lio/branch/referral/SharingHelper$SHARE_WITH;)Lio/branch/referral/util/ShareSheetStyle;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
