@@ -145,14 +145,14 @@ namespace NewsApp
             if (response.Error.Code!= ErrorCode.NoError)
             {
                 await _page.DisplayAlert(ApplicationLanguage.Tip, response.Error.Message, "OK");
+                return;
             }
             else
             {
                 await _page.DisplayAlert(ApplicationLanguage.Tip, response.Status, "OK");
             }
-            // Done is raised after either alert, so the caller is told the form finished even when
-            // the service returned an error; the id passed is the parent comment id, which is
-            // empty or null for a top-level comment.
+            // Done is raised only after a successful submit; the id passed is the parent comment
+            // id, which is empty or null for a top-level comment.
             Done(this, _parentCommentId);
         }
 
