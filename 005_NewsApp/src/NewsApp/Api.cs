@@ -100,8 +100,8 @@ namespace NewsApp
 			//request -> response deserilization
 			var response = await GetResponse<ArticlesRootObject> (url);
 
-			// No null check here, unlike GetRelatedPosts, so a failed parse throws.
-			var articles = response.Articles.Items;
+			// As in GetRelatedPosts, a failed parse yields null.
+			var articles = response != null ? response.Articles.Items : null;
 
 			return articles;
 		}
@@ -113,7 +113,7 @@ namespace NewsApp
 			//request -> response deserilization
 			var response = await GetResponse<FacebookRootObject> (url);
 
-			var facebook = response.Facebook;
+			var facebook = response != null ? response.Facebook : null;
 			return facebook;
 		}
 

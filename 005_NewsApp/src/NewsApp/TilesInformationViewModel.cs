@@ -476,7 +476,7 @@ namespace NewsApp
             var facebook = await App.Api.GetFacebookFeeds();
             _intervals = GetIntervals();
             var groups = new Dictionary<string, List<FacebookItem>>();
-            foreach (var item in facebook.Items)
+            foreach (var item in facebook?.Items ?? new List<FacebookItem>())
             {
                 // Items that fall into the same interval share one section, keyed by its localized
                 // title.
