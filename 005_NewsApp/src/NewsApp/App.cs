@@ -410,6 +410,9 @@ namespace NewsApp
         }
 
         void OnUrlChangeCanceled(ChangeUrlViewModel viewModel) {
+            if (_settings == null) {
+                return;
+            }
             viewModel.Canceled -= OnUrlChangeCanceled;
             viewModel.Completed -= OnUrlChangeCompleted;
 
