@@ -111,6 +111,26 @@ namespace NewsApp.Tests
         }
 
         [Fact]
+        public void ALinkToAnotherArticleOpensItWithItsOwnComments()
+        {
+            using (var host = new ScreensHost())
+            {
+                var derby = host.OpenTeaserArticle("Home team wins the derby");
+                ScreensHost.Until(() => derby.Content != null);
+                // A link under the blog's address opens that article by its URL.
+                derby.LoadUrlCommand.Execute(host.Backend.BaseUrl + "?p=101");
+                ScreensHost.Until(() => host.Page.ViewModel != derby && host.Page.ViewModel is ArticleInformationAsyncViewModel);
+                var tram = host.Shown<ArticleInformationAsyncViewModel>();
+                ScreensHost.Until(() => tram.Content != null);
+
+                var bottom = tram.LoadBottomContent();
+                ScreensHost.Until(() => bottom.IsCompleted);
+                Assert.Equal("City council approves new tram line", tram.Title);
+                Assert.Equal("Anna", tram.Comments.Comments.Single().Title);
+            }
+        }
+
+        [Fact]
         public void BookmarkedArticleIsListedInFavoritesUntilRemoved()
         {
             using (var host = new ScreensHost())

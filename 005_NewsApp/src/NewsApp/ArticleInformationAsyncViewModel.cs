@@ -435,6 +435,7 @@ namespace NewsApp
 		private async Task SetNewArticle(Article newArticle, bool fromCache)
 		{
 			_article = newArticle;
+			_articleId = _article.Id;
 
 			if (_categoryId != null && _categories != null)
 			{
@@ -581,7 +582,7 @@ namespace NewsApp
 		{
 			// Related posts and comments are loaded at most once; a second call while loading or
 			// after loading returns at once.
-			if (BottomContentIsLoading || _isBottomContentLoaded == true)
+			if (_article == null || BottomContentIsLoading || _isBottomContentLoaded == true)
 			{
 				return;
 			}
@@ -590,8 +591,7 @@ namespace NewsApp
 			var showRelatedPosts = App.Storage.AppSettings.ShowRelatedPosts;
 			if (showRelatedPosts)
 			{
-				// Related posts are looked up by _articleId, which stays 0 for a view model opened
-				// by URL.
+				// Related posts are looked up by _articleId, which is set once the article loads.
 				var posts = await App.Api.GetRelatedPosts(_articleId);
 				if (posts != null && posts.Count > 0)
 				{
