@@ -239,7 +239,7 @@ namespace NewsApp
         /// </summary>
         public async void LoadBottomContent()
         {
-            if (BottomContentIsLoading || _bottomContentLoaded)
+            if (BottomContentIsLoading || _bottomContentLoaded || _article == null)
             {
                 return;
             }
