@@ -28,7 +28,7 @@ namespace NewsApp
 
 			string server = App.Api.Server;
 
-			var URL = string.Format("{0}?{1}&nh_url={2}&nh_prefix=nh", server, _url, relatedPostURL);
+			var URL = string.Format("{0}?{1}&nh_url={2}&nh_prefix=nh", server, _url, Uri.EscapeDataString(relatedPostURL));
 			string response;
 
 			if (fromCache)
@@ -39,22 +39,26 @@ namespace NewsApp
 				{
 					response = await _httpClient.Get(URL);
 					response = Api.FilterResponse(response, -1);
-
-					articleInfo = JsonConvert.DeserializeObject<ArticleRootObject>(response).Article;
-					// The response is stored under both the id key and the full URL, so a later
-					// lookup by id or by this link finds it in the cache.
-					SaveToCache(response, CacheKeyForArticleId(articleInfo.Id));
-					SaveToCache(response, URL);
+					if (response != null)
+					{
+						articleInfo = JsonConvert.DeserializeObject<ArticleRootObject>(response).Article;
+						// The response is stored under both the id key and the full URL, so a later
+						// lookup by id or by this link finds it in the cache.
+						SaveToCache(response, CacheKeyForArticleId(articleInfo.Id));
+						SaveToCache(response, URL);
+					}
 				}
 			}
 			else
 			{
 				response = await _httpClient.Get(URL);
 				response = Api.FilterResponse(response, -1);
-
-				articleInfo = JsonConvert.DeserializeObject<ArticleRootObject>(response).Article;
-				SaveToCache(response, CacheKeyForArticleId(articleInfo.Id));
-				SaveToCache(response, URL);
+				if (response != null)
+				{
+					articleInfo = JsonConvert.DeserializeObject<ArticleRootObject>(response).Article;
+					SaveToCache(response, CacheKeyForArticleId(articleInfo.Id));
+					SaveToCache(response, URL);
+				}
 			}
 
 			return articleInfo;
@@ -84,9 +88,11 @@ namespace NewsApp
 				{
 					response = await _httpClient.Get(URL);
 					response = Api.FilterResponse(response, -1);
-
-					articleInfo = JsonConvert.DeserializeObject<ArticleRootObject>(response).Article;
-					SaveToCache(response, cacheKey);
+					if (response != null)
+					{
+						articleInfo = JsonConvert.DeserializeObject<ArticleRootObject>(response).Article;
+						SaveToCache(response, cacheKey);
+					}
 				}
 			}
 			else
