@@ -25,6 +25,8 @@ namespace NewsApp
 
         private bool _isMenuEnabled;
 
+        private bool _activityStopped;
+
         public InformationPage(bool menuEnabled)
         {
             _isMenuEnabled = menuEnabled;
@@ -395,6 +397,7 @@ namespace NewsApp
 
             // The page itself is the subscriber key; OnDisappearing removes it with the same
             // message name.
+            _activityStopped = false;
             MessagingCenter.Subscribe<object>(this, "StopPlayVideoEvent", (sender) => StopActivity());
 
             // IsPlay is flipped, not set, here and in StopActivity. One appear followed by one
@@ -413,6 +416,12 @@ namespace NewsApp
 
         private void StopActivity()
         {
+            if (_activityStopped)
+            {
+                return;
+            }
+            _activityStopped = true;
+
             if (BindingContext is ArticleInformationAsyncViewModel)
             {
                 var tmp = BindingContext as ArticleInformationAsyncViewModel;
