@@ -29,6 +29,8 @@ namespace NewsApp
             // row 1 with the list.
             AnimationView.IsVisible = true;
             AnimationView.Play();
+            try
+            {
             // Each feed is awaited before the next request starts, so the total wait is the sum of
             // all fourteen downloads. Items are appended in this feed order, but the final sort
             // replaces that order.
@@ -113,7 +115,11 @@ namespace NewsApp
             // list view enumerates the sorted sequence itself. PublishingDate is nullable, and
             // undated items sort after every dated one.
             ItemsList.ItemsSource = newsList.OrderByDescending(i => i.date);
-            // The animation is hidden and stopped only after the sorted list is bound.
+            }
+            catch (Exception)
+            {
+            }
+            // The animation is hidden and stopped after the sorted list is bound or a feed fails.
             AnimationView.IsVisible = false;
             AnimationView.IsPlaying = false;
         }
