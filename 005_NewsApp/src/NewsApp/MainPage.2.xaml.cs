@@ -189,7 +189,7 @@ namespace NewsApp
         private void shareTapped(object sender, EventArgs e)
         {
             // Stops the cast media rather than sharing anything.
-            CastClass.CastContext.SessionManager.CurrentCastSession.RemoteMediaClient.Stop();
+            CastClass.CastContext.SessionManager.CurrentCastSession?.RemoteMediaClient?.Stop();
         }
         private void settingsTapped(object sender, EventArgs e)
         {
