@@ -76,15 +76,14 @@ namespace NewsApp
 
                 // Each priority gets one random sort key, so the order changes on every read of
                 // the property.
-                var query = from priority in priorityList
+                var query = from priority in priorityList.Distinct()
                             orderby rnd.Next()
                             select priority;
 
                 foreach(int r in query)
                 {
-                    // If two empty cards share a priority, that priority appears twice in the
-                    // query and both cards are added twice. With priorities 3, 3 the result holds
-                    // four cards.
+                    // Each priority appears once in the query, so empty cards that share a
+                    // priority are added together, once each.
                     for(int i=0;i<enStories.Count; i++)
                     {
                         if(enStories[i].Priority==r && enStories[i].LongText.Length == 0)
@@ -117,7 +116,7 @@ namespace NewsApp
 
                 }
 
-                var query = from priority in priorityList
+                var query = from priority in priorityList.Distinct()
                             orderby rnd.Next()
                             select priority;
 
