@@ -244,8 +244,11 @@ namespace NewsApp
                     var tiles = recent.Select(CreateTileViewModel).ToList();
                     TilesViewModel tilesViewModel = new TilesViewModel(tiles, action, 20);
                     tilesViewModel.TileSelected += OnTileClicked;
-                    IsHomePresetsReady = true;
-                    HomePresets = tilesViewModel;
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        IsHomePresetsReady = true;
+                        HomePresets = tilesViewModel;
+                    });
                 });
 
             if (ignoreCache)
