@@ -29,6 +29,7 @@ namespace NewsApp
         private Action<List<TileViewModel>> _articlesGetDataCallback;
         private List<ArticleInfo> _articles;
         private int _categoryId;
+        private int _reloadVersion;
         private Category _category;
         /// <summary>
         /// Stays at its default when the first constructor is used. When set to FaceBook, it forces
@@ -154,6 +155,7 @@ namespace NewsApp
         {
             IsTilesReady = false;
             _categoryId = categoryId;
+            _reloadVersion++;
             App.Reachability.CheckAndWarn();
             _category = null;
             // Only a known dictionary that lacks the id is treated as an error. With no
@@ -191,9 +193,11 @@ namespace NewsApp
         private async Task LoadFacebookListById(Boolean isRefresh)
         {
             var tileGroups = new List<TilesGroupViewModel>();
+            var hasTiles = false;
             var request = new ArticlesRequest(_categoryId,
                                               obj =>
                                               {
+                                                  hasTiles = true;
                                                   // Проинициализируем viewmodel-ы отображения заметок
                                                   List<TileViewModel> articleTileViewModels =
                                                       obj.Select(CreateTileViewModel).ToList();
@@ -218,7 +222,10 @@ namespace NewsApp
                                                   {
                                                       OnArticlesLoaded(_categoryId, new List<ArticleInfo>());
                                                   }
-                                                  UpdateTiles(tileGroups);
+                                                  if (!hasTiles)
+                                                  {
+                                                      UpdateTiles(tileGroups);
+                                                  }
                                               });
             if (isRefresh)
             {
@@ -265,14 +272,23 @@ namespace NewsApp
             tileGroups.Add(tileGroup);
             // LoadFromCacheAndNetwork may call back once for the cache and once for the network.
             // Each call replaces _articles and rebuilds the whole grid.
+            var version = _reloadVersion;
             var request = new ArticlesRequest(_categoryId, 
                 articles =>
                 {
+                    if (version != _reloadVersion)
+                    {
+                        return;
+                    }
                     OnArticlesLoaded(_categoryId, articles);
                     UpdateTiles(tileGroups);
                 },
                 error =>
                 {
+                    if (version != _reloadVersion)
+                    {
+                        return;
+                    }
                     if (_articles == null)
                     {
                         OnArticlesLoaded(_categoryId, new List<ArticleInfo>());
