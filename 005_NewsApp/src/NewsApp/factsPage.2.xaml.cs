@@ -209,7 +209,7 @@ namespace NewsApp
         private string Download(string text)
         {
             WebClient client = new WebClient { Encoding = System.Text.Encoding.UTF8 };
-            Uri uri = new Uri(Request + Uri.EscapeUriString(text));
+            Uri uri = new Uri(Request + Uri.EscapeDataString(text));
             return client.DownloadString(uri);
         }
 
@@ -280,14 +280,19 @@ namespace NewsApp
                             string s = new string(queue.ToArray());
                             int end = 0;
                             int nest = 1;
-                            // Brackets are counted until the one closing this '[', including any
-                            // inside quoted text. With no match, indexing runs past the end of s
+                            // Brackets outside quoted text are counted until the one closing this
+                            // '['. With no match, indexing runs past the end of s
                             // and throws.
+                            bool quoted = false;
                             while (nest != 0)
                             {
-                                if (s[end] == '[')
+                                if (quoted && s[end] == '\\')
+                                    end++;
+                                else if (s[end] == '"')
+                                    quoted = !quoted;
+                                else if (!quoted && s[end] == '[')
                                     nest++;
-                                else if (s[end] == ']')
+                                else if (!quoted && s[end] == ']')
                                     nest--;
                                 end++;
                             }
@@ -313,13 +318,13 @@ namespace NewsApp
                                 // either add character or add escaped character
                                 c = queue.Peek();
                                 // An empty string "" appends nothing and leaves the datum null.
-                                // After a backslash the next character is kept as is, so \"
-                                // becomes a quote and \n becomes n. With no closing quote, Peek on
+                                // After a backslash the JSON escape is turned into its character,
+                                // so \" becomes a quote and \n a line break. With no closing quote, Peek on
                                 // the empty queue throws.
                                 if (c != '"')
                                 {
                                     c = queue.Dequeue();
-                                    list[list.Count - 1] = string.Concat(list[list.Count - 1], c == '\\' ? queue.Dequeue() : c);
+                                    list[list.Count - 1] = string.Concat(list[list.Count - 1], c == '\\' ? Unescape(queue.Dequeue(), queue) : c.ToString());
                                 }
                             } while (queue.Peek() != '"');
                             queue.Dequeue();
@@ -345,6 +350,22 @@ namespace NewsApp
                 if (data.Count(c => c == '"') % 2 != 0)
                     return false;
                 return true;
+            }
+
+            private static string Unescape(char e, Queue<char> queue)
+            {
+                switch (e)
+                {
+                    case 'n': return "\n";
+                    case 't': return "\t";
+                    case 'r': return "\r";
+                    case 'b': return "\b";
+                    case 'f': return "\f";
+                    case 'u':
+                        string hex = new string(new[] { queue.Dequeue(), queue.Dequeue(), queue.Dequeue(), queue.Dequeue() });
+                        return ((char)Convert.ToInt32(hex, 16)).ToString();
+                    default: return e.ToString();
+                }
             }
         }
 
