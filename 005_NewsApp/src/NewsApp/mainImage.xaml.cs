@@ -24,6 +24,8 @@ namespace NewsApp
 		int emptyCol;
 		double tileSize;
 		bool isBusy;
+		bool isLoading;
+		bool isShuffled;
 
 		List<int> result = new List<int>();
 		List<int> checks = new List<int>();
@@ -49,6 +51,28 @@ namespace NewsApp
 
 		async void OnContentViewSizeChanged(object sender, EventArgs args)
 		{
+			if (isLoading)
+				return;
+			if (isShuffled)
+			{
+				double w = ct.Width;
+				double h = ct.Height;
+				if (w > 0 && h > 0)
+				{
+					stackLayout.Orientation =
+						w < h ? StackOrientation.Vertical : StackOrientation.Horizontal;
+					tileSize = Math.Min(w, h) / NUM;
+					absoluteLayout.WidthRequest = NUM * tileSize;
+					absoluteLayout.HeightRequest = NUM * tileSize;
+					foreach (PhotoPuzzleTile tile in absoluteLayout.Children)
+					{
+						AbsoluteLayout.SetLayoutBounds(tile,
+							new Rectangle(tile.Col * tileSize, tile.Row * tileSize, tileSize, tileSize));
+					}
+				}
+				return;
+			}
+			isLoading = true;
             try { 
 
 				pbar1.IsRunning = true;
@@ -168,6 +192,7 @@ namespace NewsApp
 						}
 
 						isBusy = false;
+						isShuffled = true;
 						random = null;
 					}
 				}
@@ -180,6 +205,7 @@ namespace NewsApp
 			}
 			finally
             {
+				isLoading = false;
 				pbar1.IsRunning = false;
 				pbar1.IsVisible = false;
 			}
@@ -214,6 +240,7 @@ namespace NewsApp
 				if (NUM * NUM - 1 == i)
 				{
 					resultText = "You Won";
+					await DisplayAlert("Alert", resultText, "Ok");
 				}
 				   isBusy = false;
 			}
