@@ -57,7 +57,15 @@ namespace NewsApp
             pbar1.IsVisible = true;
             // Downloads every story under "ShortiesStory" on each appearance and filters by
             // language on the client, so this await lasts as long as the whole node takes to load.
-            var s = await GetTodayStory();
+            List<ShortiesStory> s;
+            try
+            {
+                s = await GetTodayStory();
+            }
+            catch (Exception)
+            {
+                s = new List<ShortiesStory>();
+            }
             // With no story in the current language, the labels keep their previous text and only
             // the spinner is hidden.
             if (s.Count > 0)
