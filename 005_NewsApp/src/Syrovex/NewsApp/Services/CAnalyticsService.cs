@@ -40,7 +40,10 @@ namespace Syrovex.NewsApp.Services
 				bAppTrackingPermissionGranted = CTrackingPermissionTool.IsTrackingPermissionGranted();
 			}
 
-			InitFIAnalytics();
+			if(!bAppTrackingPermissionRequired || bAppTrackingPermissionGranted)
+			{
+				InitFIAnalytics();
+			}
 		}
 
 		public void Disable()
