@@ -253,7 +253,7 @@ namespace Syrovex.NewsApp.Services
             int nRemoveCount = m_oWatchlist.RemoveAll(oItem => oItem.StoryId.Id == kStoryId && oItem.StoryId.LogType == eLogType && oItem.UserGuid == strUserGuid);
             if(oDownloadItem is bool)
             {
-                oDownloadItem = (TDownloadItem)(object)(int)nRemoveCount;
+                oDownloadItem = (TDownloadItem)(object)(bool)(nRemoveCount > 0);
             }
             return oDownloadItem;
         }
