@@ -90,6 +90,7 @@ namespace Syrovex.NewsApp.Util
 			{
 				m_oStopwatch.Reset();
 				m_oMeasurement.Clear();
+				m_oCurrentRunningMeasurements.Clear();
 			}
 		}
 
