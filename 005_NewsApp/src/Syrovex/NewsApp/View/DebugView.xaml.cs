@@ -1,6 +1,7 @@
 namespace Syrovex.NewsApp.View;
 
 using Syrovex.NewsApp.ViewModel;
+using View = Microsoft.Maui.Controls.View;
 
 public partial class CDebugView : CBaseView<CDebugViewModel>
 {
@@ -15,7 +16,7 @@ public partial class CDebugView : CBaseView<CDebugViewModel>
     /// Static and free of instance state. Bindings attach by path only, so they pick up whatever
     /// BindingContext the page is given later.
     /// </summary>
-    private static Microsoft.Maui.Controls.View CreateDebugLayout()
+    private static View CreateDebugLayout()
     {
         // Every binding uses nameof, so renaming a view model member breaks the build here instead
         // of silently unbinding a row. Order of children is the on-screen order, with related
@@ -87,7 +88,7 @@ public partial class CDebugView : CBaseView<CDebugViewModel>
     /// Places the label beside the switch, centred vertically so short labels line up with the
     /// toggle.
     /// </summary>
-    private static Microsoft.Maui.Controls.View CreateSwitchRow(string text, string path)
+    private static View CreateSwitchRow(string text, string path)
     {
         var toggle = new Switch();
         // Two-way, so flipping the switch writes straight back to the view model property, and
@@ -107,7 +108,7 @@ public partial class CDebugView : CBaseView<CDebugViewModel>
     /// <summary>
     /// Places the label above the entry so long labels do not squeeze the input width.
     /// </summary>
-    private static Microsoft.Maui.Controls.View CreateEntryRow(string text, string path, Keyboard keyboard)
+    private static View CreateEntryRow(string text, string path, Keyboard keyboard)
     {
         var entry = new Entry { Keyboard = keyboard };
         // Two-way on Text, so the numeric and URL properties behind these rows receive the typed
