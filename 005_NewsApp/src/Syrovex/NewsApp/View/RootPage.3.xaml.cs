@@ -47,9 +47,8 @@ public partial class CRootPage : CBasePage<CRootViewModel>
         string RU =await CHelper.Translate("Пропустить");
         string EN =await CHelper.Translate("Skip");
 
-        // The skip button is the carousel's EmptyView, so it appears only while the item source is
-        // empty, not over the tutorial pages.
-        CarouselView.EmptyView = new Button()
+        // The skip button is laid over the carousel, so it stays visible on every tutorial page.
+        var SkipButton = new Button()
         {
             Text = Data.Locale == "ru"?RU:EN,
             BackgroundColor = Colors.LightGray,
@@ -106,14 +105,14 @@ public partial class CRootPage : CBasePage<CRootViewModel>
         var OverlayPage = new ContentPage()
         {
             BackgroundColor = Color.FromRgba(0, 0, 0, 200),
-            Content = CarouselView
+            Content = new Grid { CarouselView, SkipButton }
         };
         // The overlay goes to the first open window, so at least one window must exist.
         Application.Current.Windows[0].Navigation.ShowPopup(OverlayPage);
     }
 
-    public IReadOnlyList<View> Middle { get; set; }
-    public IReadOnlyList<View> Bottom { get; set; }
+    public IReadOnlyList<Microsoft.Maui.Controls.View> Middle { get; set; }
+    public IReadOnlyList<Microsoft.Maui.Controls.View> Bottom { get; set; }
 
 
 }
