@@ -143,6 +143,7 @@ public class CWebLiveNewsViewModel : CMvvmBaseViewModel<CWebLiveNewsViewModelDat
                 CNewsApp.SetPushedStoryUrl(strPushedAbsoluteUrl);
                 UpdateUrl(strPushedAbsoluteUrl);
             });                
+            return;
         }
         else
         {           
