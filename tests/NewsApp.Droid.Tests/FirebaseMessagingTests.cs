@@ -24,6 +24,7 @@ namespace NewsApp.Droid.Tests
         [Theory]
         [InlineData("Budget passed-en", "Budget passed")]
         [InlineData("Haushalt beschlossen-de", null)]
+        [InlineData(null, null)]
         public void A_data_message_is_shown_when_its_title_ends_in_the_app_language(string title, string shown)
         {
             new MessagingService().OnMessageReceived(new RemoteMessage(new Dictionary<string, string> { { "title", title }, { "body", "Details" } }));

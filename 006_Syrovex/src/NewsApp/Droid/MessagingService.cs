@@ -38,7 +38,7 @@ namespace NewsApp.Droid
         // "en", but "Long-term-en" compares "term" and is dropped.
         private void SendNotification(string title, string body)
         {
-            var Lan = title.Split('-');
+            var Lan = (title ?? string.Empty).Split('-');
             if (Lan.Length > 1 && App.lan == Lan[1])
             {
                 NotificationManager notificationManager = (NotificationManager)GetSystemService(NotificationService);
