@@ -1,5 +1,6 @@
 using Android.Widget;
 using Android.Content;
+using Android.OS;
 
 using Syrovex.NewsApp.Droid.Controls;
 
@@ -25,6 +26,9 @@ namespace Syrovex.NewsApp.Droid.Controls
         protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
         {
             base.OnElementChanged(e);
+
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
+                return;
 
             // Text shrinks to fit the label uniformly, within the sizes below.
             Control.SetAutoSizeTextTypeWithDefaults(AutoSizeTextType.Uniform);
