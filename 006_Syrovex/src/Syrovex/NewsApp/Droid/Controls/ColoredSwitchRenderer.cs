@@ -70,7 +70,8 @@ namespace Syrovex.NewsApp.Droid.Controls
 		protected override void Dispose(bool bDisposing)
 		{ 
 			// Unsubscribes before base disposal, while Control is still reachable.
-			Control.CheckedChange -= OnCheckedChange;
+			if (Control != null)
+				Control.CheckedChange -= OnCheckedChange;
 			base.Dispose(bDisposing);
 		}
 	}
