@@ -247,9 +247,8 @@ namespace Syrovex.NewsApp.Droid.Controls
             });
             m_oPdfView.RegisterOnReload(strUri =>
             {
-                // Reloads only when the URI really changed. This dereferences m_strUri, so it must
-                // already be set at this point.
-                if (!m_strUri.Equals(strUri) && !CExtensions.IsLocalResourceImage(strUri))
+                // Reloads only when the URI really changed. m_strUri may still be null here.
+                if (!string.Equals(m_strUri, strUri) && !CExtensions.IsLocalResourceImage(strUri))
                 {
                     m_strUri = strUri;
                     InitPdfViewer();
