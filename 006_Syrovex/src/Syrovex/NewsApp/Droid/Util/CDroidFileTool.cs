@@ -353,7 +353,10 @@ namespace Syrovex.NewsApp.Droid.Util
         /// </summary>
         public void DeleteDirectories(string strRegExPattern)
         {
-            this.DeleteDirectories(this.PersonalFolder, strRegExPattern);
+            foreach (System.IO.DirectoryInfo oSubDir in new System.IO.DirectoryInfo(this.PersonalFolder).GetDirectories())
+            {
+                this.DeleteDirectories(oSubDir.FullName, strRegExPattern);
+            }
         }
 
         /// <summary>
