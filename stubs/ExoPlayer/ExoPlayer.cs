@@ -151,6 +151,12 @@ namespace Com.Google.Android.Exoplayer2.Upstream
 
     public class DefaultBandwidthMeter : Java.Lang.Object { }
 
+    public class DefaultDataSourceFactory : Java.Lang.Object, IDataSourceFactory
+    {
+        public DefaultDataSourceFactory(Context context, string userAgent) { UserAgent = userAgent; }
+        public string UserAgent { get; }
+    }
+
     public class DefaultHttpDataSourceFactory : Java.Lang.Object, IDataSourceFactory
     {
         public DefaultHttpDataSourceFactory(string userAgent) { UserAgent = userAgent; }

@@ -219,7 +219,7 @@ namespace Syrovex.NewsApp.Droid.Util
 
             if (!string.IsNullOrWhiteSpace(oFileSource?.File))
             {
-                IDataSourceFactory oDataSourceFactory = new DefaultHttpDataSourceFactory(Com.Google.Android.Exoplayer2.Util.Util.GetUserAgent(this.ApplicationContext, c_ApplicationName));
+                IDataSourceFactory oDataSourceFactory = new DefaultDataSourceFactory(this.ApplicationContext, Com.Google.Android.Exoplayer2.Util.Util.GetUserAgent(this.ApplicationContext, c_ApplicationName));
                 oMediaSource = new ExtractorMediaSource.Factory(oDataSourceFactory).CreateMediaSource(Android.Net.Uri.Parse(oFileSource.File));
             }
 
