@@ -19,7 +19,7 @@ namespace NewsApp.Droid
     public class AndroidCalendarService : ICalendarService
     {
         /// <summary>
-        /// Used both as the calendar id written into the event and as the permission request code.
+        /// Used as the permission request code.
         /// </summary>
         public const int RequestCalendarId = 1;
         readonly Activity _activity;
@@ -33,7 +33,6 @@ namespace NewsApp.Droid
         public void AddToCalendar(CalendarEventInfo info, Action<string, string> callback)
         {
             var values = new ContentValues();
-            values.Put(CalendarContract.Events.InterfaceConsts.CalendarId, RequestCalendarId);
             values.Put(CalendarContract.Events.InterfaceConsts.Title, info.Title);
             values.Put(CalendarContract.Events.InterfaceConsts.EventLocation, info.Location);
             values.Put(CalendarContract.Events.InterfaceConsts.Description, info.Description);
@@ -47,6 +46,7 @@ namespace NewsApp.Droid
             string eventId = string.Empty;
             try
             {
+                values.Put(CalendarContract.Events.InterfaceConsts.CalendarId, GetWritableCalendarId());
                 var uri = _activity.ContentResolver.Insert(CalendarContract.Events.ContentUri, values);
                 // The last segment of the inserted row's uri is the event id that
                 // RemoveFromCalendar later parses.
@@ -54,6 +54,18 @@ namespace NewsApp.Droid
                 callback.Invoke(eventId, null);
             }
             catch { ActivityCompat.RequestPermissions(_activity, PermissionsCalendar, RequestCalendarId); }
+        }
+
+        private long GetWritableCalendarId()
+        {
+            string[] projection = { CalendarContract.Calendars.InterfaceConsts.Id };
+            string selection = CalendarContract.Calendars.InterfaceConsts.CalendarAccessLevel + " >= " + (int)CalendarAccess.AccessContributor;
+            using (var cursor = _activity.ContentResolver.Query(CalendarContract.Calendars.ContentUri, projection, selection, null, null))
+            {
+                if (cursor != null && cursor.MoveToFirst())
+                    return cursor.GetLong(0);
+            }
+            throw new InvalidOperationException("No writable calendar available.");
         }
 
         public void RemoveFromCalendar(string id, Action<string> callback)

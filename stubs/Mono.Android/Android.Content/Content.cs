@@ -371,6 +371,27 @@ namespace Android.Content
         readonly Dictionary<string, Dictionary<long, ContentValues>> _tables = new Dictionary<string, Dictionary<long, ContentValues>>();
         long _nextId = 1;
 
+        /// <summary>The device holds its own local calendar, which its owner may write to.</summary>
+        ContentResolver()
+        {
+            var local = new ContentValues();
+            local.Put(Android.Provider.CalendarContract.Calendars.InterfaceConsts.CalendarAccessLevel, (int)Android.Provider.CalendarAccess.AccessOwner);
+            Insert(Android.Provider.CalendarContract.Calendars.ContentUri, local);
+        }
+
+        /// <summary>The projected columns of the rows of a URI's table; a selection takes the form "column >= number".</summary>
+        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
+        {
+            lock (_tables)
+            {
+                var where = selection?.Split(" >= ");
+                var rows = _tables.TryGetValue(uri.ToString(), out var table) ? table : new Dictionary<long, ContentValues>();
+                return new Android.Database.RowsCursor(projection, rows
+                    .Where(row => where == null || Convert.ToInt64(row.Value.Get(where[0])) >= long.Parse(where[1]))
+                    .Select(row => projection.Select(column => column == "_id" ? row.Key : row.Value.Get(column)).ToArray()).ToList());
+            }
+        }
+
         public Android.Net.Uri Insert(Android.Net.Uri url, ContentValues values)
         {
             lock (_tables)

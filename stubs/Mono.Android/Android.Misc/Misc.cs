@@ -73,6 +73,23 @@ namespace Android.Provider
                 public const string Title = "title";
             }
         }
+
+        public static partial class Calendars
+        {
+            public static Android.Net.Uri ContentUri { get; } = Android.Net.Uri.Parse("content://com.android.calendar/calendars");
+
+            public static partial class InterfaceConsts
+            {
+                public const string CalendarAccessLevel = "calendar_access_level";
+                public const string Id = "_id";
+            }
+        }
+    }
+
+    public enum CalendarAccess
+    {
+        AccessContributor = 500,
+        AccessOwner = 700,
     }
 
     public static partial class Settings

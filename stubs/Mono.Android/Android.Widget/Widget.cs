@@ -759,8 +759,27 @@ namespace Android.Database
         bool MoveToFirst();
         bool MoveToNext();
         string GetString(int columnIndex);
+        long GetLong(int columnIndex);
         int GetColumnIndex(string columnName);
         void Close();
+    }
+
+    /// <summary>A cursor over rows that a query has already read.</summary>
+    internal sealed class RowsCursor : ICursor
+    {
+        readonly string[] _columns;
+        readonly List<object[]> _rows;
+        int _position = -1;
+
+        public RowsCursor(string[] columns, List<object[]> rows) { _columns = columns; _rows = rows; }
+        public int Count => _rows.Count;
+        public bool MoveToFirst() => (_position = 0) < _rows.Count;
+        public bool MoveToNext() => ++_position < _rows.Count;
+        public string GetString(int columnIndex) => _rows[_position][columnIndex]?.ToString();
+        public long GetLong(int columnIndex) => Convert.ToInt64(_rows[_position][columnIndex]);
+        public int GetColumnIndex(string columnName) => Array.IndexOf(_columns, columnName);
+        public void Close() { }
+        public void Dispose() { }
     }
 }
 
