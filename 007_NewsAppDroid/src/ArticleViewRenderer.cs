@@ -435,7 +435,7 @@ namespace NewsApp.Droid
             _titleTextView.Visibility = string.IsNullOrEmpty(ViewModel.Title) ? ViewStates.Gone : ViewStates.Visible;
             if (ApplicationSettings.AppTheme == AppTheme.Theme4)
             {
-                _titleTextView.Text = ViewModel.Title.ToUpper();
+                _titleTextView.Text = (ViewModel.Title ?? string.Empty).ToUpper();
                 _titleTextView.Text = _titleTextView.Text.Replace("ß", "SS");
             }
             else
