@@ -34,10 +34,20 @@ namespace NewsApp.Droid
 
 		protected override void Dispose (bool disposing)
 		{
-			// Both fields are set only in OnMapReady, so disposing before the map is ready
-			// dereferences null fields.
-			_locationManager.RemoveUpdates(this);
-			_map.MarkerClick -= ClickOnMarker;
+			// Both fields are set only in OnMapReady, so they may still be null here.
+			if (disposing)
+			{
+				if (_locationManager != null)
+					_locationManager.RemoveUpdates(this);
+				if (_map != null)
+					_map.MarkerClick -= ClickOnMarker;
+				if (_viewModel != null)
+				{
+					_viewModel.ShowUserLocationHandler -= ShowUserLocation;
+					_viewModel.ShowCarLocationHandler -= ShowCarLocation;
+				}
+			}
+			base.Dispose (disposing);
 		}
 
 		protected override void OnElementChanged (ElementChangedEventArgs<CarFinderMap> e)
@@ -107,11 +117,14 @@ namespace NewsApp.Droid
             if (e.PropertyName == CarFinderMap.CarLocationProperty.PropertyName)
             {
                 var location = Element.CarLocation;
-                // A new car location while a marker exists removes the old one instead of moving
-                // it; the next change adds it again.
+                // A new car location while a marker exists moves the marker.
                 if (location != null && _carAnnotation == null)
                 {
                     AddCarAnnotation(location);
+                }
+                else if (location != null)
+                {
+                    _carAnnotation.Position = new LatLng(location.Latitude, location.Longitude);
                 }
                 else
                 {
