@@ -154,7 +154,10 @@ namespace NewsApp.Droid
                 {"TerminAnfrage_Typ", dateRequest},
             };
 
-            Intercom.Client().UpdateUser(userAttributes);
+            if (App.Config.Chat_IsActive && ApplicationSettings.ChatIsActive)
+            {
+                Intercom.Client().UpdateUser(userAttributes);
+            }
 
             string responseStr = "success";
 
@@ -163,7 +166,7 @@ namespace NewsApp.Droid
             // responseStr is fixed, so this branch always runs and the else branch never does.
             if (responseStr == "success")
             {
-                // Attributes have already been sent at this point; only opening the messenger
+                // Attributes are only sent while chat is active; opening the messenger also
                 // depends on chat being active.
                 if (!App.Config.Chat_IsActive || !ApplicationSettings.ChatIsActive)
                 {
