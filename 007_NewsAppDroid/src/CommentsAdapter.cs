@@ -169,6 +169,8 @@ namespace NewsApp.Droid{
 					Text.Text = viewModel.Text; 
 					if (!viewModel.IsNoImage) {
 						ImageLoader.Load (ViewModel.Image, Image);
+					} else {
+						Image.SetImageDrawable (null);
 					}
 				}
 			}
@@ -189,6 +191,8 @@ namespace NewsApp.Droid{
 					Text.Text = viewModel.Text;
 					if (!viewModel.IsNoImage) {
 						ImageLoader.Load (ViewModel.Image, Image);
+					} else {
+						Image.SetImageDrawable (null);
 					}
 				}
 			}
