@@ -128,7 +128,7 @@ namespace NewsApp.Droid
             if (customEntry.InputType == CustomEntryInputType.VehicleLicensePlate)
             {
                 // Setting this replaces any keyboard type chosen for the entry.
-                Control.InputType = Android.Text.InputTypes.TextVariationUri;
+                Control.InputType = Android.Text.InputTypes.ClassText | Android.Text.InputTypes.TextVariationUri;
             }
         }
 
