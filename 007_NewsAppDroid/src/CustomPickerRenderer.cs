@@ -19,7 +19,7 @@ namespace NewsApp.Droid
 
         CustomPicker customPicker
         {
-            get { return (CustomPicker)Element; }
+            get { return Element as CustomPicker; }
         }
 
         protected override void OnElementChanged(ElementChangedEventArgs<Picker> e)
