@@ -19,7 +19,7 @@ namespace NewsApp.Droid
         }
 
         private CustomTimePicker customTimePicker {  // returns the forms element
-            get { return (CustomTimePicker)Element; } 
+            get { return Element as CustomTimePicker; } 
         }
 
         /// <summary>
