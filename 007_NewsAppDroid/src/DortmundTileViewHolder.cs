@@ -56,8 +56,8 @@ namespace NewsApp.Droid
 		{
 			bool success = true;
 
-			// Every property set in this branch stays on the view when a later tile is bound here,
-			// because the other branch does not reset it.
+			// The title properties set in this branch are reset by the other branch when a later
+			// tile is bound here.
 			if(tile.Usage.IsFlagSet(TileUsage.Lifestyle))
 			{
                 // Change Title Style for Dortmund
@@ -113,6 +113,13 @@ namespace NewsApp.Droid
             }
             else
             {
+                _title.SetMaxLines(int.MaxValue);
+                _title.SetTextColor(ApplicationColors.Color02.ToAndroid());
+                _title.LetterSpacing = 0f;
+                _title.Typeface = Android.Graphics.Typeface.Default;
+                _title.TextSize = 22;
+                _titleBackround.SetBackgroundColor(Android.Graphics.Color.Transparent);
+                _titleBackround.LayoutParameters = new Android.Widget.RelativeLayout.LayoutParams(Android.Widget.RelativeLayout.LayoutParams.MatchParent, Android.Widget.RelativeLayout.LayoutParams.WrapContent);
                 _title.Text = tile.Title;
                 _category.Text = tile.Category;
             }
@@ -127,9 +134,8 @@ namespace NewsApp.Droid
 			if (regTime!=0) {
 				string dateNews = "";
 
-                // Local time is measured against 1970, so passedTime is off by the device's UTC
-                // offset if dateInterval is UTC-based.
-                var currentTime = (int)DateTime.Now.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
+                // UTC time is measured against the 1970 epoch, matching a UTC-based dateInterval.
+                var currentTime = (int)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
                 var newsTime = Convert.ToInt32(tile.dateInterval);
 				var passedTime = currentTime-newsTime;
 
@@ -251,6 +257,11 @@ namespace NewsApp.Droid
                     {
                     _titleBackround.Visibility = ViewStates.Visible;
                 }
+			}
+			else
+			{
+				_date.Text = string.Empty;
+				_dateBackround.Visibility = ViewStates.Invisible;
 			}
 
             // Datesorter end ------------------
