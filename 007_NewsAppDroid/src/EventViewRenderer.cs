@@ -130,8 +130,8 @@ namespace NewsApp.Droid
         }
 
         /// <summary>
-        /// Setting Checked from SetIsInCalendar also raises this event, so syncing the switch from
-        /// the view model runs the add or remove command as well.
+        /// SetIsInCalendar detaches this handler while it sets Checked, so syncing the switch from
+        /// the view model runs no add or remove command.
         /// </summary>
         private void OnCalendarSwitch(object sender, CompoundButton.CheckedChangeEventArgs e)
         {
@@ -232,7 +232,9 @@ namespace NewsApp.Droid
 
         protected override void SetIsInCalendar()
         {
+            _calendarSwitch.CheckedChange -= OnCalendarSwitch;
             _calendarSwitch.Checked = ViewModel.IsInCalendar;
+            _calendarSwitch.CheckedChange += OnCalendarSwitch;
         }
 
         protected override void SetCalendarTitle()
