@@ -75,14 +75,15 @@ namespace NewsApp.Droid
 
         protected override void SetImage()
         {
-            // An empty image hides the view; it is never made visible again here, so a reused
-            // renderer keeps it hidden.
+            // An empty image hides the view; a non-empty image makes it visible again, so a
+            // reused renderer shows it.
             if(string.IsNullOrEmpty(ViewModel.Image))
             {
                 _imageView.Visibility = ViewStates.Gone;
             }
             else
             {
+                _imageView.Visibility = ViewStates.Visible;
                 ImageLoader.Load(ViewModel.Image, _imageView);
             }
         }
@@ -94,7 +95,7 @@ namespace NewsApp.Droid
 
         protected override void SetTitle()
         {
-            // Like the image, an empty title hides the text view and a later title does not show
+            // Like the image, an empty title hides the text view and a later title shows
             // it again.
             if(string.IsNullOrEmpty(ViewModel.Title))
             {
@@ -102,6 +103,7 @@ namespace NewsApp.Droid
             }
             else
             {
+                _titleTextView.Visibility = ViewStates.Visible;
                 _titleTextView.Text = ViewModel.Title;
             }
         }
