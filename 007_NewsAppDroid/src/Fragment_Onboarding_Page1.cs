@@ -17,6 +17,10 @@ namespace NewsApp.Droid
     /// </summary>
     public class Fragment_Onboarding_Page1 : Fragment
     {
+        public Fragment_Onboarding_Page1()
+        {
+        }
+
         public Fragment_Onboarding_Page1(DealerInfo dealerInfo)
         {
             this._dealerInfo = dealerInfo;
