@@ -89,12 +89,15 @@ namespace NewsApp.Droid
             Profile profile = App.Storage.profileStorage.profile;
             // Takes the brands of the location matching the profile's LocationId. If several
             // match, the last one wins. If none match and no earlier call set _brands, the loops
-            // below receive null.
+            // below receive an empty list.
             foreach (location location in _dealerInfo.Locations)
             {
                 if (location.Id.Equals (profile.LocationId)) {
                     _brands = location.brands;
                 }
+            }
+            if (_brands == null) {
+                _brands = new List<Brands>();
             }
 
             List<string> items = new List<string>();
