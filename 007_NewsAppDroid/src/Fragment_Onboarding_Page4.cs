@@ -19,6 +19,10 @@ namespace NewsApp.Droid
         private ArrayAdapter<string> adapter;
         private ListView listView;
 
+        public Fragment_Onboarding_Page4 ()
+        {
+        }
+
         public Fragment_Onboarding_Page4 (DealerInfo dealerInfo)
         {
             this._dealerInfo = dealerInfo;
@@ -38,7 +42,9 @@ namespace NewsApp.Droid
             TextView textview_headline =  (TextView) view.FindViewById (Resource.Id.textview_headline);
             textview_headline.Typeface = TypefaceLoader.Instance.Load ("RobotoCondensed_Regular.ttf");
             textview_headline.SetTextColor (Color.White);
-            textview_headline.Text = _dealerInfo.Onboarding.PushcenterText;
+            if (_dealerInfo != null) {
+                textview_headline.Text = _dealerInfo.Onboarding.PushcenterText;
+            }
 
             List<Category> categories = App._categories.Items;
 
