@@ -140,7 +140,7 @@ namespace NewsApp.Droid
                 string[] ids = articleHierachyIds.Trim('[', ']').Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 int parsed;
 
-                if (int.TryParse(ids.Last(), out parsed))
+                if (ids.Length > 0 && int.TryParse(ids.Last(), out parsed))
                 {
                     articleId = parsed;
 
