@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace NewsApp.Droid
 {
     /// <summary>
-    /// Caches one loaded value per key so each resource is created only once; writes happen under a
-    /// lock, the first lookup does not take it.
+    /// Caches one loaded value per key so each resource is created only once; lookups and writes
+    /// happen under a lock.
     /// </summary>
     public class GenericResourceLoader<T> where T : class
     {
@@ -20,9 +20,12 @@ namespace NewsApp.Droid
         protected T Load(string resourceName, string key, Func<string, T> load)
         {
             T typeface = null;
-            if (_cache.TryGetValue(key, out typeface))
+            lock (_lock)
             {
-                return typeface;
+                if (_cache.TryGetValue(key, out typeface))
+                {
+                    return typeface;
+                }
             }
             lock (_lock)
             {
