@@ -147,7 +147,7 @@ namespace NewsApp.Droid
                     if (!string.IsNullOrEmpty(App.userLogin) && !string.IsNullOrEmpty(App.userPassword) &&
                         url.StartsWith(App.Config.Url))
                     {
-                        url = url.Replace("://", "://" + App.userLogin + ":" + App.userPassword + "@");
+                        url = new Regex("://").Replace(url, m => "://" + App.userLogin + ":" + App.userPassword + "@", 1);
                     }
                 }
 
