@@ -122,6 +122,7 @@ namespace NewsApp.Droid
             else
             {
                 Background.SetBackgroundColor(Android.Graphics.Color.Transparent);
+                _image.Visibility = ViewStates.Visible;
             }
             // These set the existing layout params directly, without a request-layout call.
             _image.LayoutParameters.Width = TileWidth;
@@ -176,7 +177,7 @@ namespace NewsApp.Droid
             _text.SetTextColor(Resources.ApplicationColors.Text.ToAndroid());
             _text.Ellipsize = TextUtils.TruncateAt.End;
             // Invisible rather than gone, so the text keeps its place in the layout.
-            _text.Visibility = string.IsNullOrEmpty(ViewModel.Text) ? ViewStates.Invisible : ViewStates.Visible;
+            _text.Visibility = !isShowText || string.IsNullOrEmpty(ViewModel.Text) ? ViewStates.Invisible : ViewStates.Visible;
 
             _topLine.SetBackgroundColor(Resources.ApplicationColors.Color01.ToAndroid());
             _bottomLine.SetBackgroundColor(Resources.ApplicationColors.Color01.ToAndroid());
