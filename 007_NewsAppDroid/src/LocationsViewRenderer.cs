@@ -119,8 +119,9 @@ namespace NewsApp.Droid
                 foreach(var item in _viewModel.Items)
                 {
                     var markerOptions = new MarkerOptions();
-                    // Latitude and Longitude are nullable; an item without coordinates throws
-                    // here.
+                    // Latitude and Longitude are nullable; an item without coordinates gets no pin.
+                    if (!item.Latitude.HasValue || !item.Longitude.HasValue)
+                        continue;
                     markerOptions.SetPosition(new LatLng(item.Latitude.Value, item.Longitude.Value));
                     markerOptions.SetTitle(item.Title);
                     markerOptions.SetSnippet(item.Address);
@@ -130,8 +131,8 @@ namespace NewsApp.Droid
                     builder.Include(markerOptions.Position);
                 }
                 // Building bounds with no points included throws, so the camera only moves when
-                // there is at least one item.
-                if(_viewModel.Items.Any())
+                // there is at least one pin.
+                if(_markers.Count > 0)
                 {
                     // The bounds are fitted with 100 pixels of padding into the full screen size,
                     // not the view size, because the view may not be laid out yet.
