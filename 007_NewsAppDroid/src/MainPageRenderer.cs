@@ -53,6 +53,7 @@ namespace NewsApp.Droid
             {
                 if (_isScroll)
                 {
+                    _detector.OnTouchEvent(e);
                     // A release after a fling faster than 250 px/s to the right counts as a
                     // completed swipe; a slow release passes false.
                     var distance = _velocityX > 250;
