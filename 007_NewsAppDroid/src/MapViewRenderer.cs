@@ -49,6 +49,16 @@ namespace NewsApp.Droid
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Control != null)
+            {
+                Control.OnPause();
+                Control.OnDestroy();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Does nothing unless the binding context is a MapInformationViewModel.
         /// </summary>
