@@ -82,6 +82,7 @@ namespace NewsApp.Droid
                 var layoutParams = new RelativeLayout.LayoutParams(TileWidth / 2, TileHeight / 2);
                 layoutParams.LeftMargin = TileWidth / 4;
                 layoutParams.TopMargin = TileHeight / 4;
+                _titleBackround.LayoutParameters = layoutParams;
                 _title.SetMaxLines(2);
                 _title.SetTextColor(Resources.ApplicationColors.Color02.ToAndroid());
                 _title.Typeface = TypefaceLoader.Instance.Load("RobotoCondensed_Bold.ttf");
