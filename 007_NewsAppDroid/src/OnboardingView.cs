@@ -34,6 +34,7 @@ namespace NewsApp.Droid
 	public class OnboardingView : LinearLayout, ViewPager.IOnPageChangeListener
 	{
         private bool dealerInfoLoaded = false;
+        private bool profileLoaded = false;
         private DealerInfo dealerInfo;
 
         private Android.Widget.Button onboardingCloseButton;
@@ -211,7 +212,7 @@ namespace NewsApp.Droid
         void setUserLocation()
         {
             var profile = App.Storage.profileStorage.profile;
-            if (dealerInfo != null)
+            if (dealerInfo != null && dealerInfo.Locations != null)
             {
                 foreach (var location in this.dealerInfo.Locations)
                 {
@@ -239,6 +240,15 @@ namespace NewsApp.Droid
             Device.BeginInvokeOnMainThread(() =>
             {
                 App.Storage.profileStorage.profile = _loadedProfile;
+
+                // LoadFromCacheAndNetwork can deliver more than once; only the first result logs in
+                // and builds the pager.
+                if (profileLoaded)
+                {
+                    return;
+                }
+
+                profileLoaded = true;
 
                 if (DependencyService.Get<ILoginStoreService>().LoginExists())
                 {
@@ -451,7 +461,7 @@ namespace NewsApp.Droid
                     new Fragment_Onboarding_Page5(dealerInfo),
                 };
             }
-            else if(dealerInfo.Locations.Count > 1)
+            else if(dealerInfo != null && dealerInfo.Locations != null && dealerInfo.Locations.Count > 1)
             {
                 mCardsFragments = new List<Fragment>()
                 {
