@@ -40,6 +40,7 @@ namespace NewsApp.Droid
             {
                 if (e.Action == MotionEventActions.Up || e.Action == MotionEventActions.Cancel)
                 {
+                    _gestureDetector.OnTouchEvent(e);
                     _isScroll = false;
                     // Passes the last fling velocity, or 0 if the drag stopped without a fling.
                     _grid.RaisePanEnded(_velocityX);
