@@ -226,12 +226,13 @@ namespace NewsApp.Droid
         }
 
         /// <summary>
-        /// Removes only the offset entry; the page view is never removed from the container here.
+        /// Removes the offset entry and the page view from the container.
         /// </summary>
         public override void DestroyItem(View container, int position, Java.Lang.Object @object)
         {
             if (@object is RelativeLayout layout)
             {
+                ((ViewGroup)container).RemoveView(layout);
                 if (layout.Tag is OffsetHolder offsetHolder)
                 {
                     _textParameters.Remove(offsetHolder);
