@@ -72,6 +72,7 @@ public class TextToSpeechImplementation : Java.Lang.Object, TextToSpeech.IOnInit
     public void Shutdown() {
         if (speaker != null) {
             speaker.Shutdown();
+            speaker = null;
         }
     }
 
