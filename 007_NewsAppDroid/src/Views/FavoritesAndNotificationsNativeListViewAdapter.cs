@@ -58,6 +58,16 @@ namespace NewsApp.Droid.Views
             get { return _tableItems.Count; }
         }
 
+        public override int ViewTypeCount
+        {
+            get { return 2; }
+        }
+
+        public override int GetItemViewType(int position)
+        {
+            return _tableItems[position].IsPush ? 1 : 0;
+        }
+
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var item = _tableItems[position];
