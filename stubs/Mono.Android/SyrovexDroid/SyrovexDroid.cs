@@ -1,4 +1,4 @@
-// Stand-in additions to Mono.Android for the Syrovex Android head (syrovex-droid): settings actions and members the head uses.
+// Stand-in additions to Mono.Android for the Syrovex Android head: settings actions and members the head uses.
 namespace Android.Provider
 {
     public static partial class Settings
