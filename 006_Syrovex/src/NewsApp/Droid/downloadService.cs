@@ -41,7 +41,7 @@ namespace NewsApp.Droid
 			var dataFileDirectory = new DirectoryInfo(dataDirectory);
 			// The name must match exactly, including case. With no match, files[0] throws
 			// ArgumentOutOfRangeException.
-			var files = dataFileDirectory.GetFileSystemInfos().Where(p => ((string)p.Name).ToString() == fileName).ToList();
+			var files = dataFileDirectory.GetFileSystemInfos().Where(p => p.Name == fileName).ToList();
             return files[0].FullName;
         }
 

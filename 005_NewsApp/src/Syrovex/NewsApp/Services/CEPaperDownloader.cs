@@ -166,7 +166,7 @@ namespace Syrovex.NewsApp.Services
 
         private void SaveIssues(int kEditionId, List<CIssue> oIssues)
         {
-            Dictionary<int, CIssue> oStored = m_oDataService.LoadWithFilter<CIssue>(nameof(CIssue.EditionId), (object)kEditionId).ToDictionary(oIssue => oIssue.Id);
+            Dictionary<int, CIssue> oStored = m_oDataService.LoadWithFilter<CIssue>(nameof(CIssue.EditionId), kEditionId).ToDictionary(oIssue => oIssue.Id);
             foreach (CIssue oIssue in oIssues)
             {
                 oIssue.EditionId = kEditionId;

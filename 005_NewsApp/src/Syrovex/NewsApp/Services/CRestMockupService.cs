@@ -234,7 +234,7 @@ namespace Syrovex.NewsApp.Services
             // types give null here, so they return null.
             if(oDownloadItem is bool)
             {
-                oDownloadItem = (TDownloadItem)(object)(bool)true;
+                oDownloadItem = (TDownloadItem)(object)true;
             }
             return oDownloadItem;
         }
@@ -253,7 +253,7 @@ namespace Syrovex.NewsApp.Services
             int nRemoveCount = m_oWatchlist.RemoveAll(oItem => oItem.StoryId.Id == kStoryId && oItem.StoryId.LogType == eLogType && oItem.UserGuid == strUserGuid);
             if(oDownloadItem is bool)
             {
-                oDownloadItem = (TDownloadItem)(object)(bool)(nRemoveCount > 0);
+                oDownloadItem = (TDownloadItem)(object)(nRemoveCount > 0);
             }
             return oDownloadItem;
         }

@@ -203,7 +203,7 @@ public class CEPaperIssueViewModel : CMvvmBaseViewModel<IViewModelBaseData>
     {
         List<CIssue> oIssues = m_oCurrentEdition == null
             ? new List<CIssue>()
-            : m_oDataService.LoadWithFilter<CIssue>(nameof(CIssue.EditionId), (object)m_oCurrentEdition.Id) ?? new List<CIssue>();
+            : m_oDataService.LoadWithFilter<CIssue>(nameof(CIssue.EditionId), m_oCurrentEdition.Id) ?? new List<CIssue>();
         IssueList = oIssues.OrderByDescending(oIssue => oIssue.PubDate).ToList();
         if (SelectedIssuePos >= IssueList.Count)
             SelectedIssuePos = 0;
