@@ -101,7 +101,7 @@ namespace NewsApp
 
             // With the share icon at x 332, this gives x = 332 - (20 + 48 + 20 + 48) = 196. That
             // is two icon slots to the left of the share icon on the top row.
-            var settingsIconRectHidden = new Rectangle(
+            var searchIconRectHidden = new Rectangle(
                 ShareIcon.Bounds.Left - (margin + SettingsIcon.Width + margin + SearchIcon.Width),
                 margin,
                 SearchIcon.Width,
@@ -115,7 +115,7 @@ namespace NewsApp
             AbsoluteLayout.SetLayoutBounds(SettingsIcon, settingsIconRectExpanded);
 
             // The Layout of the "Search Hidden" state...
-            var settingsIconRectHidden2 = new Rectangle(
+            var settingsIconRectHidden = new Rectangle(
                 ShareIcon.Bounds.Left - (margin + SettingsIcon.Width),
                 margin,
                 SettingsIcon.Width,
@@ -133,7 +133,7 @@ namespace NewsApp
 
             // This has the same x as the collapsed search icon. In SearchHidden the search bar
             // shrinks to an icon-sized square behind it.
-            var searchIconRectHidden = new Rectangle(
+            var searchBackgroundRectHidden = new Rectangle(
                 ShareIcon.Bounds.Left - (margin + SettingsIcon.Width + margin + SearchIcon.Width),
                 margin,
                 SettingsIcon.Width,
@@ -141,16 +141,16 @@ namespace NewsApp
 
             // This rectangle is applied now and used by SearchExpanded. It places the list below
             // the search row: 150 + 48 + 20 = 218 from the top.
-            var scrollContainerRectHidden = new Rectangle(
+            var scrollContainerRectExpanded = new Rectangle(
                 margin,
                 SearchIcon.Bounds.Bottom + margin,
                 pageWidth - (margin * 2),
                 pageHeight - (SearchIcon.Bounds.Bottom + margin));
-            AbsoluteLayout.SetLayoutBounds(ScrollContainer, scrollContainerRectHidden);
+            AbsoluteLayout.SetLayoutBounds(ScrollContainer, scrollContainerRectExpanded);
 
             // In SearchHidden the list moves up under the top icon row. The top is 20 + 48 + 20 =
             // 88, and the height is the page height minus 88.
-            var scrollContainerRect = new Rectangle(
+            var scrollContainerRectHidden = new Rectangle(
                 margin,
                 margin + ShareIcon.Height + margin,
                 pageWidth - (margin * 2),
@@ -165,17 +165,17 @@ namespace NewsApp
                 new ViewTransition(SettingsIcon, AnimationType.Layout, settingsIconRectExpanded),
                 new ViewTransition(SearchIcon, AnimationType.Layout, searchIconRectExpanded),
                 new ViewTransition(SearchBackground, AnimationType.Layout, searchBackgroundRect),
-                new ViewTransition(ScrollContainer, AnimationType.Layout, scrollContainerRectHidden)
+                new ViewTransition(ScrollContainer, AnimationType.Layout, scrollContainerRectExpanded)
             });
 
             _storyboard.Add(States.SearchHidden, new[]
             {
                 new ViewTransition(Header, AnimationType.Opacity, 0.01),
                 new ViewTransition(SearchEntry, AnimationType.Opacity, 0.01),
-                new ViewTransition(SettingsIcon, AnimationType.Layout, settingsIconRectHidden2),
-                new ViewTransition(SearchIcon, AnimationType.Layout, settingsIconRectHidden),
-                new ViewTransition(SearchBackground, AnimationType.Layout, searchIconRectHidden),
-                new ViewTransition(ScrollContainer, AnimationType.Layout, scrollContainerRect)
+                new ViewTransition(SettingsIcon, AnimationType.Layout, settingsIconRectHidden),
+                new ViewTransition(SearchIcon, AnimationType.Layout, searchIconRectHidden),
+                new ViewTransition(SearchBackground, AnimationType.Layout, searchBackgroundRectHidden),
+                new ViewTransition(ScrollContainer, AnimationType.Layout, scrollContainerRectHidden)
             });
         }
 
