@@ -270,10 +270,10 @@ namespace NewsApp.Droid
                 webViewTitle.SetTextColor(NewsApp.Resources.ApplicationColors.Color02.ToAndroid());
                 webViewTitle.Typeface = Typeface.CreateFromAsset(Forms.Context.Assets, "OpenSans_Bold.ttf");
                 _commentsWebViewHeader.SetBackgroundColor(NewsApp.Resources.ApplicationColors.Color01.ToAndroid());
-                var webSettings1 = _commentsWebView.Settings;
-                webSettings1.UserAgentString += " InAppBrowser";
-                webSettings1.JavaScriptEnabled = true;
-                webSettings1.DomStorageEnabled = true;
+                var commentsWebSettings = _commentsWebView.Settings;
+                commentsWebSettings.UserAgentString += " InAppBrowser";
+                commentsWebSettings.JavaScriptEnabled = true;
+                commentsWebSettings.DomStorageEnabled = true;
                 _commentsWebView.SetBackgroundColor(NewsApp.Resources.ApplicationColors.Color02.ToAndroid());
                 _webClient = new PageFinishedWebViewClient();
                 _webClient.PageFinished += OnPageFinished;

@@ -141,8 +141,8 @@ namespace NewsApp.Droid
 		    _title.Ellipsize = TextUtils.TruncateAt.End;
 
 		    _titleBackround = new RelativeLayout(context);
-		    var params1 = new RelativeLayout.LayoutParams(-1, -2);
-		    _titleBackround.LayoutParameters = params1;
+		    var titleBackgroundParams = new RelativeLayout.LayoutParams(-1, -2);
+		    _titleBackround.LayoutParameters = titleBackgroundParams;
 		    _titleBackround.AddView(_title);
 		    _titleBackround.SetPadding(10.ToPixels(), 0, 10.ToPixels(), 5.ToPixels());
 
@@ -152,16 +152,16 @@ namespace NewsApp.Droid
 		    layoutParams.AddRule(LayoutRules.AlignParentBottom);
 
             _dogEar = new ImageView(context) { LayoutParameters = layoutParams };
-		    var bitmap6 = MaskLoader.Instance.Load(NewsApp.Resources.EmbededImages.DogEarMask, NewsApp.Resources.ApplicationColors.Color01.ToAndroid());
-		    _dogEar.SetImageBitmap(bitmap6);
+		    var dogEarBitmap = MaskLoader.Instance.Load(NewsApp.Resources.EmbededImages.DogEarMask, NewsApp.Resources.ApplicationColors.Color01.ToAndroid());
+		    _dogEar.SetImageBitmap(dogEarBitmap);
 
             _dogEarOverlay = new ImageView(context) { LayoutParameters = layoutParams };
 		    _dogEarOverlay.SetImageBitmap(((BitmapDrawable)(Xamarin.Forms.Platform.Android.ResourceManager.GetDrawable(context.Resources, NewsApp.Resources.EmbededImages.DogEarOverlay))).Bitmap);
 
 
             _dogEarWhite = new ImageView(context) { LayoutParameters = layoutParams };
-		    var bitmap8 = MaskLoader.Instance.Load(NewsApp.Resources.EmbededImages.DogEarWhite, NewsApp.Resources.ApplicationColors.Color02.ToAndroid());
-		    _dogEarWhite.SetImageBitmap(bitmap8);
+		    var dogEarWhiteBitmap = MaskLoader.Instance.Load(NewsApp.Resources.EmbededImages.DogEarWhite, NewsApp.Resources.ApplicationColors.Color02.ToAndroid());
+		    _dogEarWhite.SetImageBitmap(dogEarWhiteBitmap);
 
             var views = new List<View>
 			{

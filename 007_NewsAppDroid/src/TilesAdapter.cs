@@ -202,7 +202,7 @@ namespace NewsApp.Droid
 				return;
 			}
 
-			int i2 = 0;
+			int mapIndex = 0;
 			foreach (TilesGroupViewModel group in _tilesViewModel.Tiles)
 			{
 				if(group.Header != null)
@@ -211,18 +211,18 @@ namespace NewsApp.Droid
 					{
 						// In the two-column grid every header takes two cells so that the next
 						// tile starts in the left column.
-						_tilesMap[i2] = new TileInfo { Type = TileType.HeaderSpaced };
-						i2++;
-						_tilesMap[i2] = new TileInfo { Type = TileType.HeaderSpaced };
-						i2++;
+						_tilesMap[mapIndex] = new TileInfo { Type = TileType.HeaderSpaced };
+						mapIndex++;
+						_tilesMap[mapIndex] = new TileInfo { Type = TileType.HeaderSpaced };
+						mapIndex++;
 					}
 					else if(group.Header.Type == TilesGroupViewModelHeader.TileGroupHeaderType.HeaderTitled)
 					{
-						_tilesMap[i2] = new TileInfo { Type = TileType.HeaderTitled, HeaderTitle = group.Header.Title };
-						i2++;
+						_tilesMap[mapIndex] = new TileInfo { Type = TileType.HeaderTitled, HeaderTitle = group.Header.Title };
+						mapIndex++;
 
-						_tilesMap[i2] = new TileInfo { Type = TileType.HeaderFake };
-						i2++;
+						_tilesMap[mapIndex] = new TileInfo { Type = TileType.HeaderFake };
+						mapIndex++;
 					}
 				}
 				var count = group.Count;
@@ -230,21 +230,21 @@ namespace NewsApp.Droid
 					count--;
 				for (int i = 0; i < count; i++)
 				{
-					_tilesMap[i2] = new TileInfo { Type = TileType.Tile, Tile = group[i], IsLeft = i % 2 == 0 };
-					i2++;
+					_tilesMap[mapIndex] = new TileInfo { Type = TileType.Tile, Tile = group[i], IsLeft = i % 2 == 0 };
+					mapIndex++;
 				}
 				// An odd tile count gets a filler cell so the next group starts on a new row. For
 				// example, 5 tiles plus 1 filler make 3 full rows.
 				if (count % 2 == 1)
 				{
-					_tilesMap[i2] = new TileInfo { Type = TileType.Fake };
-					i2++;
+					_tilesMap[mapIndex] = new TileInfo { Type = TileType.Fake };
+					mapIndex++;
 				}
 
 				if (group.IsEndless && !group.IsCompleted)
 				{
-					_tilesMap[i2] = new TileInfo { Type = TileType.Waiting };
-					_tilesMap[i2].LoadMoreData = () =>
+					_tilesMap[mapIndex] = new TileInfo { Type = TileType.Waiting };
+					_tilesMap[mapIndex].LoadMoreData = () =>
 					{
 						var vm = group[group.Count - 1];
 						return;

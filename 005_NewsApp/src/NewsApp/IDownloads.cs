@@ -5,7 +5,7 @@ namespace NewsApp
     /// </summary>
     public interface IDownloads
     {
-        void DownloadImage(string url, string title11);
+        void DownloadImage(string url, string fileName);
 
         string getStream(string fileName);
     }

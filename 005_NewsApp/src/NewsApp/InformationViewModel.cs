@@ -299,8 +299,8 @@ namespace NewsApp
                                 var queryDictionary = ParseQueryString(uri.Query);
                                 if (queryDictionary.ContainsKey("$deeplink_path"))
                                 {
-                                    var id1 = queryDictionary["$deeplink_path"].ToString();
-                                    await ShowRelativePostByUrl(id1);
+                                    var deeplinkPath = queryDictionary["$deeplink_path"].ToString();
+                                    await ShowRelativePostByUrl(deeplinkPath);
                                 }
                                 else
                                 {

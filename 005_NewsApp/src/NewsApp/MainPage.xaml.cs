@@ -28,7 +28,7 @@ namespace NewsApp
         /// Returns the response body as a string, or null if the request throws; callers must
         /// handle null.
         /// </summary>
-        public async Task<string> GetUserPlayList1(string url)
+        public async Task<string> DownloadStringOrNull(string url)
         {
 
             try
@@ -77,7 +77,7 @@ namespace NewsApp
             return "";
         }
 
-        public async Task<List<worldNews>> getVendor1()
+        public async Task<List<worldNews>> GetWorldNews()
         {
             // Reads every child under "worldNews" once and copies the listed fields into new
             // worldNews objects.
@@ -195,14 +195,14 @@ namespace NewsApp
 
         async void playTapped(object sender, EventArgs e)
         {
-            var im1 = sender as Image;
+            var playImage = sender as Image;
             // The image file name doubles as the play state: "bn1.png" means idle, so tapping
             // starts speech; any other file means speaking, so tapping stops it.
-            if (((FileImageSource)im1.Source).File == "bn1.png")
+            if (((FileImageSource)playImage.Source).File == "bn1.png")
             {
                 AnimationView1.IsVisible = true;
                 AnimationView1.Play();
-                im1.Source = "bn2.png";
+                playImage.Source = "bn2.png";
 
                 var textToSpeech = "";
                 // Reads are capped at the first 3800 characters; shorter text is spoken whole.
@@ -234,7 +234,7 @@ namespace NewsApp
             {
                 AnimationView1.IsVisible = false;
                 AnimationView1.IsPlaying = false;
-                im1.Source = "bn1.png";
+                playImage.Source = "bn1.png";
                 // English goes through the platform ITextToSpeech service, while Hindi and Tamil
                 // use Xamarin.Essentials, so each is stopped through its own route.
                 switch (App.lan)
@@ -256,8 +256,8 @@ namespace NewsApp
 
         async void Button_Clicked(object sender, EventArgs e)
         {
-            var ib1 = sender as ImageButton;
-            var article = ib1.BindingContext as General1.Article;
+            var button = sender as ImageButton;
+            var article = button.BindingContext as General1.Article;
             await Navigation.PushModalAsync(new WebPage(article.url));
         }
 

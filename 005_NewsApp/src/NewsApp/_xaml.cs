@@ -17,42 +17,42 @@ namespace NewsApp
 		/// </summary>
 		public string translateText(string text)
 		{
-			Translate.Language l1 = Translate.Language.English;
-			Translate.Language l2 = Translate.Language.English;
-			// Codes other than the nine listed leave l2 as English, so such text is translated
+			Translate.Language fromLanguage = Translate.Language.English;
+			Translate.Language toLanguage = Translate.Language.English;
+			// Codes other than the nine listed leave toLanguage as English, so such text is translated
 			// English to English.
 			switch (App.lan)
 			{
 				case "hi":
-					l2 = Translate.Language.Hindi;
+					toLanguage = Translate.Language.Hindi;
 					break;
 				case "gu":
-					l2 = Translate.Language.Gujarati;
+					toLanguage = Translate.Language.Gujarati;
 					break;
 				case "ta":
-					l2 = Translate.Language.Tamil;
+					toLanguage = Translate.Language.Tamil;
 					break;
 				case "te":
-					l2 = Translate.Language.Telugu;
+					toLanguage = Translate.Language.Telugu;
 					break;
 				case "ka":
-					l2 = Translate.Language.Kannada;
+					toLanguage = Translate.Language.Kannada;
 					break;
 				case "ma":
-					l2 = Translate.Language.Malayalam;
+					toLanguage = Translate.Language.Malayalam;
 					break;
 				case "mt":
-					l2 = Translate.Language.Marathi;
+					toLanguage = Translate.Language.Marathi;
 					break;
 				case "od":
-					l2 = Translate.Language.Odia;
+					toLanguage = Translate.Language.Odia;
 					break;
 				case "ba":
-					l2 = Translate.Language.Bangla;
+					toLanguage = Translate.Language.Bangla;
 					break;
 			}
-			Translate translaterr = new Translate(l1, l2);
-			string result = translaterr.Text(text);
+			Translate translator = new Translate(fromLanguage, toLanguage);
+			string result = translator.Text(text);
 			return result;
 		}
 		public async Task<string> translateAsync(string text)

@@ -155,19 +155,19 @@ namespace NewsApp
 						}
 					}
 
-					double width1 = ct.Width;
-					double height1 = ct.Height;
+					double viewWidth = ct.Width;
+					double viewHeight = ct.Height;
 
 					// Layout and shuffle only happen once the view has a real size; with zero size
 					// the tiles are added but left unplaced and unshuffled.
-					if (width1 > 0 && height1 > 0)
+					if (viewWidth > 0 && viewHeight > 0)
 					{
 						stackLayout.Orientation =
-							width1 < height1 ? StackOrientation.Vertical : StackOrientation.Horizontal;
+							viewWidth < viewHeight ? StackOrientation.Vertical : StackOrientation.Horizontal;
 
 						// Square tiles sized from the shorter side, e.g. a 400x700 view gives
 						// 80-unit tiles and a 400x400 board.
-						tileSize = Math.Min(width1, height1) / NUM;
+						tileSize = Math.Min(viewWidth, viewHeight) / NUM;
 						absoluteLayout.WidthRequest = NUM * tileSize;
 						absoluteLayout.HeightRequest = NUM * tileSize;
 

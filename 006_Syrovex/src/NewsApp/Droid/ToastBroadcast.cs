@@ -227,7 +227,7 @@ namespace NewsApp.Droid
                     NotificationCompat.BigPictureStyle picStyle = new NotificationCompat.BigPictureStyle();
                     // Stream is null when the download fails; decoding then fails or yields no
                     // bitmap, so the notification may be lost through the catch.
-                    var stream = await GetUserPlayList1(image);
+                    var stream = await GetImageStream(image);
                     picStyle.BigPicture(await Android.Graphics.BitmapFactory.DecodeStreamAsync(stream));
                     picStyle.SetSummaryText(des);
                     notificationBuilder.SetStyle(picStyle);
@@ -254,14 +254,14 @@ namespace NewsApp.Droid
         /// Opens the image url as a stream; any HTTP or network error returns null instead of
         /// throwing.
         /// </summary>
-        public async Task<System.IO.Stream> GetUserPlayList1(string url)
+        public async Task<System.IO.Stream> GetImageStream(string url)
         {
             try
             {
                 System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-                var song = await client.GetStreamAsync(url); ;
+                var stream = await client.GetStreamAsync(url);
 
-                return song;
+                return stream;
             }
             catch (Exception e)
             {

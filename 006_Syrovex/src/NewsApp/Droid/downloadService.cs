@@ -15,18 +15,18 @@ namespace NewsApp.Droid
 	{
         /// <summary>
         /// Queues the download with the system DownloadManager and returns without waiting for it.
-        /// title11 becomes the file name in the public Downloads folder. Any failure while queuing
+        /// fileName names the file in the public Downloads folder. Any failure while queuing
         /// is ignored.
         /// </summary>
-        public void DownloadImage(string url1, string title11)
+        public void DownloadImage(string url, string fileName)
 		{
             try
 			{
                 var downloadManager =  (DownloadManager) Android.App.Application.Context.GetSystemService(Context.DownloadService);
-                var uri = Android.Net.Uri.Parse(url1);
+                var uri = Android.Net.Uri.Parse(url);
                 var request = new DownloadManager.Request(uri);
 
-                request.SetDestinationInExternalPublicDir(Android.OS.Environment.DirectoryDownloads, title11);
+                request.SetDestinationInExternalPublicDir(Android.OS.Environment.DirectoryDownloads, fileName);
                 request.SetNotificationVisibility(DownloadVisibility.VisibleNotifyCompleted);
 
                 var reference = downloadManager.Enqueue(request);
