@@ -48,7 +48,7 @@ namespace NewsApp.Droid
                 _title.Typeface = TypefaceLoader.Instance.Load("RobotoCondensed_Bold.ttf");
                 _title.SetTextSize(ComplexUnitType.Sp, 17);
                 _titleBackround.SetBackgroundColor(Color.Transparent);
-                var layoutParams = new RelativeLayout.LayoutParams(-1, -2);
+                var layoutParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
                 layoutParams.AddRule(LayoutRules.AlignParentBottom);
                 _titleBackround.LayoutParameters = layoutParams;
                 if (string.IsNullOrEmpty(ViewModel.ImageUrl)) {
@@ -141,7 +141,7 @@ namespace NewsApp.Droid
 		    _title.Ellipsize = TextUtils.TruncateAt.End;
 
 		    _titleBackround = new RelativeLayout(context);
-		    var titleBackgroundParams = new RelativeLayout.LayoutParams(-1, -2);
+		    var titleBackgroundParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
 		    _titleBackround.LayoutParameters = titleBackgroundParams;
 		    _titleBackround.AddView(_title);
 		    _titleBackround.SetPadding(10.ToPixels(), 0, 10.ToPixels(), 5.ToPixels());
