@@ -26,16 +26,6 @@ namespace NewsApp.Droid
                 {
                     return typeface;
                 }
-            }
-            lock (_lock)
-            {
-                // Checked again under the lock because another thread may have loaded the same key
-                // between the first lookup and taking the lock; without it Add would throw on a
-                // duplicate key.
-                if (_cache.TryGetValue(key, out typeface))
-                {
-                    return typeface;
-                }
                 // A null result from load is cached too, so a failed load is not retried until
                 // Clear.
                 typeface = load(resourceName);

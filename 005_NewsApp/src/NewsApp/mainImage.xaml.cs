@@ -58,18 +58,7 @@ namespace NewsApp
 				double w = ct.Width;
 				double h = ct.Height;
 				if (w > 0 && h > 0)
-				{
-					stackLayout.Orientation =
-						w < h ? StackOrientation.Vertical : StackOrientation.Horizontal;
-					tileSize = Math.Min(w, h) / NUM;
-					absoluteLayout.WidthRequest = NUM * tileSize;
-					absoluteLayout.HeightRequest = NUM * tileSize;
-					foreach (PhotoPuzzleTile tile in absoluteLayout.Children)
-					{
-						AbsoluteLayout.SetLayoutBounds(tile,
-							new Rectangle(tile.Col * tileSize, tile.Row * tileSize, tileSize, tileSize));
-					}
-				}
+					LayOutTiles(w, h);
 				return;
 			}
 			isLoading = true;
@@ -162,20 +151,7 @@ namespace NewsApp
 					// the tiles are added but left unplaced and unshuffled.
 					if (viewWidth > 0 && viewHeight > 0)
 					{
-						stackLayout.Orientation =
-							viewWidth < viewHeight ? StackOrientation.Vertical : StackOrientation.Horizontal;
-
-						// Square tiles sized from the shorter side, e.g. a 400x700 view gives
-						// 80-unit tiles and a 400x400 board.
-						tileSize = Math.Min(viewWidth, viewHeight) / NUM;
-						absoluteLayout.WidthRequest = NUM * tileSize;
-						absoluteLayout.HeightRequest = NUM * tileSize;
-
-						foreach (PhotoPuzzleTile tile in absoluteLayout.Children)
-						{
-							AbsoluteLayout.SetLayoutBounds(tile,
-								new Rectangle(tile.Col * tileSize, tile.Row * tileSize, tileSize, tileSize));
-						}
+						LayOutTiles(viewWidth, viewHeight);
 
 						// Shuffle the tiles
 						Random random = new Random();
@@ -208,6 +184,24 @@ namespace NewsApp
 				isLoading = false;
 				pbar1.IsRunning = false;
 				pbar1.IsVisible = false;
+			}
+		}
+
+		void LayOutTiles(double viewWidth, double viewHeight)
+		{
+			stackLayout.Orientation =
+				viewWidth < viewHeight ? StackOrientation.Vertical : StackOrientation.Horizontal;
+
+			// Square tiles sized from the shorter side, e.g. a 400x700 view gives
+			// 80-unit tiles and a 400x400 board.
+			tileSize = Math.Min(viewWidth, viewHeight) / NUM;
+			absoluteLayout.WidthRequest = NUM * tileSize;
+			absoluteLayout.HeightRequest = NUM * tileSize;
+
+			foreach (PhotoPuzzleTile tile in absoluteLayout.Children)
+			{
+				AbsoluteLayout.SetLayoutBounds(tile,
+					new Rectangle(tile.Col * tileSize, tile.Row * tileSize, tileSize, tileSize));
 			}
 		}
 
