@@ -181,6 +181,9 @@ namespace Syrovex.Droid.Tests
                 if (CNewsApp.RootPage.LaunchView.ShowButtons)
                     Assert.True(MauiPageTree.Tap(oActivity, "skip"));
                 Assert.True(DroidHost.RunUntil(() => CNewsApp.RootPage.EPaperViewStack.Top is CEPaperIssueView oIssues && !oIssues.ViewModel.Wait));
+                // The first start's tutorial (a fresh install's settings, left by an earlier test) is closed, as a user does.
+                if (Shown(oActivity).Contains("Label \"Welcome\""))
+                    Assert.True(MauiPageTree.Tap(oActivity, Syrovex.NewsApp.Util.MaterialSymbols.Close));
                 fnTest(oActivity);
             }
             finally
