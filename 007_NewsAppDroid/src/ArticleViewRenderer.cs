@@ -519,13 +519,9 @@ namespace NewsApp.Droid
 
         protected override void SetContent()
         {
+            // The page's scripts can read the base URL, so a logged-in user's login and password stay out of it:
+            // PageFinishedWebViewClient gives them when the blog's server asks for them.
             string url = App.Config.Url;
-            string pattern = @"^(.+?//)(.+?):(.+?)@(.+)$";
-            var checkAuth = Regex.Match(url, pattern);
-            if (!checkAuth.Success && !string.IsNullOrEmpty(App.userLogin) && !string.IsNullOrEmpty(App.userPassword) && url.StartsWith(App.Config.Url))
-            {
-                url = url.Replace("://", "://" + App.userLogin + ":" + App.userPassword + "@");
-            }
 
             _contentWebView.LoadDataWithBaseURL(url,ViewModel.Content, "text/html", "UTF-8", null);
 

@@ -36,10 +36,10 @@ namespace NewsApp.Droid
 
                 if (customTimePicker != null)
                 {
-                    // Center maps to ViewEnd and every other value maps to ViewStart.
+                    // Center centres the text and every other value maps to ViewStart.
                     if (customTimePicker.TextAligment == CustomTimePickerTextAligment.Center)
                     {
-                        Control.TextAlignment = Android.Views.TextAlignment.ViewEnd;
+                        Control.TextAlignment = Android.Views.TextAlignment.Center;
                     }
                     else
                     {

@@ -37,6 +37,16 @@ namespace NewsApp.Droid
 			PageFinished ();
 		}
 
+		public override void OnReceivedHttpAuthRequest (Android.Webkit.WebView view, HttpAuthHandler handler, string host, string realm)
+		{
+			// A logged-in user's login answers the blog's own server only.
+			if (!string.IsNullOrEmpty (App.userLogin) && !string.IsNullOrEmpty (App.userPassword) && host == new System.Uri (App.Config.Url).Host) {
+				handler.Proceed (App.userLogin, App.userPassword);
+			} else {
+				base.OnReceivedHttpAuthRequest (view, handler, host, realm);
+			}
+		}
+
 		public override bool ShouldOverrideUrlLoading (Android.Webkit.WebView view, string url)
 		{
 			if (url.Contains ("facebook.com") && url.Contains ("login_params=%7B%22nux%22%3Afalse%7D")) {

@@ -34,16 +34,16 @@ namespace DraraviaBackend
 
         public string BaseUrl { get; }
 
-        BlogBackend(string dataFile, int port)
+        BlogBackend(string dataFile, int port, string host)
         {
             _dataFile = dataFile;
             _data = JObject.Parse(File.ReadAllText(dataFile));
-            BaseUrl = "http://127.0.0.1:" + port + "/";
+            BaseUrl = "http://" + host + ":" + port + "/";
             _listener.Prefixes.Add(BaseUrl);
         }
 
-        /// <summary>Starts the server on 127.0.0.1; port 0 takes a free one.</summary>
-        public static BlogBackend Start(string dataFile, int port = 0)
+        /// <summary>Starts the server on 127.0.0.1 (or host, a name of this machine); port 0 takes a free one.</summary>
+        public static BlogBackend Start(string dataFile, int port = 0, string host = "127.0.0.1")
         {
             if (port == 0)
             {
@@ -52,7 +52,7 @@ namespace DraraviaBackend
                 port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
             }
-            var backend = new BlogBackend(dataFile, port);
+            var backend = new BlogBackend(dataFile, port, host);
             backend._listener.Start();
             new Thread(backend.Serve) { IsBackground = true, Name = "DraraviaBackend" }.Start();
             return backend;

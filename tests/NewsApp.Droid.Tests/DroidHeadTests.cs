@@ -209,6 +209,58 @@ namespace NewsApp.Droid.Tests
         }
 
         [Fact]
+        public void A_logged_in_users_article_page_has_no_login_in_its_base_url()
+        {
+            Launch(new Intent(Intent.ActionView, Android.Net.Uri.Parse("news://open?article=102&category=1")),
+                () => TopViewModel() is ArticleInformationAsyncViewModel a && a.Title == "Library opens on Sundays");
+            App.userLogin = "anna";
+            App.userPassword = "secret";
+            try
+            {
+                var article = Descendants(((NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage).OfType<ArticleView>().Single();
+                var renderer = Platform.CreateRenderer(article);
+                Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+
+                var content = WebViews(renderer.ViewGroup).First();
+                Assert.Equal(App.Config.Url, content.Url);
+            }
+            finally
+            {
+                App.userLogin = App.userPassword = null;
+            }
+        }
+
+        static IEnumerable<Android.Webkit.WebView> WebViews(Android.Views.View view)
+        {
+            if (view is Android.Webkit.WebView web)
+            {
+                yield return web;
+            }
+            else if (view is Android.Views.ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    foreach (var w in WebViews(group.GetChildAt(i)))
+                    {
+                        yield return w;
+                    }
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("http://127.0.0.1:{0}/draravia/", null)]
+        [InlineData("blog.draravia.localhost/", "https://blog.draravia.localhost/")]
+        public void A_link_switches_the_app_only_to_a_blog_on_a_draravia_domain(string address, string server)
+        {
+            address = string.Format(address, new System.Uri(_backend.BaseUrl).Port);
+            Launch(new Intent(Intent.ActionView, Android.Net.Uri.Parse("news://open?url=" + Uri.EscapeDataString(address))),
+                () => Xamarin.Forms.Application.Current is App);
+
+            Assert.Equal(server ?? _backend.BaseUrl, App.Api.Server);
+        }
+
+        [Fact]
         public void A_GCM_token_registers_the_blog_the_device_and_the_subscribed_categories_at_the_hub()
         {
             Launch();

@@ -19,5 +19,17 @@ namespace NewsApp.Droid.Tests
             Assert.IsType<FacebookItemViewRenderer>(Platform.CreateRendererWithContext(new FacebookItemView(), Forms.Context));
             ActivityHost.Finish(activity);
         }
+
+        [Fact]
+        public void A_time_picker_set_to_center_centres_its_native_text()
+        {
+            var activity = ActivityHost.Launch(typeof(Activity), new Android.Content.Intent());
+            Forms.Init(activity, null, typeof(MainActivity).Assembly);
+
+            var renderer = (CustomTimePickerRenderer)Platform.CreateRendererWithContext(new CustomTimePicker { TextAligment = CustomTimePickerTextAligment.Center }, Forms.Context);
+
+            Assert.Equal(Android.Views.TextAlignment.Center, renderer.Control.TextAlignment);
+            ActivityHost.Finish(activity);
+        }
     }
 }

@@ -28,5 +28,32 @@ namespace NewsApp.Droid.Tests
             Assert.Equal(externalAction, started?.Action);
             Assert.Equal(externalAction == null ? url : null, loadedInApp);
         }
+
+        [Fact]
+        public void A_logged_in_users_login_answers_the_auth_request_of_the_blogs_server_only()
+        {
+            var url = App.Config.Url;
+            App.Config.Url = "https://blog.example/";
+            App.userLogin = "anna";
+            App.userPassword = "secret";
+            try
+            {
+                var client = new PageFinishedWebViewClient();
+                var blog = new Android.Webkit.HttpAuthHandler();
+                var other = new Android.Webkit.HttpAuthHandler();
+
+                client.OnReceivedHttpAuthRequest(null, blog, "blog.example", "blog");
+                client.OnReceivedHttpAuthRequest(null, other, "comments.example", "blog");
+
+                Assert.Equal(("anna", "secret"), (blog.ProceededUser, blog.ProceededPassword));
+                Assert.True(other.Cancelled);
+                Assert.Null(other.ProceededUser);
+            }
+            finally
+            {
+                App.userLogin = App.userPassword = null;
+                App.Config.Url = url;
+            }
+        }
     }
 }

@@ -326,11 +326,14 @@ namespace NewsApp
             string result = externalUrl;
             if(!string.IsNullOrEmpty(externalUrl))
             {
-                if (result.Contains ("yna") || result.Contains("yba") || result.Contains("draravia"))
+                // Only a server whose domain is named yna, yba or draravia (as blog.draravia.com) is taken, not
+                // any address that merely contains one of the names.
+                var host = Uri.TryCreate (result.Contains ("://") ? result : "https://" + result, UriKind.Absolute, out var uri) ? uri.Host.Split ('.') : new string[0];
+                if (host.Length > 1 && new[] { "yna", "yba", "draravia" }.Contains (host[host.Length - 2]))
                 {
 					if (!result.Contains ("http://") && !result.Contains ("https://"))
 					{
-						result = "http://" + result;
+						result = "https://" + result;
 					}
                     return result;
                 }

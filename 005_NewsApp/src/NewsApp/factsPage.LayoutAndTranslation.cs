@@ -18,6 +18,7 @@ using Newtonsoft.Json.Linq;
 using Plugin.Connectivity;
 using System.ServiceModel.Syndication;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 
 namespace NewsApp
 {
@@ -343,11 +344,11 @@ namespace NewsApp
             // Private Methods
             private static bool IsValidData(string data)
             {
-                // Only parity is checked. Brackets out of order still pass, and quote marks after
-                // a backslash are counted too.
+                // Only parity is checked, so brackets out of order still pass. A quote mark after a
+                // backslash is text, not the bound of a string, and is not counted.
                 if ((data.Count(c => c == '[') + data.Count(c => c == ']')) % 2 != 0)
                     return false;
-                if (data.Count(c => c == '"') % 2 != 0)
+                if (Regex.Replace(data, @"\\.", "").Count(c => c == '"') % 2 != 0)
                     return false;
                 return true;
             }

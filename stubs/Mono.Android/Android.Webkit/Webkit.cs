@@ -63,6 +63,15 @@ namespace Android.Webkit
         public void Proceed() => Proceeded = true;
     }
 
+    public partial class HttpAuthHandler : Java.Lang.Object
+    {
+        public bool Cancelled { get; private set; }
+        public string ProceededUser { get; private set; }
+        public string ProceededPassword { get; private set; }
+        public void Cancel() => Cancelled = true;
+        public void Proceed(string username, string password) { ProceededUser = username; ProceededPassword = password; }
+    }
+
     public partial class WebViewClient : Java.Lang.Object
     {
         public WebViewClient() { }
@@ -73,6 +82,7 @@ namespace Android.Webkit
         public virtual void OnPageFinished(WebView view, string url) { }
         public virtual void OnReceivedError(WebView view, ClientError errorCode, string description, string failingUrl) { }
         public virtual void OnReceivedSslError(WebView view, SslErrorHandler handler, Android.Net.Http.SslError error) => handler.Cancel();
+        public virtual void OnReceivedHttpAuthRequest(WebView view, HttpAuthHandler handler, string host, string realm) => handler.Cancel();
         public virtual void OnLoadResource(WebView view, string url) { }
     }
 

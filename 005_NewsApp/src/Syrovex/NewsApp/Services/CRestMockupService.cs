@@ -28,7 +28,9 @@ namespace Syrovex.NewsApp.Services
         public CRestMockupService()
         {
             // Mockup service used only in UITest-builds
+#if !UITEST
             throw new NotSupportedException("CRestMockupService is only available in UITest builds.");
+#endif
         }
 
         public async Task<CRequestData<string>> Ping(string strControllerUrl)
