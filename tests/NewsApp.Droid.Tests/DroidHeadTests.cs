@@ -160,17 +160,20 @@ namespace NewsApp.Droid.Tests
 
         static IEnumerable<string> NativeTexts(Android.Views.View view)
         {
-            if (view is Android.Widget.TextView text)
-            {
-                yield return text.Text;
-            }
-            else if (view is Android.Views.ViewGroup group)
+            return NativeViews(view).OfType<Android.Widget.TextView>().Select(text => text.Text);
+        }
+
+        /// <summary>The view and the views under it, each before its children.</summary>
+        static IEnumerable<Android.Views.View> NativeViews(Android.Views.View view)
+        {
+            yield return view;
+            if (view is Android.Views.ViewGroup group)
             {
                 for (int i = 0; i < group.ChildCount; i++)
                 {
-                    foreach (var t in NativeTexts(group.GetChildAt(i)))
+                    foreach (var child in NativeViews(group.GetChildAt(i)))
                     {
-                        yield return t;
+                        yield return child;
                     }
                 }
             }
@@ -221,30 +224,12 @@ namespace NewsApp.Droid.Tests
                 var renderer = Platform.CreateRenderer(article);
                 Looper.RunMainUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
 
-                var content = WebViews(renderer.ViewGroup).First();
+                var content = NativeViews(renderer.ViewGroup).OfType<Android.Webkit.WebView>().First();
                 Assert.Equal(App.Config.Url, content.Url);
             }
             finally
             {
                 App.userLogin = App.userPassword = null;
-            }
-        }
-
-        static IEnumerable<Android.Webkit.WebView> WebViews(Android.Views.View view)
-        {
-            if (view is Android.Webkit.WebView web)
-            {
-                yield return web;
-            }
-            else if (view is Android.Views.ViewGroup group)
-            {
-                for (int i = 0; i < group.ChildCount; i++)
-                {
-                    foreach (var w in WebViews(group.GetChildAt(i)))
-                    {
-                        yield return w;
-                    }
-                }
             }
         }
 

@@ -326,15 +326,15 @@ namespace NewsApp
             string result = externalUrl;
             if(!string.IsNullOrEmpty(externalUrl))
             {
+				if (!result.Contains ("http://") && !result.Contains ("https://"))
+				{
+					result = "https://" + result;
+				}
                 // Only a server whose domain is named yna, yba or draravia (as blog.draravia.com) is taken, not
                 // any address that merely contains one of the names.
-                var host = Uri.TryCreate (result.Contains ("://") ? result : "https://" + result, UriKind.Absolute, out var uri) ? uri.Host.Split ('.') : new string[0];
+                var host = Uri.TryCreate (result, UriKind.Absolute, out var uri) ? uri.Host.Split ('.') : new string[0];
                 if (host.Length > 1 && new[] { "yna", "yba", "draravia" }.Contains (host[host.Length - 2]))
                 {
-					if (!result.Contains ("http://") && !result.Contains ("https://"))
-					{
-						result = "https://" + result;
-					}
                     return result;
                 }
             }
